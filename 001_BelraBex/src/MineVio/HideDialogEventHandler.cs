@@ -1,0 +1,7 @@
+namespace MineVio
+{
+    /// <summary>
+    /// Parameterless callback; handlers get no sender or event arguments.
+    /// </summary>
+    internal delegate void HideDialogEventHandler();
+}

@@ -1,0 +1,7 @@
+namespace MineVio
+{
+	/// <summary>
+	/// Parameterless callback; handlers receive no sender or event arguments.
+	/// </summary>
+	internal delegate void UpdateToolbarEventHandler();
+}
