@@ -39,7 +39,7 @@ namespace PackageUtilityApp
 					// Any failure here is swallowed, so the utility still runs with the English
 					// default when the add-in is unavailable.
 					moi.OfflineInitialize(null, out sessionInitError);
-					if (sessionInitError == EnumMOIErrorStatus.MOI_STATUS_SUCCESS)
+					if (sessionInitError == EnumMOIErrorStatus.MOISuccess)
 					{
 						ConfigOptions configOptions = null;
 						moi.GetConfigOptions(out configOptions);

@@ -9,5 +9,8 @@ namespace Microsoft.Office.Core
 
 		/// <summary>True when it was copied as a picture (CopyPicture) rather than as data.</summary>
 		internal static bool AsPicture;
+
+		/// <summary>True when an Excel range was cut: the next paste moves it.</summary>
+		internal static bool Cut;
 	}
 }

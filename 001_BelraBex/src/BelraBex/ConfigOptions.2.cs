@@ -257,6 +257,8 @@ namespace BelraBex
 			public const bool HIDE_DIALOG_AFTER_EXECUTE	= false;
 			// Default values for IXTEVIK_Hide_Dialog_After_Navigate
 			public const bool HIDE_DIALOG_AFTER_NAVIGATE = false;
+			// Default value for ALWAYS_ON_TOP
+			public const bool ALWAYS_ON_TOP = false;
 			// Default values for IXTEVIK_Folder_Detail_Style
 			public const View FOLDER_DETAIL_STYLE = View.Details;
 			// Default values for IXTEVIK_Search_Detail_Style
@@ -445,6 +447,8 @@ namespace BelraBex
 			public const bool LOG_MEMORY = false;
 			// Default value for IXTEVIK_Log_Transform
 			public const string LOG_TRANSFORM_FILE = "";
+			// Default value for LOG_TO_SCREEN
+			public const bool LOG_TO_SCREEN = false;
 
 			// Store Default value for Display "No Data" dialog
 			public const EnumDialogQuestionAnswers MESSAGE_DISPLAY_NO_DATA = EnumDialogQuestionAnswers.QUESTION_ANSWER_ASK;

@@ -218,6 +218,10 @@ namespace BelraBex
             public const string HIDE_DIALOG_AFTER_EXECUTE = "Hide Dialog After Execute";
 
             public const string HIDE_DIALOG_AFTER_NAVIGATE = "Hide Dialog After Navigate";
+            /// <summary>
+            /// Keeps the add-in's dialogs above other windows.
+            /// </summary>
+            public const string ALWAYS_ON_TOP = "Always On Top";
             public const string FOLDER_DETAIL_STYLE = "Folder Detail Style";
             public const string SEARCH_DETAIL_STYLE = "Search Detail Style";
 
@@ -330,6 +334,10 @@ namespace BelraBex
             public const string PERFORMANCE_COUNTERS = "Performance Counters";
             public const string LOG_MEMORY = "Log Memory";
             public const string LOG_TRANSFORM_FILE = "Log Transform File";
+            /// <summary>
+            /// Shows each log entry in a message box while logging is on.
+            /// </summary>
+            public const string LOG_TO_SCREEN = "Log To Screen";
             /// <summary>
             /// This path key goes with the LOGGING flag above.
             /// </summary>

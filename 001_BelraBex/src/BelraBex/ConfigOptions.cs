@@ -225,6 +225,7 @@ namespace BelraBex
                 // The dialog stays open after executing or navigating.
                 LoadConfigValue(baseConfigElements, "Hide Dialog After Execute", false);
                 LoadConfigValue(baseConfigElements, "Hide Dialog After Navigate", false);
+                LoadConfigValue(baseConfigElements, "Always On Top", false);
 
                 // The default is the Windows Forms View enum, so these keys hold a
                 // System.Windows.Forms.View value.
@@ -355,6 +356,7 @@ namespace BelraBex
                 LoadConfigValue(baseConfigElements, "Performance Counters", false);
                 LoadConfigValue(baseConfigElements, "Log Memory", false);
                 LoadConfigValue(baseConfigElements, "Log Transform File", "");
+                LoadConfigValue(baseConfigElements, "Log To Screen", false);
                 LoadConfigValue(baseConfigElements, "Log File Path", System.IO.Path.GetTempPath());
                 // Every message prompt defaults to asking the user, so nothing is answered
                 // silently until a user chooses.
@@ -381,6 +383,11 @@ namespace BelraBex
                 LoadConfigValue(baseConfigElements, "Reports Button Style", Microsoft.Office.Core.MsoButtonStyle.msoButtonIconAndCaption);
                 LoadConfigValue(baseConfigElements, "Options Button", true);
                 LoadConfigValue(baseConfigElements, "Options Button Style", Microsoft.Office.Core.MsoButtonStyle.msoButtonIconAndCaption);
+                // Custom button texts are empty unless an administrator sets them.
+                LoadConfigValue(baseConfigElements, "Custom CallaVia Button Name", "");
+                LoadConfigValue(baseConfigElements, "Custom Refresh Button Name", "");
+                LoadConfigValue(baseConfigElements, "Custom Reports Button Name", "");
+                LoadConfigValue(baseConfigElements, "Custom Options Button Name", "");
                 // The menu and toolbar are on by default only when Utils.OfficeAppVersion is below
                 // 12. On version 12 and later, where Office shows the ribbon instead of command
                 // bars, this evaluates to false. For example, version 11 gives true and version 16

@@ -46,6 +46,14 @@ namespace BelraBex
 			return null;
 		}
 
+		/// <summary>
+		/// Finds the saved connection of a Project Source, whatever its login.
+		/// </summary>
+		internal ConnectionInfo FindConnection(ProjectSource projectSource)
+		{
+			return FindConnection(projectSource, null);
+		}
+
 		internal ConnectionInfo FindConnection(ProjectSource projectSource, string loginID)
 		{
 			return FindConnection(projectSource.ProjectSourceName, projectSource.ServerName, projectSource.PortNumber, projectSource.AuthenticationMode, loginID);

@@ -25,6 +25,20 @@ namespace BelraBex
 			return true;
 		}
 
+		/// <summary>
+		/// Only the display modes are offered, once each; the export formats and the other names
+		/// of modes (PRESENTAS_DEFAULT, PRESENTAS_UNKNOWN) are left out.
+		/// </summary>
+		public override StandardValuesCollection GetStandardValues(System.ComponentModel.ITypeDescriptorContext context)
+		{
+			System.Collections.ArrayList values = new System.Collections.ArrayList();
+			for (EnumPresentAs value = EnumPresentAs.PRESENTAS_GRID; value <= EnumPresentAs.PRESENTAS_CUSTOM_FLASH_IMPLICIT; value++)
+			{
+				values.Add(value);
+			}
+			return new StandardValuesCollection(values);
+		}
+
 		public override bool CanConvertTo(System.ComponentModel.ITypeDescriptorContext context, Type destinationType)
 		{
 			if (destinationType == typeof(string))

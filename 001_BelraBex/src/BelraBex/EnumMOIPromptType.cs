@@ -23,7 +23,15 @@ namespace BelraBex
 		MOIPromptTypeMetricExpression = 40,
 		MOIPromptTypeAttributeExpression = 41,
 		MOIPromptTypeHierarchyExpression = 42,
-		MOIPromptTypeSAPExpression = 43
+		MOIPromptTypeSAPExpression = 43,
+		/// <summary>
+		/// Other names of the metric, attribute and hierarchy expression types: the prompt kinds
+		/// whose answer is kept by the hierarchy prompt (Prompt.GetPromptAnswerString and
+		/// ResetDefaultAnswer name them so).
+		/// </summary>
+		MOIPromptTypeMetric = MOIPromptTypeMetricExpression,
+		MOIPromptTypeCustom = MOIPromptTypeAttributeExpression,
+		MOIPromptTypeConstant = MOIPromptTypeHierarchyExpression
 	}
 	#endregion
 }

@@ -1,8 +1,8 @@
 using System;
 using System.Runtime.InteropServices;
 
-using CallaVia.OfficeAdapters;
-using CallaVia.OfficeAdapters.AdapterDisplay;
+using OfficeAdapters;
+using OfficeAdapters.AdapterDisplay;
 
 namespace BelraBex
 {

@@ -51,7 +51,12 @@ namespace BelraBex
             NONE,
             EXTRAROW,
             EXTRACOLUMN,
-            BOTH
+            BOTH,
+            /// <summary>
+            /// No extra row or column: row and column titles are placed by position and share the
+            /// corner. The grid helpers name NONE so where they place the areas.
+            /// </summary>
+            POSITION = NONE
         }
 
         protected UInt32 _theBitmap;

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
-using MozartAddIn.UtilityMethods;
 
 
 namespace BelraBex

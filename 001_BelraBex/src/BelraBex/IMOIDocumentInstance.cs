@@ -1,7 +1,6 @@
 using System.Runtime.InteropServices;
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
-using MozartAddIn.UtilityMethods;
 
 namespace BelraBex
 {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
-using MozartAddIn.UtilityMethods;
 
 namespace BelraBex
 {

@@ -7,11 +7,9 @@ using System.Web.Services.Protocols;
 
 using MozartAddIn.EVRELORWebServices;
 using OfficeAdapters.AdapterDisplay;
-using DotNetWebService;
 using System.Windows.Forms;
 
 
-using WebServices.Utils.Serialization;
 
 namespace BelraBex
 {

@@ -85,7 +85,7 @@ namespace BelraBex
 							if(arrAttachInfo[index].AttachType == MozartAddIn.EVRELORWebServices.EnumMWSAttachmentType.MWSBinaryXML)
 							{
 								string def = "FlashDefn_"+objectInstance.Name +"_" + timeStamp +".xml";
-								flashInformation.FlashReportDefinitionFileName = AdapterDisplay.RenderFlash.ConvertFileName(def);
+								flashInformation.FlashReportDefinitionFileName = OfficeAdapters.AdapterDisplay.RenderFlash.ConvertFileName(def);
 				
 								def = Path.Combine(flashInformation.FlashDataPath, Utils.ValidWindowsFileName(flashInformation.FlashReportDefinitionFileName));
 								// The definition is first written under
@@ -130,7 +130,7 @@ namespace BelraBex
 							if(arrAttachInfo[index].AttachType == MozartAddIn.EVRELORWebServices.EnumMWSAttachmentType.MWSBinaryXML)
 							{
 								string data  = "FlashData_"+objectInstance.Name+ "_" + timeStamp +  ".xml";
-								flashInformation.FlashDataFileName = AdapterDisplay.RenderFlash.ConvertFileName(data);
+								flashInformation.FlashDataFileName = OfficeAdapters.AdapterDisplay.RenderFlash.ConvertFileName(data);
 			
 								data = Path.Combine(flashInformation.FlashDataPath, Utils.ValidWindowsFileName(flashInformation.FlashDataFileName));
 								if(!GetBinaryAttachmentByIndex(arrAttachInfo, index, objectInstance, data))

@@ -26,15 +26,8 @@ namespace BelraBex
     /// </summary>
     [System.Diagnostics.CodeAnalysis.SuppressMessage("StyleCop.CSharp.NamingRules", "SA1310:FieldNamesMustNotContainUnderscore", Justification = "Reviewed. Suppression is OK here.")]
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Security", "CA2100:Review SQL queries for security vulnerabilities", Justification = "Reviewed. Suppression is OK here.")]
-    internal class Kernel
+    internal partial class Kernel
     {
-        #region Constants
-        /// <summary>
-        /// Used to scale configured timeouts given in minutes to milliseconds.
-        /// </summary>
-        internal const int MINUTES_TO_MILLISECONDS = 60000;
-        #endregion
-
         #region Private static variables
         private static ConfigOptions _configOptions = new ConfigOptions();
         private static ConnectionInfos _connectionInfos = new ConnectionInfos();
@@ -53,20 +46,6 @@ namespace BelraBex
         private static string _propertiesFailureMessage = String.Empty;
 
         private static StringDictionary _imageAttachmentMap = new StringDictionary();
-        #endregion
-
-        #region Configuration options
-        internal static ConfigOptions ConfigOptions
-        {
-            get { return _configOptions; }
-        }
-        #endregion
-
-        #region Properties of the active connection
-        internal static ConnectionInfos ConnectionInfos
-        {
-            get { return _connectionInfos; }
-        }
         #endregion
 
         #region Folder creation support
@@ -758,7 +737,7 @@ namespace BelraBex
                     return "RS Object";
                 case (int)EnumMOIExecutionType.MOIRSXML:
                     return "RS XML";
-                case (int)EnumMOIExecutionType.MOIXML:
+                case (int)EnumMOIExecutionType.MOIXml:
                     return "XML";
                 default:
                     return "<unknown>";

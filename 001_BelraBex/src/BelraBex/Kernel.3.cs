@@ -266,7 +266,7 @@ namespace BelraBex
                 // Together these conditions reduce to "CSV only". The XML check is implied by the
                 // CSV check.
                 if (ConfigOptions.SaveReportXML &&  // save file for Accessibility 
-                    reportInstance.DataRepresentation != EnumMOIExecutionType.MOIXML && // not needed for XML
+                    reportInstance.DataRepresentation != EnumMOIExecutionType.MOIXml && // not needed for XML
                     reportInstance.DataRepresentation == EnumMOIExecutionType.MOICsv) // used only for CSV
                 {
                     // Only the success of the file name check matters here. The name itself is not

@@ -14,7 +14,7 @@ using System.Web.Services.Protocols;
 using System.Xml;
 using System.Windows.Forms;
 
-using MSTRXMLDataManipulation = BelraBex.XmlProcessing;
+using MSTRXMLDataManipulation = XmlProcessing;
 
 namespace BelraBex
 {

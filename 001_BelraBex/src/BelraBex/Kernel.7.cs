@@ -8,14 +8,11 @@ using System.Web.Services.Protocols;
 using stdole;
 using Microsoft.Web.Services3;
 using Microsoft.Web.Services3.Security;
-using Microsoft.Web.Services3.Security.Tokens;
 using ADODB;
 
 using XmlProcessing;
-using Moz.PPTOfficeObjects;
 using MineVio;
 
-using MozartAddIn.Core;
 
 namespace BelraBex
 {

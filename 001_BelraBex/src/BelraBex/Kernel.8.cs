@@ -2,11 +2,8 @@ using System;
 using System.Net;
 using System.Threading;
 using System.Windows.Forms;
-using CallaVia.Utility;
 using MozartAddIn;
 using EVRELORWebServices = MozartAddIn.EVRELORWebServices;
-using MineVio = MozartAddIn.MineVio;
-using OfficeAdapters = MozartAddIn.OfficeAdapters;
 
 
 namespace BelraBex

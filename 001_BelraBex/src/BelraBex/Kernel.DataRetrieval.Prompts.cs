@@ -10,7 +10,6 @@ using ADODB;
 using OfficeAdapters;
 using MineVio;
 using XmlProcessing;
-using WebSoftware.MDXGenerator;
 using MozartAddIn.EVRELORWebServices;
 
 namespace BelraBex

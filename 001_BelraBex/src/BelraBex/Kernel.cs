@@ -8,7 +8,6 @@ using Microsoft.Win32;
 using OfficeAdapters;
 using MozartAddIn.EVRELORWebServices;
 using MineVio;
-using WindowMetaphors;
 
 namespace BelraBex
 	{

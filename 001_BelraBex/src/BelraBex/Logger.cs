@@ -30,6 +30,55 @@ namespace BelraBex
         private static bool _perfCountersEnabled = false;
         #endregion
 
+        #region Log entry components and events
+        /// <summary>
+        /// Event names written to the "evt" attribute of a log entry.
+        /// </summary>
+        internal struct EventType
+        {
+            public const string Debug = LoggerEvent.EVENT_DEBUG;
+            public const string Error = LoggerEvent.EVENT_ERROR;
+            public const string Information = LoggerEvent.EVENT_INFO;
+            public const string International = LoggerEvent.EVENT_I18N;
+            public const string Security = LoggerEvent.EVENT_SECURITY;
+            public const string Warning = LoggerEvent.EVENT_WARNING;
+        }
+
+        /// <summary>
+        /// Component names written to the "cmp" attribute of a log entry.
+        /// </summary>
+        internal struct EventCategory
+        {
+            public const string Display = LoggerComponent.COMPONENT_DISPLAY;
+            public const string Execution = LoggerComponent.COMPONENT_EXECUTION;
+            public const string GUI = LoggerComponent.COMPONENT_GUI;
+            public const string Miscellaneous = LoggerComponent.COMPONENT_MISC;
+            public const string Office = LoggerComponent.COMPONENT_MICROSOFT_OFFICE;
+            public const string SmartTag = LoggerComponent.COMPONENT_SMART_TAG;
+        }
+
+        /// <summary>
+        /// Component names written to the "cmp" attribute of a log entry.
+        /// </summary>
+        internal struct LogType
+        {
+            public const string Display = LoggerComponent.COMPONENT_DISPLAY;
+            public const string Execution = LoggerComponent.COMPONENT_EXECUTION;
+            public const string Miscellaneous = LoggerComponent.COMPONENT_MISC;
+            public const string Session = LoggerComponent.COMPONENT_SESSION;
+        }
+
+        /// <summary>
+        /// Event names written to the "evt" attribute of a log entry.
+        /// </summary>
+        internal struct LogCategory
+        {
+            public const string Error = LoggerEvent.EVENT_ERROR;
+            public const string Profile = LoggerEvent.EVENT_PROFILE;
+            public const string Security = LoggerEvent.EVENT_SECURITY;
+        }
+        #endregion
+
         #region Properties
         internal static string LogFilePath
         {

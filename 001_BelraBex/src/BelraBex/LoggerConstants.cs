@@ -72,4 +72,81 @@ namespace BelraBex
 		/// </summary>
 		public const int LOG_XML_VERSION				= 3;
 	}
+
+	/// <summary>
+	/// Component names for the log entry's component field.
+	/// </summary>
+	internal struct EnumLogCategory
+	{
+		public const string DISPLAY		= LoggerComponent.COMPONENT_DISPLAY;
+		public const string EXECUTION	= LoggerComponent.COMPONENT_EXECUTION;
+		public const string MISC		= LoggerComponent.COMPONENT_MISC;
+		public const string SESSION		= LoggerComponent.COMPONENT_SESSION;
+	}
+
+	/// <summary>
+	/// Event names for the log entry's event field.
+	/// </summary>
+	internal struct EnumLogSubCategory
+	{
+		public const string ERROR		= LoggerEvent.EVENT_ERROR;
+		public const string INFORMATION	= LoggerEvent.EVENT_INFO;
+		public const string PROFILE		= LoggerEvent.EVENT_PROFILE;
+		public const string SECURITY	= LoggerEvent.EVENT_SECURITY;
+	}
+
+	/// <summary>
+	/// Event names for the log entry's event field.
+	/// </summary>
+	internal struct EnumLoggerLevel
+	{
+		public const string LOGGER_LEVEL_DEBUG	= LoggerEvent.EVENT_DEBUG;
+		public const string LOGGER_LEVEL_ERROR	= LoggerEvent.EVENT_ERROR;
+	}
+
+	/// <summary>
+	/// Component names for the log entry's component field.
+	/// </summary>
+	internal struct EnumLoggerCategory
+	{
+		public const string LOGGER_CATEGORY_DISPLAY			= LoggerComponent.COMPONENT_DISPLAY;
+		public const string LOGGER_CATEGORY_MISCELLANEOUS	= LoggerComponent.COMPONENT_MISC;
+		public const string LOGGER_CATEGORY_OFFICE			= LoggerComponent.COMPONENT_MICROSOFT_OFFICE;
+		public const string LOGGER_CATEGORY_PERSISTENCE		= LoggerComponent.COMPONENT_PERSISTENCE;
+	}
+
+	/// <summary>
+	/// Event names for the log entry's event field.
+	/// </summary>
+	internal struct LoggingLevelKeys
+	{
+		public const string LOGGING_LEVEL_COMMENT_STRING_ERROR			= LoggerEvent.EVENT_ERROR;
+		public const string LOGGING_LEVEL_COMMENT_STRING_INFORMATION	= LoggerEvent.EVENT_INFO;
+	}
+
+	/// <summary>
+	/// Component and event names for the log entry's component and event fields.
+	/// </summary>
+	internal struct EnumLogLevel
+	{
+		public const string Display			= LoggerComponent.COMPONENT_DISPLAY;
+		public const string Error			= LoggerEvent.EVENT_ERROR;
+		public const string Miscellaneous	= LoggerComponent.COMPONENT_MISC;
+	}
+
+	/// <summary>
+	/// Component names for the log entry's component field.
+	/// </summary>
+	internal struct LogCategory
+	{
+		public const string Miscellaneous	= LoggerComponent.COMPONENT_MISC;
+	}
+
+	/// <summary>
+	/// Event names for the log entry's event field.
+	/// </summary>
+	internal struct LogLevel
+	{
+		public const string Error	= LoggerEvent.EVENT_ERROR;
+	}
 }

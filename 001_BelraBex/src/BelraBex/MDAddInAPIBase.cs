@@ -130,7 +130,34 @@
         PRESENTAS_FLASH_IMPLICIT = PRESENTAS_FLASH + 1,
         PRESENTAS_PDF = PRESENTAS_FLASH_IMPLICIT + 1,
         PRESENTAS_CUSTOM_FLASH = PRESENTAS_PDF + 1,
-        PRESENTAS_CUSTOM_FLASH_IMPLICIT = PRESENTAS_CUSTOM_FLASH + 1
+        PRESENTAS_CUSTOM_FLASH_IMPLICIT = PRESENTAS_CUSTOM_FLASH + 1,
+		/// <summary>
+		/// The default display type offered in the options is the implicit one, and a location
+		/// whose display mode was never set holds 0, the grid.
+		/// </summary>
+		PRESENTAS_DEFAULT = PRESENTAS_IMPLICIT,
+		PRESENTAS_UNKNOWN = PRESENTAS_GRID,
+		/// <summary>
+		/// Export and delivery formats (MozartDialog.GetPresentAsIcon picks their icons); they follow
+		/// the display modes so that no mode is renumbered.
+		/// </summary>
+		Word = PRESENTAS_CUSTOM_FLASH_IMPLICIT + 1,
+		Excel = Word + 1,
+		WebPrompts = Excel + 1,
+		WebReport = WebPrompts + 1,
+		WebBrowser = WebReport + 1,
+		EmailField = WebBrowser + 1,
+		Text = EmailField + 1,
+		HTML = Text + 1,
+		XML = HTML + 1,
+		PDF = XML + 1,
+		CSV = PDF + 1,
+		Data = CSV + 1,
+		PocketExcel = Data + 1,
+		PocketWord = PocketExcel + 1,
+		Excel2007 = PocketWord + 1,
+		Word2007 = Excel2007 + 1,
+		MHT = Word2007 + 1
 	}
 
 	/// <summary>

@@ -7,7 +7,6 @@ using office = Microsoft.Office.Core;
 using ex = Microsoft.Office.Interop.Excel;
 using word = Microsoft.Office.Interop.Word;
 using ppt = Microsoft.Office.Interop.PowerPoint;
-using MozartAddIn.Objects;
 using OfficeAdapters;
 using System.ComponentModel;
 using BelraBex;

@@ -208,4 +208,46 @@ namespace BelraBex
 		}
         #endregion
 	}
+
+	/// <summary>
+	/// Counting semaphore of the pool: AddOne raises the count and wakes one waiter, WaitOne blocks
+	/// while the count is zero and then takes one.
+	/// </summary>
+	internal class Semaphore
+	{
+		private int _count;
+		private object _semaphoreLock = new object();
+
+		internal Semaphore(int count)
+		{
+			_count = count;
+		}
+
+		/// <summary>
+		/// Adds one to the count and releases one waiting thread.
+		/// </summary>
+		internal void AddOne()
+		{
+			lock (_semaphoreLock)
+			{
+				_count++;
+				Monitor.Pulse(_semaphoreLock);
+			}
+		}
+
+		/// <summary>
+		/// Waits until the count is above zero, then takes one from it.
+		/// </summary>
+		internal void WaitOne()
+		{
+			lock (_semaphoreLock)
+			{
+				while (_count == 0)
+				{
+					Monitor.Wait(_semaphoreLock);
+				}
+				_count--;
+			}
+		}
+	}
 }

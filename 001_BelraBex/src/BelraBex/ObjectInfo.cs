@@ -4,7 +4,6 @@ namespace BelraBex
 	using System.Collections;
 	using System.Runtime.InteropServices;
 	using System.ComponentModel;
-	using AppAssistant;
 	using MozartAddIn;
 	using MozartAddIn.EVRELORWebServices ;
 	using OfficeAdapters.AdapterDisplay;

@@ -121,7 +121,7 @@ namespace BelraBex
 		{
 			_status = EnumProcessStatus.WAITING_TO_SUBMIT_TO_MWS;
 			_dataRepresentation = EnumMOIExecutionType.MOIXml;
-			_guid = Guid.NewGuid();
+			_guid = System.Guid.NewGuid();
 			this._executionCompleteEvent = new ManualResetEvent(false);
 		}
 

@@ -5,12 +5,8 @@ using System.Windows.Forms;
 using MineVio;
 using Extensibility;
 using OfficeAdapters;
-using OfficeAdapters.Attributes;
 using OfficeAdapters.AdapterDisplay;
-using OfficeAdapters.AdapterArguments;
 using MozartAddIn.EVRELORWebServices;
-using MozartAddIn.EVRELORWebServices.WSRSAdapterArguments;
-using OfficeAdapters.Enums;
 
 namespace BelraBex
 {

@@ -1,6 +1,5 @@
 namespace BelraBex
 {
-    using Microsoft.Web.Services3.Messaging;
     using System;
     using System.Runtime.InteropServices;
     using System.Windows.Forms;

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Xml;
 
 using MozartAddIn.EVRELORWebServices;
-using CallaVia.Excel.Common;
 
 namespace BelraBex
 {

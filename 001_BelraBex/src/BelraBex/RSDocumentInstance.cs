@@ -151,7 +151,7 @@ namespace BelraBex
                 // Only one result string is stored. Each getter returns it only when the
                 // representation matches its format, and returns an empty string otherwise. All
                 // three setters write the same field.
-                if (_dataRepresentation == EnumMOIExecutionType.MOIXML)
+                if (_dataRepresentation == EnumMOIExecutionType.MOIXml)
                     return _result;
                 else
                     return string.Empty;
@@ -329,7 +329,7 @@ namespace BelraBex
 				//Write out the XML or HTML dump file if the Debug tools setting to Save XML Result is set, and this is a history list report.
 				if (Status == EnumProcessStatus.EXECUTION_COMPLETE && Kernel.ConfigOptions.SaveReportXML)
 				{
-					if (_dataRepresentation == EnumMOIExecutionType.MOIXML)
+					if (_dataRepresentation == EnumMOIExecutionType.MOIXml)
 					{
 						Utils.WriteXMLResult(_result, this.Document.DocumentName, Utils.GetEVRELOROfficeString("MOZ_XML_DUMP_RESULT_SUFFIX"));
 					}
@@ -519,7 +519,7 @@ namespace BelraBex
                 //Write the Debug tools XML dump file if the config setting to Save XML Result is set, and this is a history list report.
                 if (Status == EnumProcessStatus.EXECUTION_COMPLETE && Kernel.ConfigOptions.SaveReportXML)
                 {
-                    if (_dataRepresentation == EnumMOIExecutionType.MOIXML)
+                    if (_dataRepresentation == EnumMOIExecutionType.MOIXml)
                     {
                         Utils.WriteXMLResult(_result, this.Document.DocumentName, Utils.GetEVRELOROfficeString("MOZ_XML_DUMP_RESULT_SUFFIX"));
                     }

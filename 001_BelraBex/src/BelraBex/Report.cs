@@ -183,7 +183,7 @@ namespace BelraBex
             // The server name is passed as both the server and the project source name, and no
             // project ID is given, so the lookup is by name.
             returnValue = Kernel.FindProject(null, serverName, serverName, projectName, null, loginID, password, authMode, out project);
-			if (returnValue == EnumFindProjectStatus.FIND_PROJECT_OK)
+			if (returnValue == EnumFindProjectStatus.FIND_PROJECT_SUCCESS)
 			{
                 // The deep-copy flag is set only when the project was found.
                 _deepCopy = true;
@@ -245,7 +245,7 @@ namespace BelraBex
                 _project.ProjectID, loginID, _project.ProjectSource.Password, 
                 _project.ProjectSource.AuthenticationMode, out newProject);
 
-            if (status == EnumFindProjectStatus.FIND_PROJECT_OK)
+            if (status == EnumFindProjectStatus.FIND_PROJECT_SUCCESS)
             {
                 // The report is rebound to the newly found project only on success; on failure the
                 // old project is kept.

@@ -543,7 +543,7 @@ namespace BelraBex
                     _resultFlags = EnumMWSResultFlags.MWSReturnAttachmentIndex;
                     _resultFlags |= EnumMWSResultFlags.MWSVisualizationSWF;
                     _resultFlags |= EnumMWSResultFlags.MWSVisualizationXML;
-                    _execFlags = EnumMWSExecutionFlags.MWSRunAsync;
+                    _executionFlags = EnumMWSExecutionFlags.MWSRunAsync;
                     SetExportSettings(null);
                     // Falls back to the report default when no visualization is chosen.
                     if (SelectedVisualization == null ||

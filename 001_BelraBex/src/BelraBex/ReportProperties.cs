@@ -117,7 +117,7 @@ namespace BelraBex
 		private bool _applyDateTimeFormatting = false;
 
 		// Style Sharing Mode
-		private BelraBex.StyleManagementTools.EnumShareStyles _styleSharingMode = default(BelraBex.StyleManagementTools.EnumShareStyles);
+		private StyleManagementTools.EnumShareStyles _styleSharingMode = default(StyleManagementTools.EnumShareStyles);
 
 		// Style Sharing Name
 		private string _styleSharingName;
@@ -857,7 +857,7 @@ namespace BelraBex
 		[GlobalizedCategory("MOZ_REPORT_PROPERTIES_DISPLAY_CATEGORY")]
 		[PropertyOrder(316)]
 		[TypeConverter("BelraBex.StyleSharingEnumConverter")]
-		public BelraBex.StyleManagementTools.EnumShareStyles StyleSharingMode
+		public StyleManagementTools.EnumShareStyles StyleSharingMode
 		{
 			get
 			{

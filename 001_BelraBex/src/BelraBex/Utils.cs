@@ -27,7 +27,7 @@ using MozartAddIn.EVRELORWebServices;
 using MineVio;
 using System.Collections.Specialized;
 
-using Logger = MozartAddIn.Logger;
+using Logger = BelraBex.Logger;
 
 namespace BelraBex
 {
@@ -117,6 +117,36 @@ namespace BelraBex
 		internal const int EXCEL_LOCALE_ID_UNKNOWN = -1;
 
 		internal const string REFUSE_UPGRADE = "0.0.0.0";
+
+		//**************************************
+		// Main dialog details views (zero is left for the default view)
+		//**************************************
+		internal const int DETAILS_VIEW_FOLDER = 1;
+		internal const int DETAILS_VIEW_REPORT_VIEWS = 2;
+		internal const int DETAILS_VIEW_CUBE_VIEWS = 3;
+		internal const int DETAILS_VIEW_TAB_REPORTS = 4;
+		internal const int DETAILS_VIEW_DOCUMENTS = 5;
+		internal const int DETAILS_VIEW_CREATE_REPORT = 6;
+		internal const int DETAILS_VIEW_CREATE_DOCUMENT = 7;
+		internal const int DETAILS_VIEW_HISTORY_LIST = 8;
+		internal const int DETAILS_VIEW_PROJECT = 9;
+		internal const int DETAILS_VIEW_REPORT_INFO = 10;
+		internal const int DETAILS_VIEW_SMART_TAG = 11;
+		internal const int DETAILS_VIEW_SEARCH = 12;
+		internal const int DETAILS_VIEW_WEB_REPORT_EDITOR = 13;
+		internal const int DETAILS_VIEW_WEB_REPORT_TEMPLATES = 14;
+		internal const int DETAILS_VIEW_WEB_DOCUMENT_EDITOR = 15;
+		internal const int DETAILS_VIEW_WEB_DOCUMENT_TEMPLATES = 16;
+		internal const int DETAILS_VIEW_WEB_PROMPT_EDITOR = 17;
+		internal const int DETAILS_VIEW_WEB_FILTER_EDITOR = 18;
+		internal const int DETAILS_VIEW_WEB_CUSTOM_GROUP_EDITOR = 19;
+		internal const int DETAILS_VIEW_SHARED_REPORTS = 20;
+		internal const int DETAILS_VIEW_MY_REPORTS = 21;
+		internal const int DETAILS_VIEW_SHORTCUTS = 22;
+		internal const int DETAILS_VIEW_WEB_SERVERS = 23;
+		internal const int DETAILS_VIEW_WEB_PROJECTS = 24;
+		internal const int DETAILS_VIEW_WEB_OBJECTS = 25;
+		internal const int DETAILS_VIEW_WEB_ADDINS = 26;
 
 		//**************************************
 		// Web Constants
@@ -211,6 +241,12 @@ namespace BelraBex
 			set {
 				_officeVersion = value;
 			}
+		}
+
+		/// <summary>
+		/// The main dialog's icon positions, reachable as Utils.MainDialogIcons.EnumMainDialogIcons.
+		/// </summary>
+		internal class MainDialogIcons : MineVio.MainDialogIcons {
 		}
 
 		#region Version information properties

@@ -7,6 +7,8 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Interop.Excel;
 
 using XmlProcessing;
+using Constants = XmlProcessing.Constants;
+using Outline = XmlProcessing.Outline;
 using System.Web;
 using BelraBex;
 using MineVio;
@@ -571,7 +573,7 @@ namespace ExcelHelpers
                             XlBorderWeight xlWeight;
                             // A border is only written when its code translates to an Excel line
                             // style and weight; other codes leave that edge unchanged.
-                            bool bOK = StyleManagementTools.StyleMappingUtility.TranslateBorder_EVRELORCodeToExcel(border.BorderLineCode,
+                            bool bOK = StyleManagementTools.StyleMappingUtility.TranslateBorder_MSTRCodeToExcel(border.BorderLineCode,
                                                                                                         out xlLineStyle, out xlWeight);
                             if (bOK)
                             {

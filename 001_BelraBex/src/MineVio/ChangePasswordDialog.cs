@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
-using MicroStrategy.WebServices;
 
 using BelraBex;
 

@@ -6,8 +6,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using MicroStrategy.WebServices;
-using MicroStrategy.WebServices.XmlSerializers;
 using System.Windows.Forms ;
 
 using BelraBex;

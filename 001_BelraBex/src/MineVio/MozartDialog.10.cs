@@ -8,11 +8,12 @@ using System.Windows.Forms;
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
 using BelraBex;
-using BelraBex.Kernel;
+using Shortcut = BelraBex.Shortcut;
 using MineVio;
 
 namespace MineVio
 {
+    using static BelraBex.Kernel;
     public partial class MozartDialog : Form
     {
         /// <summary>

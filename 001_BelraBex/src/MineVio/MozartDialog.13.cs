@@ -8,27 +8,6 @@ namespace MineVio {
         // A delegate used to show the web page
         internal delegate void DelegateShowWeb(bool showPage);
 
-        // The views that can be displayed in the details area
-        private enum EnumDetailsView {
-            DETAILS_VIEW_MY_REPORTS,
-            DETAILS_VIEW_SHARED_REPORTS,
-            DETAILS_VIEW_CREATE_REPORT,
-            DETAILS_VIEW_CREATE_DOCUMENT,
-            DETAILS_VIEW_FOLDER,
-            DETAILS_VIEW_HISTORY_LIST,
-            DETAILS_VIEW_PROJECT,
-            DETAILS_VIEW_REPORT_INFO,
-            DETAILS_VIEW_SMART_TAG,
-            DETAILS_VIEW_SEARCH,
-            DETAILS_VIEW_WEB_REPORT_EDITOR,
-            DETAILS_VIEW_WEB_REPORT_TEMPLATES,
-            DETAILS_VIEW_WEB_DOCUMENT_EDITOR,
-            DETAILS_VIEW_WEB_DOCUMENT_TEMPLATES,
-            DETAILS_VIEW_WEB_PROMPT_EDITOR,
-            DETAILS_VIEW_WEB_FILTER_EDITOR,
-            DETAILS_VIEW_WEB_CUSTOM_GROUP_EDITOR
-        }
-
         #endregion
         #region Button event handlers /////////////////////////////////////////////////
 

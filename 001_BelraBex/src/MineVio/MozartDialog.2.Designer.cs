@@ -211,7 +211,13 @@ namespace MineVio
             STATUS_BAR_PANEL_PROJECT_SOURCE = 0,
             STATUS_BAR_PANEL_PROJECT = 1,
             STATUS_BAR_PANEL_LOGIN_NAME = 2,
-            STATUS_BAR_PANEL_FOLDER = 3
+            STATUS_BAR_PANEL_FOLDER = 3,
+            /// <summary>
+            /// The connection panel is the project source panel, and the login ID panel is the
+            /// login name panel.
+            /// </summary>
+            STATUS_BAR_PANEL_CONNECTION = STATUS_BAR_PANEL_PROJECT_SOURCE,
+            STATUS_BAR_PANEL_LOGIN_ID = STATUS_BAR_PANEL_LOGIN_NAME
         };
     }
 }

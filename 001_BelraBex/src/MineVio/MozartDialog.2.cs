@@ -8,15 +8,12 @@ using Microsoft.Web.Services3.Addressing;
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
 using BelraBex;
-using BelraBex.Configuration;
-using BelraBex.Kernel;
-using WscWebSer = BelraBex.EVRELORWebServices.WscWebSer;
-using WscDocServ = BelraBex.EVRELORWebServices.WscDocServ;
 using ConfigOptions = BelraBex.ConfigOptions;
 using ADODB;
 
 namespace MineVio
 {
+	using static BelraBex.Kernel;
 	#region MozartDialog class
 	/// <summary>
 	/// Mozart Main Dialog box
@@ -45,21 +42,9 @@ namespace MineVio
 	{
 		#region Member fields
 
-		private OfficeAdapters.ApplicationAssistant _applicationAssistant;
-
 		private string _currentEditObjectName = string.Empty;
 
 		private ToolTip _toolTip = new ToolTip();
-
-		private string _dummyNodeName;
-
-		private bool _initialized = false;
-
-		private Folder _currentFolder = null;
-
-		private SmartTagAliasDialog _aliasDialog;
-
-		private SearchDialog _searchDialog;
 
 		private int _lastFolderViewIndex = -1;
 
@@ -80,33 +65,6 @@ namespace MineVio
 		private int _lastSmartTagsViewIndex = -1;
 
 		private int _lastSmartTagsViewColumnIndex = -1;
-
-		private string _dialogCaptionRoot;
-
-		private WaitDialog _waitWebLoadDialog;
-
-		#region Thread stuff
-
-		private DelegateShowWeb _showWebPageDelegate;
-		#endregion
-
-		#region Controls
-		private ListView _shortcutsList;
-		private TreeView _folderTree;
-		private ListView _detailsSearch;
-		private ListView _detailsHistory;
-		private ListView _detailsProjects;
-		private ListView _detailsSmartTags;
-		private ToolStripMenuItem _viewMenuReportInfo;
-		private ListView _detailsFolder;
-		private ColumnHeader _detailsFolderColName;
-		private ImageList _imageListSmall;
-		private ImageList _imageListLarge;
-		private HelpProvider _mozartHelp;
-		private ToolStripMenuItem _popupShortcutsReportInfo;
-		private ToolStripMenuItem _documentMenu;
-		private ReportInfoControl _detailsReportInfo;
-		#endregion
 
 		#endregion
 

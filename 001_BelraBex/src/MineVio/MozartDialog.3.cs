@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Threading;
 using BelraBex;
 using System.Windows.Forms;
-using Evrelor.OfficeAdapter;
-using MozartHDXInterface;
 #endregion Using
 namespace MineVio
 {

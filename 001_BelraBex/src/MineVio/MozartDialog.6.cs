@@ -35,7 +35,15 @@ namespace MineVio
 			DETAILS_VIEW_WEB_PROMPT_EDITOR	= BelraBex.Utils.DETAILS_VIEW_WEB_PROMPT_EDITOR,
 			DETAILS_VIEW_WEB_FILTER_EDITOR	= BelraBex.Utils.DETAILS_VIEW_WEB_FILTER_EDITOR,
 			DETAILS_VIEW_WEB_CUSTOM_GROUP_EDITOR = BelraBex.Utils.DETAILS_VIEW_WEB_CUSTOM_GROUP_EDITOR,
-			DETAILS_VIEW_SHARED_REPORTS = BelraBex.Utils.DETAILS_VIEW_SHARED_REPORTS
+			DETAILS_VIEW_SHARED_REPORTS = BelraBex.Utils.DETAILS_VIEW_SHARED_REPORTS,
+			DETAILS_VIEW_MY_REPORTS		= BelraBex.Utils.DETAILS_VIEW_MY_REPORTS,
+			DETAILS_VIEW_SHORTCUTS		= BelraBex.Utils.DETAILS_VIEW_SHORTCUTS,
+			DETAILS_VIEW_SMART_TAGS		= BelraBex.Utils.DETAILS_VIEW_SMART_TAG,	// the smart tag view under its other spelling
+			DETAILS_VIEW_WEB_SERVERS	= BelraBex.Utils.DETAILS_VIEW_WEB_SERVERS,
+			DETAILS_VIEW_WEB_PROJECTS	= BelraBex.Utils.DETAILS_VIEW_WEB_PROJECTS,
+			DETAILS_VIEW_WEB_OBJECTS	= BelraBex.Utils.DETAILS_VIEW_WEB_OBJECTS,
+			DETAILS_VIEW_WEB_ADDINS		= BelraBex.Utils.DETAILS_VIEW_WEB_ADDINS,
+			enumViewDefault				= 0
 		};
 
 		private bool ShowDetails(EnumDetailsView detailsView)
@@ -829,7 +837,7 @@ namespace MineVio
 		/// Runs or drills into the selection according to the current view. Views without a handler
 		/// only log an error.
 		/// </summary>
-		private void ProcessDetailsSelection(BelraBex.EnumPresentAs presentAs, bool toHistory)
+		private void ProcessDetailsSelection(BelraBex.EnumPresentAs presentAs, bool toHistory = false)
 		{
 			if ((_currentDetailsView == EnumDetailsView.DETAILS_VIEW_FOLDER) ||
 				(_currentDetailsView == EnumDetailsView.DETAILS_VIEW_SHARED_REPORTS) ||
@@ -871,7 +879,7 @@ namespace MineVio
 			}
 		}
 
-		private void NavigateDetailsSelection(BelraBex.EnumPresentAs presentAs, bool toHistory)
+		private void NavigateDetailsSelection(BelraBex.EnumPresentAs presentAs, bool toHistory = false)
 		{
 			if ((_currentDetailsView == EnumDetailsView.DETAILS_VIEW_FOLDER) ||
 				(_currentDetailsView == EnumDetailsView.DETAILS_VIEW_SHARED_REPORTS) ||

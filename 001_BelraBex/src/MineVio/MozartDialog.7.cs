@@ -9,15 +9,11 @@ using System.Threading;
 using MicrosoftOfficeCore = Microsoft.Office.Core;
 using ADODB;
 
-using MOIMAIN;
 using BelraBex;
+using Shortcut = BelraBex.Shortcut;
 using MozartAddIn.EVRELORWebServices;
 using OfficeAdapters;
-using OfficeUtilities.Miscellaneous;
-using OfficeUtilities.Configurations;
 
-using MozartMsoAdaptor;
-using MozartMsoAdaptor.PanelStyle;
 
 namespace MineVio
 {
@@ -109,7 +105,7 @@ namespace MineVio
         /// Runs the selected reports and documents as one batch. If the selection holds none, it
         /// browses to the folder of a selected folder or shortcut instead.
         /// </summary>
-        void ExecuteOrNavigateSearchDetailsSelection(EnumPresentAs presentAs, bool toHistory)
+        void ExecuteOrNavigateSearchDetailsSelection(EnumPresentAs presentAs, bool toHistory = false)
         {
             ObjectInfo objectInfo;
             ObjectInfos objectInfos = new ObjectInfos();

@@ -8,6 +8,7 @@ using System.Security;
 
 // Setup Additional System References
 using BelraBex;
+using Shortcut = BelraBex.Shortcut;
 using MozartAddIn.EVRELORWebServices;
 
 namespace MineVio

@@ -3,7 +3,8 @@ using System.Windows.Forms;
 
 using MozartAddIn.EVRELORWebServices;
 using BelraBex;
-using BelraBex.Kernel;
+using Shortcut = BelraBex.Shortcut;
+using static BelraBex.Kernel;
 
 namespace MineVio
 {

@@ -1,4 +1,3 @@
-using MOIWebFormUtil;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using BelraBex;
-using BelraBex.Kernel;
+using static BelraBex.Kernel;
 
 namespace MineVio
 {

@@ -126,7 +126,7 @@ namespace MineVio
 		{
 			// _graphUnits, not the combo text, is what gets saved. It changes only when
 			// AdjustFixedUnits runs from a combo selection.
-			Kernel.ConfigOptions.ExcelChartScaleOption = _graphScaleRelativeRadio.Checked ? EnumScaleDisplayOption.SCALE_PROPORTIONAL : EnumScaleDisplayOption.SCALE_FIXEDSIZE;
+			Kernel.ConfigOptions.ExcelChartScaleOption = _graphScaleRelativeRadio.Checked ? EnumScaleDisplayOption.SCALE_PROPORTIONAL : EnumScaleDisplayOption.SCALE_FIXED_SIZE;
 			// The casts truncate. A ratio spin showing 100 saves 100, and the fixed sizes keep
 			// their decimals as float.
 			Kernel.ConfigOptions.ExcelChartWidthRatio = (int) _graphRelativeWidthSpin.Value;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Data;
 using BelraBex;
-using BelraBex.Kernel;
+using static BelraBex.Kernel;
 using OfficeAdapters;
 
 namespace MineVio {

@@ -301,7 +301,7 @@ namespace MineVio
 
 		private void CreateTrustRelationship()
 		{
-			if (Kernel.EstablishTrust(Kernel.ApplicationAssistant.ActiveProject, web: false, ParentForm))
+			if (Kernel.EstablishTrust(Kernel.ApplicationAssistant.ActiveProject, deleteTrust: false, ParentForm))
 			{
 				Utils.DisplayEVRELOROfficeError(ParentForm, Utils.GetEVRELOROfficeString("MOZ_TRUST_CREATE_SUCCESS", Kernel.ApplicationAssistant.ActiveProject.ProjectSource.ServerName), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				_trustCreateDeleteButton.Text = Utils.GetEVRELOROfficeString("MOZ_OPTIONS_SERVER_CONTROL_TRUST_BUTTON_DELETE");
@@ -316,7 +316,7 @@ namespace MineVio
 
 		private void DeleteTrustRelationship()
 		{
-			if (Kernel.EstablishTrust(Kernel.ApplicationAssistant.ActiveProject, web: true, ParentForm))
+			if (Kernel.EstablishTrust(Kernel.ApplicationAssistant.ActiveProject, deleteTrust: true, ParentForm))
 			{
 				Utils.DisplayEVRELOROfficeError(ParentForm, Utils.GetEVRELOROfficeString("MOZ_TRUST_DELETE_SUCCESS", Kernel.ApplicationAssistant.ActiveProject.ProjectSource.ServerName), MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				_trustCreateDeleteButton.Text = Utils.GetEVRELOROfficeString("MOZ_OPTIONS_SERVER_CONTROL_TRUST_BUTTON_CREATE");

@@ -128,7 +128,7 @@ namespace MineVio
 			// Any state other than the relative radio being checked is saved as fixed.
 			Kernel.ConfigOptions.WordChartScaleOption		= (_graphScaleRelativeRadio.Checked) ? 
 														EnumScaleDisplayOption.SCALE_PROPORTIONAL : 
-														EnumScaleDisplayOption.SCALE_FIXED;
+														EnumScaleDisplayOption.SCALE_FIXED_SIZE;
 			// The int cast drops any fraction.
 			Kernel.ConfigOptions.WordChartWidthRatio		= (int)_graphRelativeWidthSpin.Value;
 			Kernel.ConfigOptions.WordChartHeightRatio		= (int)_graphRelativeHeightSpin.Value;
@@ -139,7 +139,7 @@ namespace MineVio
 
 			Kernel.ConfigOptions.WordNonChartScaleOption			= (_nonGraphScaleRelativeRadio.Checked) ? 
 																EnumScaleDisplayOption.SCALE_PROPORTIONAL : 
-																EnumScaleDisplayOption.SCALE_FIXED;
+																EnumScaleDisplayOption.SCALE_FIXED_SIZE;
 			Kernel.ConfigOptions.WordNonChartWidthRatio			= (int)_nonGraphRelativeWidthSpin.Value;
 			Kernel.ConfigOptions.WordNonChartHeightRatio			= (int)_nonGraphRelativeHeightSpin.Value;
 			Kernel.ConfigOptions.WordNonChartLockAspectRatio		= _nonGraphLockAspectCheck.Checked;

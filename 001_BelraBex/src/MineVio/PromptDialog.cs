@@ -120,39 +120,39 @@ namespace MineVio
 
 				switch (prompt.PromptType)
 				{
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeLong):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeString):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDouble):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBigDecimal):
+					case (EnumMOIPromptType.MOIPromptTypeLong):
+					case (EnumMOIPromptType.MOIPromptTypeString):
+					case (EnumMOIPromptType.MOIPromptTypeDouble):
+					case (EnumMOIPromptType.MOIPromptTypeBigDecimal):
 						PromptSimpleControl simpleControl = new PromptSimpleControl();
 						_promptAnswerPanel.Controls.Add(simpleControl);
 						InitializeControl(simpleControl);
 						prompt.PromptUserControl = simpleControl;
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDate):
+					case (EnumMOIPromptType.MOIPromptTypeDate):
 						PromptDateControl dateControl = new PromptDateControl();
 						_promptAnswerPanel.Controls.Add(dateControl);
 						InitializeControl(dateControl);
 						prompt.PromptUserControl = dateControl;
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeObject):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeElement):
+					case (EnumMOIPromptType.MOIPromptTypeObject):
+					case (EnumMOIPromptType.MOIPromptTypeElement):
 						PromptObjectControl objectControl = new PromptObjectControl();
 						_promptAnswerPanel.Controls.Add(objectControl);
 						InitializeControl(objectControl);
 						prompt.PromptUserControl = objectControl;
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDimty):
+					case (EnumMOIPromptType.MOIPromptTypeDimty):
 						PromptLevelControl levelControl = new PromptLevelControl();
 						_promptAnswerPanel.Controls.Add(levelControl);
 						InitializeControl(levelControl);
 						prompt.PromptUserControl = levelControl;
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeSAPExpression):
+					case (EnumMOIPromptType.MOIPromptTypeSAPExpression):
 						PromptSAPExpressionControl SAPExpressionControl = new PromptSAPExpressionControl();
 						_promptAnswerPanel.Controls.Add(SAPExpressionControl);
 						InitializeControl(SAPExpressionControl);
@@ -160,8 +160,8 @@ namespace MineVio
 						break;
 
 					// Boolean and expression prompts get no answer control here.
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBoolean):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeExpression):
+					case (EnumMOIPromptType.MOIPromptTypeBoolean):
+					case (EnumMOIPromptType.MOIPromptTypeExpression):
 						break;
 
 					default:
@@ -232,41 +232,41 @@ namespace MineVio
 		{
 			switch (prompt.PromptType)
 			{
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeLong):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeString):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDouble):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBigDecimal):
+				case (EnumMOIPromptType.MOIPromptTypeLong):
+				case (EnumMOIPromptType.MOIPromptTypeString):
+				case (EnumMOIPromptType.MOIPromptTypeDouble):
+				case (EnumMOIPromptType.MOIPromptTypeBigDecimal):
 					PromptSimpleControl simpleControl = (PromptSimpleControl)prompt.PromptUserControl;
 					simpleControl.Initialize(prompt);
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDate):
+				case (EnumMOIPromptType.MOIPromptTypeDate):
 					PromptDateControl dateControl = (PromptDateControl)prompt.PromptUserControl;
 					dateControl.Initialize(prompt);
 					dateControl.ResetAnswer();
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeObject):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeElement):
+				case (EnumMOIPromptType.MOIPromptTypeObject):
+				case (EnumMOIPromptType.MOIPromptTypeElement):
 					PromptObjectControl objectControl = (PromptObjectControl)prompt.PromptUserControl;
 					objectControl.Initialize(prompt);
 					objectControl.ResetDefaultAnswer();
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDimty):
+				case (EnumMOIPromptType.MOIPromptTypeDimty):
 					PromptLevelControl levelControl = (PromptLevelControl)prompt.PromptUserControl;
 					levelControl.Initialize(prompt);
 					levelControl.ResetDefaultAnswer();
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeSAPExpression):
+				case (EnumMOIPromptType.MOIPromptTypeSAPExpression):
 					PromptSAPExpressionControl SAPExpressionControl = (PromptSAPExpressionControl)prompt.PromptUserControl;
 					SAPExpressionControl.Initialize(prompt);
 					SAPExpressionControl.ResetDefaultAnswer();
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBoolean):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeExpression):
+				case (EnumMOIPromptType.MOIPromptTypeBoolean):
+				case (EnumMOIPromptType.MOIPromptTypeExpression):
 					break;
 
 				default:
@@ -399,42 +399,42 @@ namespace MineVio
 			}
 			switch (prompt.PromptType)
 			{
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeLong):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeString):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDouble):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBigDecimal):
+				case (EnumMOIPromptType.MOIPromptTypeLong):
+				case (EnumMOIPromptType.MOIPromptTypeString):
+				case (EnumMOIPromptType.MOIPromptTypeDouble):
+				case (EnumMOIPromptType.MOIPromptTypeBigDecimal):
 					PromptSimpleControl simpleControl = (PromptSimpleControl)prompt.PromptUserControl;
 					simpleControl.Initialize(prompt);
 					simpleControl.Visible = true;
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDate):
+				case (EnumMOIPromptType.MOIPromptTypeDate):
 					PromptDateControl dateControl = (PromptDateControl)prompt.PromptUserControl;
 					dateControl.Initialize(prompt);
 					dateControl.Visible = true;
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeObject):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeElement):
+				case (EnumMOIPromptType.MOIPromptTypeObject):
+				case (EnumMOIPromptType.MOIPromptTypeElement):
 					PromptObjectControl objectControl = (PromptObjectControl)prompt.PromptUserControl;
 					objectControl.Initialize(prompt);
 					objectControl.Visible = true;
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDimty):
+				case (EnumMOIPromptType.MOIPromptTypeDimty):
 					PromptLevelControl levelControl = (PromptLevelControl)prompt.PromptUserControl;
 					levelControl.Initialize(prompt);
 					levelControl.Visible = true;
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeSAPExpression):
+				case (EnumMOIPromptType.MOIPromptTypeSAPExpression):
 					PromptSAPExpressionControl SAPExpressionControl = (PromptSAPExpressionControl)prompt.PromptUserControl;
 					SAPExpressionControl.Initialize(prompt);
 					SAPExpressionControl.Visible = true;
 					break;
 
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBoolean):
-				case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeExpression):
+				case (EnumMOIPromptType.MOIPromptTypeBoolean):
+				case (EnumMOIPromptType.MOIPromptTypeExpression):
 					break;
 
 				default:
@@ -494,27 +494,27 @@ namespace MineVio
 
 				switch (prompt.PromptType)
 				{
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeLong):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeString):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDouble):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBigDecimal):
+					case (EnumMOIPromptType.MOIPromptTypeLong):
+					case (EnumMOIPromptType.MOIPromptTypeString):
+					case (EnumMOIPromptType.MOIPromptTypeDouble):
+					case (EnumMOIPromptType.MOIPromptTypeBigDecimal):
 						canExecute = prompt.SimplePrompt.ValidateAnswer();
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDate):
+					case (EnumMOIPromptType.MOIPromptTypeDate):
 						canExecute = prompt.DateTimePrompt.ValidateAnswer();
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeObject):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeElement):
+					case (EnumMOIPromptType.MOIPromptTypeObject):
+					case (EnumMOIPromptType.MOIPromptTypeElement):
 						canExecute = (prompt.ObjectPrompt).ValidateAnswer();
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeDimty):
+					case (EnumMOIPromptType.MOIPromptTypeDimty):
 						canExecute = (prompt.LevelPrompt).ValidateAnswer();
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeSAPExpression):
+					case (EnumMOIPromptType.MOIPromptTypeSAPExpression):
 						PromptSAPExpressionControl SAPExpressionControl = (PromptSAPExpressionControl)prompt.PromptUserControl;
 						// The answer collections are built from the control before validation, so
 						// the check sees what is on screen.
@@ -522,8 +522,8 @@ namespace MineVio
 						canExecute = (prompt.SAPExpressionPrompt).ValidateAnswer();
 						break;
 
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeBoolean):
-					case (EnumDORTEVIKPromptType.DORTEVIKPromptTypeExpression):
+					case (EnumMOIPromptType.MOIPromptTypeBoolean):
+					case (EnumMOIPromptType.MOIPromptTypeExpression):
 						break;
 
 					default:

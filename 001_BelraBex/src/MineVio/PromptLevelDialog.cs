@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using System.Web.Services.Protocols;
-using Microsoft.Web.Services3.Messaging;
 using MozartAddIn.EVRELORWebServices; 
 using BelraBex;
 

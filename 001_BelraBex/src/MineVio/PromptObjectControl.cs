@@ -8,10 +8,10 @@ using System.Threading;
 using System.Runtime.InteropServices;
 
 using BelraBex;
-using BelraBex.Kernel;
 
 namespace MineVio
 {
+    using static BelraBex.Kernel;
     /// <summary>
     /// This control is used when the prompt is an Object prompt, and also
     /// for Element prompts.

@@ -1,9 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Strings = CallaVia.Office.Resources.Strings;
-using CallaVia.Office.Kernel;
-using CallaVia.Office;
 
 namespace MineVio
 {

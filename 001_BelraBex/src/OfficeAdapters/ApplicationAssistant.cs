@@ -1144,6 +1144,147 @@ namespace OfficeAdapters
 			return newMenubar;
 		}
 
+		/// <summary>
+		/// Adds the report items to a shortcut popup in the order of EnumMenuItemType, each joined to
+		/// its Click handler, and keeps every button in submenusArray, whose positions the
+		/// assistants' EnableSubMenus rely on.
+		/// </summary>
+		protected void MakeShortcutSubMenu(CommandBarPopup popup, string parentName, ArrayList submenusArray)
+		{
+			string tag = "MozartAddIn.MozartAddIn.EVRELORPopup." + parentName + ".";
+			string[] captions = HostCaptions();
+
+			submenusArray.Clear();
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_REFRESH_REPORT"), 0, this.Refresh_Report_Click, tag + "RefreshReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_REEXECUTE_REPORT"), 0, this.Reexecute_Report_Click, tag + "ReexecuteReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_REPROMPT_REPORT"), 0, this.Reprompt_Report_Click, tag + "RepromptReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, captions[0], 0, this.Refresh_Click, tag + "RefreshAll"));
+			submenusArray.Add(MakeNewMenubarItem(popup, captions[1], 0, this.ReExecute_Click, tag + "ReexecuteAll"));
+			submenusArray.Add(MakeNewMenubarItem(popup, captions[2], 0, this.RePrompt_Click, tag + "RepromptAll"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_CLEAR_REPORT"), 0, this.Clear_Report_Click, tag + "ClearReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_CLEARDATA_REPORT"), 0, this.ClearData_Report_Click, tag + "ClearReportData"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_DELETE_REPORT"), 0, this.Delete_Report_Click, tag + "DeleteReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_SMARTTAG_REPORT"), 0, this.SmartTag_Report_Click, tag + "SmartTagReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_SMARTTAG_ALIAS_REPORT"), 0, this.SmartTag_Alias_Report_Click, tag + "SmartTagAliasReport"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_REPORT_PROPERTIES"), 0, this.Report_Properties_Click, tag + "ReportProperties"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHORTCUT_EDIT_REPORT"), 0, this.Report_Edit_Click, tag + "Edit"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.CallaViaMenuItemName, 0, this.Browse_Click, tag + "Office"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.ReportsMenuItemName, 0, this.Reports_Click, tag + "Reports"));
+			submenusArray.Add(MakeNewMenubarItem(popup, BelraBex.Utils.OptionsMenuItemName, 0, this.Options_Click, tag + "Options"));
+
+			// Groups as in the add-in's ribbon context menu: report, all reports, clear and delete,
+			// smart tags, properties, web edit, then the dialogs.
+			foreach (int first in new int[] { 3, 6, 9, 11, 12, 13 })
+			{
+				((CommandBarButton)submenusArray[first]).BeginGroup = true;
+			}
+		}
+
+		/// <summary>
+		/// The captions that depend on the host, chosen by the assistant's type as RibbonHelper does:
+		/// Refresh All, Re-execute All and Re-prompt All, then the Refresh and Reports button
+		/// tooltips.
+		/// </summary>
+		private string[] HostCaptions()
+		{
+			if (this is AssistExcel)
+				return new string[] { BelraBex.Utils.RefreshExcelMenuItemName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REEXECUTE_EXCEL"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REPROMPT_EXCEL"),
+					BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REFRESH_TOOLTIP_EXCEL"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REPORTS_TOOLTIP_EXCEL") };
+			if (this is AssistPowerPoint)
+				return new string[] { BelraBex.Utils.RefreshPowerPointMenuItemName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REEXECUTE_POWERPOINT"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REPROMPT_POWERPOINT"),
+					BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REFRESH_TOOLTIP_POWERPOINT"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REPORTS_TOOLTIP_POWERPOINT") };
+			if (this is AssistWord)
+				return new string[] { BelraBex.Utils.RefreshWordMenuItemName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REEXECUTE_WORD"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REPROMPT_WORD"),
+					BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REFRESH_TOOLTIP_WORD"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REPORTS_TOOLTIP_WORD") };
+			return new string[] { BelraBex.Utils.RefreshAccessMenuItemName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REEXECUTE_ACCESS"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENU_ITEM_REPROMPT_ACCESS"),
+				BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REFRESH_TOOLTIP_ACCESS"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_REPORTS_TOOLTIP_ACCESS") };
+		}
+
+		/// <summary>
+		/// Creates the add-in toolbar through the host's command bars at the stored row and left
+		/// position, with the browse, refresh, reports and options buttons joined to their Click
+		/// handlers and shown as the settings say. The assistants' MakeToolbar call this.
+		/// </summary>
+		protected bool MakeToolbar(CommandBars commandBars, string toolbarName, int rowIndex, int left)
+		{
+			try
+			{
+				string[] captions = HostCaptions();
+
+				// Temporary, so the host does not keep the bar between sessions.
+				_toolbar = commandBars.Add(toolbarName, MsoBarPosition.msoBarTop, false, true);
+				_toolbar.RowIndex = rowIndex;
+				_toolbar.Left = left;
+
+				_browseButton = MakeNewButton(_toolbar, BelraBex.Utils.CallaViaButtonName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_MAIN_TOOLTIP"), 0,
+					BelraBex.ConfigOptions.CallaViaButtonStyle, this.Browse_Click, "MozartAddIn.MozartAddIn.Browse", BelraBex.ConfigOptions.ShowCallaViaButton);
+				_refreshButton = MakeNewButton(_toolbar, BelraBex.Utils.RefreshButtonName, captions[3], 0,
+					BelraBex.ConfigOptions.RefreshButtonStyle, this.Refresh_Click, "MozartAddIn.MozartAddIn.Refresh", BelraBex.ConfigOptions.ShowRefreshButton);
+				_reportsButton = MakeNewButton(_toolbar, BelraBex.Utils.ReportsButtonName, captions[4], 0,
+					BelraBex.ConfigOptions.ReportsButtonStyle, this.Reports_Click, "MozartAddIn.MozartAddIn.Reports", BelraBex.ConfigOptions.ShowReportsButton);
+				_optionsButton = MakeNewButton(_toolbar, BelraBex.Utils.OptionsButtonName, BelraBex.Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_BUTTON_OPTIONS_TOOLTIP"), 0,
+					BelraBex.ConfigOptions.OptionsButtonStyle, this.Options_Click, "MozartAddIn.MozartAddIn.Options", BelraBex.ConfigOptions.ShowOptionsButton && BelraBex.ConfigOptions.ShowOptions);
+
+				// Custom button images from the customization folder, when there are any.
+				SetButtonPicture(_browseButton, "office");
+				SetButtonPicture(_refreshButton, "refresh");
+				SetButtonPicture(_reportsButton, "reports");
+				SetButtonPicture(_optionsButton, "options");
+
+				_toolbar.Visible = BelraBex.ConfigOptions.ShowOfficeToolbar;
+				return true;
+			}
+			catch (Exception e)
+			{
+				BelraBex.Logger.WriteLogEntry("Office", "Error", "OfficeAdapters.ApplicationAssistant.MakeToolbar", e.Message + " - toolbarName=" + toolbarName);
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Adds the add-in menu to the host's menu bar, tagged so it can be found and removed again,
+		/// with one item per menu command joined to its Click handler. The assistants' MakeMenubar
+		/// call this.
+		/// </summary>
+		protected bool MakeMenubar(CommandBar menuBar, string menubarName, string tag)
+		{
+			object missing = Missing.Value;
+
+			try
+			{
+				string[] captions = HostCaptions();
+
+				_menubar = (CommandBarPopup)menuBar.Controls.Add(MsoControlType.msoControlPopup, missing, missing, missing, true);
+				_menubar.Caption = menubarName;
+				_menubar.Tag = tag;
+				_menubar.Visible = BelraBex.ConfigOptions.ShowOfficeMenu;
+
+				_browseMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.CallaViaMenuItemName, 0, this.Browse_Click, tag + ".Browse");
+				_refreshMenuItem = MakeNewMenubarItem(_menubar, captions[0], 0, this.Refresh_Click, tag + ".Refresh");
+				_reExecuteMenuItem = MakeNewMenubarItem(_menubar, captions[1], 0, this.ReExecute_Click, tag + ".ReExecute");
+				_rePromptMenuItem = MakeNewMenubarItem(_menubar, captions[2], 0, this.RePrompt_Click, tag + ".RePrompt");
+				_reportsMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.ReportsMenuItemName, 0, this.Reports_Click, tag + ".Reports");
+				_optionsMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.OptionsMenuItemName, 0, this.Options_Click, tag + ".Options");
+				_packageMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_PACKAGE", BelraBex.Utils.ProductName), 0, this.Package_Click, tag + ".Package");
+				_extractMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_EXTRACT", BelraBex.Utils.ProductName), 0, this.Extract_Click, tag + ".Extract");
+				_packageWizardMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_PACKAGE_WIZARD", BelraBex.Utils.ProductName), 0, this.PackageWizard_Click, tag + ".PackageWizard");
+				_helpMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_HELP", BelraBex.Utils.ProductName), 0, this.Help_Click, tag + ".Help");
+				_userGuideMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_USER_GUIDE", BelraBex.Utils.ProductName), 0, this.UserGuide_Click, tag + ".UserGuide");
+				_helpAboutMenuItem = MakeNewMenubarItem(_menubar, BelraBex.Utils.GetEVRELOROfficeString("MOZ_MENUBAR_ITEM_ABOUT", BelraBex.Utils.ProductName), 0, this.HelpAbout_Click, tag + ".About");
+
+				_reportsMenuItem.BeginGroup = true;
+				_packageMenuItem.BeginGroup = true;
+				_helpMenuItem.BeginGroup = true;
+				_optionsMenuItem.Visible = BelraBex.ConfigOptions.ShowOptions;
+				return true;
+			}
+			catch (Exception e)
+			{
+				BelraBex.Logger.WriteLogEntry("Office", "Error", "OfficeAdapters.ApplicationAssistant.MakeMenubar", e.Message + " - menubarName=" + menubarName);
+				return false;
+			}
+		}
+
 		protected void DeterminePresentAsType(BelraBex.ReportLocation reportLoc, BelraBex.DisplaySettings displaySettings, BelraBex.ReportInstance reportInstance, bool refreshing)
 		{
 			// Only implicit types and PRESENTAS_CHART are changed here. All other explicit types

@@ -115,6 +115,22 @@ namespace OfficeAdapters
 
         }
 
+        /// <summary>
+        /// Creates the add-in toolbar through Access's command bars where it was last left.
+        /// </summary>
+        public override bool MakeToolbar(string toolbarName)
+        {
+            return MakeToolbar(_theAccessApp.CommandBars, toolbarName, ConfigOptions.AccessToolbarRowIndex, ConfigOptions.AccessToolbarLeft);
+        }
+
+        /// <summary>
+        /// Adds the add-in menu to Access's menu bar.
+        /// </summary>
+        public override bool MakeMenubar(string menubarName)
+        {
+            return MakeMenubar(_theAccessApp.CommandBars.ActiveMenuBar, menubarName, "MozartAddIn.MozartAddIn.AccessMenubar");
+        }
+
         internal override void EnableShortcutMenus(bool enable)
         {
         }

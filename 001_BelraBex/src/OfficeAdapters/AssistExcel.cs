@@ -12,7 +12,7 @@ using MineVio;
 using OfficeAdapters.AdapterDisplay;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.Office.Core;
-using Constants = BelraBex.Constants;
+using Constants = XmlProcessing.Constants;
 
 namespace OfficeAdapters
 {
@@ -440,6 +440,51 @@ namespace OfficeAdapters
         }
 
         #region Menubar
+
+        /// <summary>
+        /// Keeps the Excel application, creates the display helper, UI interface and persistence
+        /// manager for it, and joins Excel's events (workbook open and activate, right click)
+        /// through the dispatch helper.
+        /// </summary>
+        public override bool SetOfficeApplication(object application)
+        {
+            try
+            {
+                _application = application;
+                _theExcelApp = (Microsoft.Office.Interop.Excel.Application)application;
+
+                _reportingManager.PersistMgr = new PersistExcel();
+                var excelUIInterface = new ExcelUIInterface();
+                excelUIInterface.SetExcelApp(_theExcelApp);
+                _officeUIInterface = excelUIInterface;
+                _displayHelper = new DisplayExcel();
+                _displayHelper.AppAssistant = this;
+
+                _excelDispatchHelper.SetupConnection(_theExcelApp);
+                return true;
+            }
+            catch (Exception exc)
+            {
+                Logger.WriteLogEntry(Constants.OFFICE_KEY, LoggingLevelKeys.LOGGING_LEVEL_COMMENT_STRING_ERROR, "OfficeAdapters.AssistExcel.SetOfficeApplication", exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Creates the add-in toolbar through Excel's command bars where it was last left.
+        /// </summary>
+        public override bool MakeToolbar(string toolbarName)
+        {
+            return MakeToolbar(_theExcelApp.CommandBars, toolbarName, ConfigOptions.ExcelToolbarRowIndex, ConfigOptions.ExcelToolbarLeft);
+        }
+
+        /// <summary>
+        /// Adds the add-in menu to Excel's menu bar.
+        /// </summary>
+        public override bool MakeMenubar(string menubarName)
+        {
+            return MakeMenubar(_theExcelApp.CommandBars.ActiveMenuBar, menubarName, "MozartAddIn.MozartAddIn.ExcelMenubar");
+        }
 
         public override bool UpdateMenubar()
         {
@@ -2253,7 +2298,7 @@ namespace OfficeAdapters
                     // false at an empty cell. A cell that is not a string throws, and the catch
                     // turns that into false.
                     cellValue = (string)((Range)activeSheet.get_Range(EXPORT_PERSISTENCE_START_LOCATION, nullItem)).get_Offset(0, offset++).Value2;
-                    if (cellValue.EndsWith(DataHelpers.XMLHelper.GetCloseTag("mi")))
+                    if (cellValue.EndsWith(BelraBex.DataHelpers.XMLHelper.GetCloseTag("mi")))
                     {
                         return true;
                     }
@@ -2317,7 +2362,7 @@ namespace OfficeAdapters
                             found = true;
                         }
                     }
-                } while (!persClob.EndsWith(DataHelpers.XMLHelper.GetCloseTag("mi")));
+                } while (!persClob.EndsWith(BelraBex.DataHelpers.XMLHelper.GetCloseTag("mi")));
 
                 // No exported binding is not an error, so the method reports true and leaves the
                 // sheet untouched.
@@ -2689,7 +2734,7 @@ namespace OfficeAdapters
 
                     if (!flash.Render())
                     {
-                        Logger.WriteLogEntry(BelraBex.Constants.DISPLAY_KEY, LoggingLevelKeys.LOGGING_LEVEL_COMMENT_STRING_ERROR, "OfficeAdapters.AssistExcel.DisplayedRefreshed",
+                        Logger.WriteLogEntry(Constants.DISPLAY_KEY, LoggingLevelKeys.LOGGING_LEVEL_COMMENT_STRING_ERROR, "OfficeAdapters.AssistExcel.DisplayedRefreshed",
                             rsLoc.ObjectInstance.Guid, "Failed to prepare Flash display for Excel grid");
                         success = false;
                         return success;

@@ -379,6 +379,52 @@ namespace OfficeAdapters
 		}
 
 		/// <summary>
+		/// Keeps the PowerPoint application, creates the display helper, UI interface and
+		/// persistence manager for it, and joins the presentation-open, selection-change and
+		/// right-click events.
+		/// </summary>
+		public override bool SetOfficeApplication(object application)
+		{
+			try
+			{
+				_application = application;
+				_thePowerPointApp = (Microsoft.Office.Interop.PowerPoint.Application)application;
+
+				_reportingManager.PersistMgr = new PersistPowerPoint();
+				_officeUIInterface = new PowerPointUIInterface();
+				_displayHelper = new DisplayPowerPoint();
+				_displayHelper.AppAssistant = this;
+
+				EApplication_Event powerPointEvents = _thePowerPointApp;
+				powerPointEvents.PresentationOpen += new EApplication_PresentationOpenEventHandler(PresentationOpen);
+				powerPointEvents.WindowSelectionChange += new EApplication_WindowSelectionChangeEventHandler(SelectionChange);
+				powerPointEvents.WindowBeforeRightClick += new EApplication_WindowBeforeRightClickEventHandler(BeforeRightClick);
+				return true;
+			}
+			catch(Exception ex)
+			{
+				Logger.WriteLogEntry("Office", "Error", "OfficeAdapters.AssistPowerPoint.SetOfficeApplication", ex.Message);
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Creates the add-in toolbar through PowerPoint's command bars where it was last left.
+		/// </summary>
+		public override bool MakeToolbar(string toolbarName)
+		{
+			return MakeToolbar(_thePowerPointApp.CommandBars, toolbarName, ConfigOptions.PowerPointToolbarRowIndex, ConfigOptions.PowerPointToolbarLeft);
+		}
+
+		/// <summary>
+		/// Adds the add-in menu to PowerPoint's menu bar.
+		/// </summary>
+		public override bool MakeMenubar(string menubarName)
+		{
+			return MakeMenubar(_thePowerPointApp.CommandBars.ActiveMenuBar, menubarName, "MozartAddIn.MozartAddIn.PowerPointMenubar");
+		}
+
+		/// <summary>
 		/// This method tells PowerPoint to update the menubar, using names stored
 		/// in the configOptions class.
 		/// Because of the dissonance between the menu item captions and the menu owners captions, we try the

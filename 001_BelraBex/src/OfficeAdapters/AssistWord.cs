@@ -16,6 +16,7 @@ using OfficeAdapters.AdapterDisplay;
 
 using Application = Microsoft.Office.Interop.Word.Application;
 using Selection = Microsoft.Office.Interop.Word.Selection;
+using Document = Microsoft.Office.Interop.Word.Document;
 
 namespace OfficeAdapters
 {
@@ -610,6 +611,51 @@ namespace OfficeAdapters
                     "OfficeAdapters.AssistWord.DeleteShortcuts", exc.Message);
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// Keeps the Word application, creates the display helper, UI interface and persistence
+        /// manager for it, and joins the document-open and right-click events.
+        /// </summary>
+        public override bool SetOfficeApplication(object application)
+        {
+            try
+            {
+                _application = application;
+                _theWordApp = (Microsoft.Office.Interop.Word.Application)application;
+
+                _reportingManager.PersistMgr = new PersistWord();
+                _officeUIInterface = new WordUIInterface();
+                _displayHelper = new DisplayWord();
+                _displayHelper.AppAssistant = this;
+
+                ApplicationEvents4_Event wordEvents = _theWordApp;
+                wordEvents.DocumentOpen += new ApplicationEvents4_DocumentOpenEventHandler(DocumentOpen);
+                wordEvents.WindowBeforeRightClick += new ApplicationEvents4_WindowBeforeRightClickEventHandler(BeforeRightClick);
+                return true;
+            }
+            catch (Exception exc)
+            {
+                Logger.WriteLogEntry("Office", "Error", "OfficeAdapters.AssistWord.SetOfficeApplication", exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Creates the add-in toolbar through Word's command bars where it was last left.
+        /// </summary>
+        public override bool MakeToolbar(string toolbarName)
+        {
+            _toolbarName = toolbarName;
+            return MakeToolbar(_theWordApp.CommandBars, toolbarName, ConfigOptions.WordToolbarRowIndex, ConfigOptions.WordToolbarLeft);
+        }
+
+        /// <summary>
+        /// Adds the add-in menu to Word's menu bar, with the tag DeleteMenubar looks for.
+        /// </summary>
+        public override bool MakeMenubar(string menubarName)
+        {
+            return MakeMenubar(_theWordApp.CommandBars.ActiveMenuBar, menubarName, "MozartAddIn.MozartAddIn.WordMenubar");
         }
 
         /// <summary>

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Xml;
 using BelraBex;
 using BelraBex.DataHelpers;
-using BelraBex.ExcelAdapter;
-using BelraBex.Commands;
 using MozartAddIn;
 using OfficeAdapters.AdapterDisplay;
 using ADODB;

@@ -18,9 +18,121 @@ namespace OfficeAdapters
         /// </summary>
         internal static AdapterDisplay.PresentationWord _presentWord;
 
+        /// <summary>
+        /// Used with _invalid to skip rescanning the shapes while the same document is still
+        /// active and nothing has been persisted or deleted since.
+        /// </summary>
+        string _lastDocumentName;
+
         internal PersistWord()
         {
             _officeAppXMLCode = "w";
+        }
+
+        /// <summary>
+        /// Reads the alternative text of every shape in the active Word document, keeps the ones
+        /// that hold persistence XML and loads each into a ReportingElement; pre-version 6 tables
+        /// are added after them when that option is on.
+        /// </summary>
+        internal override ReportingElements LoadReportingElements()
+        {
+            ReportingElements listOfElements = null;
+            Word.Application anApp = (Word.Application)BelraBex.Kernel.ApplicationAssistant.Application;
+            Word.Document aDocument = null;
+
+            try
+            {
+                // ActiveDocument throws when no document is open; there are then no elements.
+                aDocument = anApp.ActiveDocument;
+            }
+            catch
+            {
+                _invalid = true;
+                _reportingElements = new ReportingElements();
+                return _reportingElements;
+            }
+
+            if (_invalid == false && aDocument.Name == _lastDocumentName)
+                return _reportingElements;
+
+            try
+            {
+                listOfElements = new ReportingElements();
+                _reportingElements = listOfElements;
+                _lastDocumentName = aDocument.Name;
+
+                foreach (Word.Shape shape in aDocument.Shapes)
+                {
+                    string altText;
+                    try
+                    {
+                        altText = shape.AlternativeText;
+                        if (altText == null || altText.Length == 0)
+                            continue;
+                    }
+                    catch
+                    {
+                        BelraBex.Logger.WriteLogEntry("Persistence", "Error", "OfficeAdapters.PersistWord.LoadReportingElements",
+                            "This shape does not have ALTERNATIVE TEXT: ShapeName='" + shape.Name + "'");
+                        continue;
+                    }
+
+                    ReportingElement element = null;
+                    try
+                    {
+                        System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                        try
+                        {
+                            doc.LoadXml(altText);
+                        }
+                        catch
+                        {
+                            // An alternate text which is not actual Xml can be skipped.
+                            continue;
+                        }
+
+                        if (!PersistenceManager.CreateReportingElementFrom(doc.DocumentElement, out element))
+                        {
+                            BelraBex.Logger.WriteLogEntry("Persistence", "Error", "OfficeAdapters.PersistWord.LoadReportingElements",
+                                "Alternate text for shape is not Mozart persistence XML");
+                            continue;
+                        }
+
+                        // PresentationWord.LoadFromXML takes the live shape from _presentWord, so
+                        // it must be set before the element is loaded.
+                        _presentWord = new AdapterDisplay.PresentationWord();
+                        _presentWord.ResultsShape = shape;
+                        _presentWord.ResultsShapeName = shape.Name;
+
+                        element.LoadFromXML(altText);
+                        listOfElements.Add(element, true);
+                    }
+                    catch (Exception x)
+                    {
+                        BelraBex.Logger.WriteLogEntry("Persistence", "Error", "OfficeAdapters.PersistWord.LoadReportingElements",
+                            "Failed to load reporting elements for ShapeName='" + shape.Name + "': " + x.Message);
+                    }
+                }
+
+                // Are we loading pre-version 6 objects?
+                if (BelraBex.ConfigOptions.LoadPre6Persistence)
+                {
+                    BelraBex.ReportLocations locations = new ReportLocations();
+                    LoadVersionPre6(ref locations);
+                    for (int i = 0; i < locations.Count; i++)
+                    {
+                        listOfElements.Add(locations.Item(i), false);
+                    }
+                }
+            }
+            catch (Exception e)
+            {
+                BelraBex.Logger.WriteLogEntry("Persistence", "Error", "OfficeAdapters.PersistWord.LoadReportingElements", e.Message);
+            }
+
+            _invalid = false;
+
+            return listOfElements;
         }
         /// <summary>
         /// Removes only the results shape; a secondary shape set during conversion is left in

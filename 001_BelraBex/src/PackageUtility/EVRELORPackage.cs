@@ -1114,7 +1114,7 @@ namespace PackageUtility
 					try
 					{
 						// Extract all the Package Contents from the Package
-						using (System.IO.Packaging.Package packageMOZ = System.IO.Packaging.Package.Open(sPackagePath, System.IO.FileMode.Open))
+						using (System.IO.Packaging.Package packageMOZ = System.IO.Packaging.Package.Open(sPackagePath, System.IO.FileMode.Open, System.IO.FileAccess.Read))
 						{
 							System.Collections.Generic.IEnumerable<System.IO.Packaging.PackagePart> parts;
 							parts = packageMOZ.GetParts();
@@ -1141,7 +1141,7 @@ namespace PackageUtility
 								// Create a File Stream for File Extraction
 								using (System.IO.FileStream extractStream = new System.IO.FileStream(
 									extractFileName,
-									System.IO.FileMode.OpenOrCreate,
+									System.IO.FileMode.Create,
 									System.IO.FileAccess.Write))
 								{
 									CopyStream(part.GetStream(), extractStream);
@@ -1154,8 +1154,8 @@ namespace PackageUtility
 						// recorded even in silent mode.
 						if (partsEnumerated == 0)
 						{
-							// If the parts are not enumerated, FileStream isn't even created unnecessarily for OpenOrCreate 
-							// in System.IO.FileMode.OpenOrCreate
+							// If the parts are not enumerated, FileStream isn't even created unnecessarily for Create 
+							// in System.IO.FileMode.Create
 							errorMessage = BelraBex.Utils.GetEVRELOROfficeString("MOZ_EXTRACT_NO_PARTS", sPackagePath);
 							AddError(sPackagePath, errorMessage);
 						}

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using MSTRODINF;
-using MSTROFFLib;
 
 namespace PackageUtility
 {

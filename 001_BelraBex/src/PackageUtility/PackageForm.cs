@@ -45,6 +45,9 @@ namespace PackageUtility
             // Required for Windows Form Designer support
             //
             InitializeComponent();
+            // As in PackageWizard: with DialogResult.Cancel the Stop click would close the form
+            // before _closeButton_Click signals the run to stop.
+            _closeButton.DialogResult = DialogResult.None;
         }
 
         /// <summary>

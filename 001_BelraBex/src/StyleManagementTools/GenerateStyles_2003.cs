@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Specialized;
-using MSI_CLASSES.Utils;
 using System.Runtime.InteropServices;
 using System.Reflection;
 using Excel = Microsoft.Office.Interop.Excel;
@@ -584,6 +583,38 @@ namespace StyleManagementTools
 			}
 
 			return false;
+		}
+
+		/// <summary>
+		/// Deletes from the workbook the styles a report created when its styles were shared per
+		/// report: those of the group named MOZ_SHARINGSTYLES_NAMING followed by the report name.
+		/// </summary>
+		/// <param name="reportName">Name of the report whose styles are removed.</param>
+		internal void CleanUpStyles(string reportName)
+		{
+			try
+			{
+				if ( _excelWorkbook == null ) return;
+
+				string prefix = BelraBex.Utils.GetEVRELOROfficeString("MOZ_SHARINGSTYLES_NAMING") + reportName + ".";
+				System.Collections.Generic.List<Excel.Style> reportStyles = new System.Collections.Generic.List<Excel.Style>();
+				foreach (Excel.Style style in _excelWorkbook.Styles)
+				{
+					if (style.Name.StartsWith(prefix))
+					{
+						reportStyles.Add(style);
+					}
+				}
+				// Deleted only after the walk, so the collection does not change while it is read.
+				foreach (Excel.Style style in reportStyles)
+				{
+					style.Delete();
+				}
+			}
+			catch(Exception e)
+			{
+				BelraBex.Logger.WriteLogEntry("Miscellaneous", "Error", "StyleManagementTools.StylesManager.CleanUpStyles", e.Message);
+			}
 		}
 
 		/// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Xml.XPath;
 using BelraBex.DataHelpers;
 using BelraBex;
-using OfficeAdapters.AssistExcel;
+using static OfficeAdapters.AssistExcel;
 
 namespace TalriVo
 {

@@ -127,7 +127,7 @@ namespace TalriVo
 
 				// The Excel pattern enum is translated into this class's own code, which is
 				// written straight into _patternStyle.
-				StyleManagementTools.StyleMappingUtility.TranslatePattern_ExcelToEVRELORCode((XlPattern)interior.Pattern, out _patternStyle);
+				StyleManagementTools.StyleMappingUtility.TranslatePattern_ExcelToMSTRCode((XlPattern)interior.Pattern, out _patternStyle);
 
 				return true;
 			}
@@ -150,7 +150,7 @@ namespace TalriVo
 				val = (((object)interior.PatternColor).ToString());
 				_patternColor = Int32.Parse(val);
 
-				StyleManagementTools.StyleMappingUtility.TranslatePattern_ExcelToEVRELORCode((XlPattern)interior.Pattern, out _patternStyle);
+				StyleManagementTools.StyleMappingUtility.TranslatePattern_ExcelToMSTRCode((XlPattern)interior.Pattern, out _patternStyle);
 
 				return true;
 			}

@@ -115,7 +115,7 @@ namespace TalriVo
                 tmpWeight = (XlBorderWeight)excelBorder.Weight;
                 // The line code is only as good as the translation of the line style and weight
                 // pair. A cast failure above skips it and returns false.
-                StyleMappingUtility.TranslateBorder_ExcelToEVRELORCode(tmpLineStyle, tmpWeight, out _borderLineCode);
+                StyleMappingUtility.TranslateBorder_ExcelToMSTRCode(tmpLineStyle, tmpWeight, out _borderLineCode);
                 // The color goes through ToString and Int32.Parse. A null or non-integral value
                 // throws and makes the load return false.
                 String colorValue = excelBorder.Color.ToString();
@@ -148,7 +148,7 @@ namespace TalriVo
 
                 // Weight is only set when the translation succeeds. Otherwise the border's
                 // existing weight is left alone.
-                if (StyleMappingUtility.TranslateBorder_EVRELORCodeToExcel(_borderLineCode, out tmpLineStyle, out tmpWeight))
+                if (StyleMappingUtility.TranslateBorder_MSTRCodeToExcel(_borderLineCode, out tmpLineStyle, out tmpWeight))
                 {
                     excelBorder.LineStyle = tmpLineStyle;
                     excelBorder.Weight = tmpWeight;

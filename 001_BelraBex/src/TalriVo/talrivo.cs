@@ -6,7 +6,6 @@ using System.Collections.Specialized;
 using Excel = Microsoft.Office.Interop.Excel;
 using BelraBex;
 using BelraBex.DataHelpers;
-using EVRELORUtility;
 using OfficeAdapters.AdapterDisplay;
 using System.Drawing;
 using System.Xml.XPath;
@@ -598,6 +597,35 @@ namespace TalriVo
             }
             return false;
         }
+        /// <summary>
+        /// Loads the workbook styles of one group, those named "groupName." followed by a name, as
+        /// definitions keyed by their full style name. Returns false if reading the styles fails.
+        /// </summary>
+        internal bool LoadExcelStyles(Excel.Styles excelStyles, string groupName)
+        {
+            try
+            {
+                string prefix = groupName + ".";
+                foreach (Excel.Style excelStyle in excelStyles)
+                {
+                    if (excelStyle.Name.StartsWith(prefix))
+                    {
+                        StyleDefinition styleDef = new StyleDefinition();
+                        if (styleDef.LoadExcelStyle(excelStyle))
+                        {
+                            Add(styleDef);
+                        }
+                    }
+                }
+                return true;
+            }
+            catch (Exception theException)
+            {
+                BelraBex.Logger.WriteLogEntry("Display", "Error", "TalriVo.StyleDefinitions.LoadExcelStyles", theException.Message);
+                return false;
+            }
+        }
+
         /// <summary>
         /// Loads every css node under formatNav into this collection. Styles whose class marks date
         /// or time headers in gridNav get their text number format replaced by the configured date

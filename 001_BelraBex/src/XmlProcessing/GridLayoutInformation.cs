@@ -11,7 +11,6 @@ using BelraBex;
 using BelraBex.DataHelpers;
 
 using MozartAddIn.EVRELORWebServices;
-using MozartAddIn.Utilities;
 
 using TalriVos = TalriVo;
 

@@ -29,6 +29,23 @@ namespace XmlProcessing
 			SIMPLE
 		}
 
+		/// <summary>
+		/// Data type of a cell as CellRangeInfo keeps it: the "sm" value of its header or data
+		/// element, or NO_DATA_TYPE (-1, the value an element without "sm" keeps). Images and the
+		/// three link types get lists of their own; date, time and timestamp cells are converted.
+		/// </summary>
+		internal enum CellDataType
+		{
+			NO_DATA_TYPE = -1,
+			DATE_DATA_TYPE = (int)EVRELOROfficeXL.Constants.EnumMDataType.MDATATYPE_DATE,
+			TIMESTAMP_DATA_TYPE = (int)EVRELOROfficeXL.Constants.EnumMDataType.MDATATYPE_DATETIME,
+			IMAGE_DATA_TYPE = (int)EVRELOROfficeXL.Constants.EnumMDataType.MDATATYPE_IMAGE,
+			HYPERLINK_TEXT_DATA_TYPE = (int)EnumMSTRXMLDataType.HYPERLINK,
+			HYPERLINK_STYLE_DATA_TYPE = (int)EnumMSTRXMLDataType.SIMPLE_URL,
+			HYPERLINK_TEXT_IMAGE_DATA_TYPE = (int)EnumMSTRXMLDataType.SIMPLE_IMAGEURL,
+			TIME_DATA_TYPE = 12
+		}
+
 		internal MSTRXMLData(bool applyTrim)
 		{
 			_dataCategory = EnumSpecialDataTypes.SIMPLE;

@@ -1,7 +1,5 @@
 using System;
 
-using BelraBex.Common;
-using MSTRRWD;
 
 namespace BelraBex.DataHelpers
 {

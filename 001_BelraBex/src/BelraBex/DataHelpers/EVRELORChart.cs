@@ -1,11 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using EVRELOR.CallaVia.Shared.Modeling;
-using EVRELOR.CallaVia.Shared.Utilities;
-using MSModel = EVRELOR.CallaVia.ReportServices.Modeling;
 using Excel = Microsoft.Office.Interop.Excel;
-using Kernel = BelraBex.Common.Common;
 
 namespace BelraBex.DataHelpers { 
 	/// <summary>

@@ -10,6 +10,20 @@ namespace BelraBex.DataHelpers
     {
         private EVRELORChart _chart = null;
 
+        /// <summary>
+        /// Transition types of a gradient (third field of the GRADIENT_TYPE value): linear along
+        /// columns or rows, or radiating from a path, the centre or a box. The radiating ones are
+        /// 14 and above, the types whose two colours DefineGradientInfo reads in reverse order.
+        /// </summary>
+        internal enum EnumGradientTransitionType
+        {
+            TYPE_COLUMN = 0,
+            TYPE_ROW = 1,
+            TYPE_PATH = 14,
+            TYPE_CENTER = 15,
+            TYPE_BOX = 16
+        }
+
         internal EVRELORChartXMLHelper()
             : base()
         {
@@ -2001,7 +2015,7 @@ namespace BelraBex.DataHelpers
                         fontstyleval = Int32.Parse(graphAttrVal, ci);
 
                         //Italic
-                        if ((fontstyleval & (int)EnumEVRELORFontStyle.FONT_STYLE_VAL_ITALIC) != 0)
+                        if ((fontstyleval & FontStyleConstants.FONT_ITALIC) != 0)
                         {
                             font.FontItalic = true;
                         }
@@ -2011,7 +2025,7 @@ namespace BelraBex.DataHelpers
                         }
 
                         //Boold
-                        if ((fontstyleval & (int)EnumEVRELORFontStyle.FONT_STYLE_VAL_BOLD) != 0)
+                        if ((fontstyleval & FontStyleConstants.FONT_BOLD) != 0)
                         {
                             font.FontBold = true;
                         }
@@ -2021,7 +2035,7 @@ namespace BelraBex.DataHelpers
                         }
 
                         //Underline
-                        if ((fontstyleval & (int)EnumEVRELORFontStyle.FONT_STYLE_VAL_UNDERLINE) != 0)
+                        if ((fontstyleval & FontStyleConstants.FONT_UNDERLINE) != 0)
                         {
                             font.FontUnderline = true;
                         }
@@ -2233,7 +2247,7 @@ namespace BelraBex.DataHelpers
 
                 // Each bit of the gridline mask sets one flag, so the axis line, labels, major
                 // gridlines and minor gridlines are each shown or hidden.
-                if ((gridTypeValue & (int)EnumEVRELORGridlineType.EVRELOR_GRIDLINE_TYPE_AXIS) != 0)
+                if ((gridTypeValue & (int)EnumEVRELORGridLine.SHOW_AXIS_BASE_LINE) != 0)
                 {
                     gridlineObject.ShowAxisLine = true;
                 }
@@ -2242,7 +2256,7 @@ namespace BelraBex.DataHelpers
                     gridlineObject.ShowAxisLine = false;
                 }
 
-                if ((gridTypeValue & (int)EnumEVRELORGridlineType.EVRELOR_GRIDLINE_TYPE_LABEL) != 0)
+                if ((gridTypeValue & (int)EnumEVRELORGridLine.SHOW_AXIS_LABELS) != 0)
                 {
                     gridlineObject.ShowAxisLabels = true;
                 }
@@ -2251,7 +2265,7 @@ namespace BelraBex.DataHelpers
                     gridlineObject.ShowAxisLabels = false;
                 }
 
-                if ((gridTypeValue & (int)EnumEVRELORGridlineType.EVRELOR_GRIDLINE_TYPE_MAJOR) != 0)
+                if ((gridTypeValue & (int)EnumEVRELORGridLine.SHOW_AXIS_MAJOR_GRIDLINE) != 0)
                 {
                     gridlineObject.ShowAxisMajorGridline = true;
                 }
@@ -2260,7 +2274,7 @@ namespace BelraBex.DataHelpers
                     gridlineObject.ShowAxisMajorGridline = false;
                 }
 
-                if ((gridTypeValue & (int)EnumEVRELORGridlineType.EVRELOR_GRIDLINE_TYPE_MINOR) != 0)
+                if ((gridTypeValue & (int)EnumEVRELORGridLine.SHOW_AXIS_MINOR_GRIDLINE) != 0)
                 {
                     gridlineObject.ShowAxisMinorGridline = true;
                 }

@@ -1,6 +1,5 @@
 using System.Linq;
 
-using EVRELOR.EVRELOROfficeApi;
 
 namespace BelraBex.DataHelpers
 {

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Xml.XPath;
 using System.Collections;
 using System.Collections.Specialized;
-using moimain.Communications_Layer.Misc_Classes;
 
 namespace BelraBex.DataHelpers
 {

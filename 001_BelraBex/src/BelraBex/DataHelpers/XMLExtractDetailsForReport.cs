@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
-using CallaVia.OfficeSOAP; 
 
 
 namespace BelraBex.DataHelpers

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
 using BelraBex;
-using CallaVia.OfficeSOAP; 
 
 namespace BelraBex.DataHelpers
 {

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
 using BelraBex;
-using CallaVia.OfficeSOAP; 
 
 namespace BelraBex.DataHelpers
 {

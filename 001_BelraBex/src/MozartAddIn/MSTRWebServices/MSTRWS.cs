@@ -1,10 +1,10 @@
-namespace MozartAddIn.MSTRWebServices {
+namespace MozartAddIn.EVRELORWebServices {
     using System.Diagnostics;
     using System.Web.Services;
     using System.ComponentModel;
     using Microsoft.Web.Services3;
     using System.Xml.Serialization;
-    using BelraBex.Kernel;
+    using static BelraBex.Kernel;
 
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.17929")]

@@ -2,8 +2,6 @@ using System;
 using System.Collections;
 using BelraBex;
 using BelraBex.DataHelpers;
-using BelraBex.OfficeConstants;
-using OfficeAdapters.AdapterDisplay.BloxDetailPresentation;
 
 namespace OfficeAdapters.AdapterDisplay
 {
@@ -14,7 +12,7 @@ namespace OfficeAdapters.AdapterDisplay
     {
         #region Variables
         private BelraBex.ReportLocation _incomingReportLocPreV6;
-        private BelraBex.Block _incomingBlock;
+        private OfficeAdapters.Block _incomingBlock;
         private Microsoft.Office.Interop.Excel.Application _app = null;
         private Microsoft.Office.Interop.Excel.Workbook _workbook = null;
         private bool _refresh = false;
@@ -26,7 +24,7 @@ namespace OfficeAdapters.AdapterDisplay
         private BelraBex.ReportingElement _incomingElement;
 		private bool _embedded;
         private BelraBex.DisplaySettings _displaySettings;
-        private BelraBex.OfficeConstants.EnumClearDelete _clearRangeOptions;
+        private EnumClearDelete _clearRangeOptions;
 
         #endregion Variables
 
@@ -92,7 +90,7 @@ namespace OfficeAdapters.AdapterDisplay
 		}
 
 		/// <summary> Incoming Block to process for clearing </summary>
-		internal BelraBex.Block IncomingBlock
+		internal OfficeAdapters.Block IncomingBlock
 		{
 			set
 			{

@@ -12,14 +12,12 @@ using Microsoft.Office.Core;
 using ADODB;
 using BelraBex;
 using BelraBex.DataHelpers;
-using BelraBex.Kernel;
 
 using ExcelHelpers;
-using ManipulateMSDOM;
-using OfficeWebExportFolder;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+	using static BelraBex.Kernel;
 	internal class DisplayExcel : DisplayEVRELORData
 	{
 		private Excel.Application		_app = null;

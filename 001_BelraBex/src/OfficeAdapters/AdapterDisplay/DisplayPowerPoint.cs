@@ -8,12 +8,12 @@ using Office = Microsoft.Office.Core;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 using ExcelHelpers;
 using BelraBex;
-using BelraBex.Kernel;
 
 using OfficeAdapters.LogicClasses;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+    using static BelraBex.Kernel;
     /// <summary>
     /// Places report results on PowerPoint slides. Each result is built in an Excel workbook, put
     /// on the clipboard, pasted onto the active slide, then sized and placed. Size, position and
@@ -2176,6 +2176,57 @@ namespace OfficeAdapters.AdapterDisplay
                 return false;
             }
 
+        }
+
+        /// <summary>
+        /// PivotChart from CSV or ADO data: the same steps as ShowPivotTable with the pivot's chart
+        /// copied in place of its table. As for the grid PivotChart, its size follows the grid
+        /// (non-graph) settings.
+        /// </summary>
+        private bool ShowPivotChart(RenderCSVADOToPivot pivot, ReportLocation reportLoc, PresentationPowerPoint presentPP)
+        {
+            try
+            {
+                if (reportLoc.ReportInstance.HasDisplayBeenCanceled())
+                {
+                    return true;
+                }
+
+                if (reportLoc.DisplaySettings.ReportDetailsOn)
+                {
+                    if (!reportLoc.DisplaySettings.ReportDetailsInComments ||
+                        reportLoc.DisplaySettings.PowerPointDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)
+                    {
+                        WriteDetails(reportLoc, pivot);
+                    }
+                }
+
+                EnumPasteType pasteType = reportLoc.DisplaySettings.PowerPointDisplaySettings.PasteType;
+                float widthPoints;
+                float heightPoints;
+                if (!PlacePivotChartToClipboard(pivot, pasteType, reportLoc.ReportInstance.Guid, out widthPoints, out heightPoints))
+                {
+                    Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.DisplayPowerPoint.ShowPivotChart", reportLoc.ReportInstance.Guid, "Failed to render PivotChart");
+                    return false;
+                }
+                if (!_refresh || reportLoc.DisplaySettings.PowerPointDisplaySettings.NonGraphRefreshUsingPersistedSize)
+                {
+                    presentPP.PrimaryWidth = widthPoints;
+                    presentPP.PrimaryHeight = heightPoints;
+                }
+                if (Paste(reportLoc.DisplaySettings, ref presentPP, string.Empty, pasteType, reportLoc.ReportInstance.Guid) == null)
+                {
+                    return false;
+                }
+                _activeSlide.Select();
+
+                return true;
+            }
+            catch (Exception exc)
+            {
+                Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.DisplayPowerPoint.ShowPivotChart", reportLoc.ReportInstance.Guid, exc.Message);
+                return false;
+            }
         }
 
         /// <summary>

@@ -1,8 +1,7 @@
 using System.Xml;
 using Microsoft.Office.Interop.Excel;
 using BelraBex;
-using OfficeAdapters.AdapterExcel;
-using BelraBex.Kernel;
+using static BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
@@ -259,6 +258,117 @@ namespace OfficeAdapters.AdapterDisplay
             excelXMLNode.AppendChild(DataOutPutNode);
 
 
+        }
+
+        /// <summary>
+        /// Reads back what BuildXML writes: &lt;excel&gt; right under parentXmlNode with
+        /// &lt;epo&gt;, the optional &lt;chart&gt; and &lt;esdo&gt;. Returns false if &lt;excel&gt;
+        /// or &lt;epo&gt; is missing or a value does not parse; a missing &lt;chart&gt; or
+        /// &lt;esdo&gt; leaves those fields as they are.
+        /// </summary>
+        internal override bool LoadFromXML(XmlNode parentXmlNode)
+        {
+            XmlNode excelXMLNode, newNode;
+            XmlAttributeCollection newAttributeList;
+            XmlNode newAttribute = null;
+
+            try
+            {
+                //      Xml<excel>
+                excelXMLNode = parentXmlNode.SelectSingleNode("excel");
+                if (excelXMLNode == null)
+                {
+                    return false;
+                }
+                //          report display output config information - <epo>
+                newNode = excelXMLNode.SelectSingleNode("epo");
+                if (newNode == null)
+                {
+                    return false;
+                }
+                newAttributeList = newNode.Attributes;
+
+                newAttribute = newAttributeList.GetNamedItem("ews");
+                if (newAttribute != null)
+                    this._displaySheetName = newAttribute.InnerText;
+
+                newAttribute = newAttributeList.GetNamedItem("ece");
+                if (newAttribute != null)
+                    this._displayCellName = newAttribute.InnerText;
+
+                newAttribute = newAttributeList.GetNamedItem("enr");
+                if (newAttribute != null)
+                    this._namedRange = newAttribute.InnerText;
+
+                newAttribute = newAttributeList.GetNamedItem("ptn");
+                if (newAttribute != null)
+                    this._pivotTableName = newAttribute.InnerText;
+
+                newAttribute = newAttributeList.GetNamedItem("qtn");
+                if (newAttribute != null)
+                    this._queryTableName = newAttribute.InnerText;
+
+                newAttribute = newAttributeList.GetNamedItem("rows");
+                if (newAttribute != null)
+                    this._areaOfPresentation.Rows = int.Parse(newAttribute.InnerText);
+
+                newAttribute = newAttributeList.GetNamedItem("cols");
+                if (newAttribute != null)
+                    this._areaOfPresentation.Columns = int.Parse(newAttribute.InnerText);
+
+                //          optional chart information - <chart>
+                newNode = excelXMLNode.SelectSingleNode("chart");
+                if (newNode != null)
+                {
+                    newAttributeList = newNode.Attributes;
+
+                    newAttribute = newAttributeList.GetNamedItem("cn");
+                    if (newAttribute != null)
+                        this._chartName = newAttribute.InnerText;
+
+                    // Read under the current culture, as BuildXML wrote them.
+                    newAttribute = newAttributeList.GetNamedItem("ect");
+                    if (newAttribute != null)
+                        this._chartTop = double.Parse(newAttribute.InnerText);
+
+                    newAttribute = newAttributeList.GetNamedItem("ecl");
+                    if (newAttribute != null)
+                        this._chartLeft = double.Parse(newAttribute.InnerText);
+
+                    newAttribute = newAttributeList.GetNamedItem("ech");
+                    if (newAttribute != null)
+                        this._chartHeight = double.Parse(newAttribute.InnerText);
+
+                    newAttribute = newAttributeList.GetNamedItem("ecw");
+                    if (newAttribute != null)
+                        this._chartWidth = double.Parse(newAttribute.InnerText);
+                }
+
+                //              Excel Shape Detail Output <esdo>
+                newNode = excelXMLNode.SelectSingleNode("esdo");
+                if (newNode != null)
+                {
+                    newAttributeList = newNode.Attributes;
+
+                    newAttribute = newAttributeList.GetNamedItem("ews");
+                    if (newAttribute != null)
+                        this._dataSheetName = newAttribute.InnerText;
+
+                    newAttribute = newAttributeList.GetNamedItem("ece");
+                    if (newAttribute != null)
+                        this._dataCellName = newAttribute.InnerText;
+
+                    newAttribute = newAttributeList.GetNamedItem("ptn");
+                    if (newAttribute != null)
+                        this._pivotTableName = newAttribute.InnerText;
+                }
+                return true;
+            }
+            catch (System.Exception exc)
+            {
+                Logger.WriteLogEntry(LogCategory.Miscellaneous, LogLevel.Error, "OfficeAdapters.AdapterDisplay.PresentationExcel.LoadFromXML", exc.Message);
+                return false;
+            }
         }
         #endregion
     }

@@ -1,11 +1,11 @@
 using System.Xml;
 using Microsoft.Office.Interop.PowerPoint;
 using BelraBex;
-using BelraBex.Kernel;
 using OfficeAdapters.AdapterDisplay;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+    using static BelraBex.Kernel;
     class PresentationPowerPoint : PresentationInformation
     {
 

@@ -1,10 +1,10 @@
 using System.Xml;
 using Microsoft.Office.Interop.Word;
 using BelraBex;
-using BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+    using static BelraBex.Kernel;
     /// <summary>
     /// Placement record for a text document: a primary shape, a secondary shape, and a nested
     /// spreadsheet record saved under &lt;word&gt;.

@@ -4,12 +4,9 @@ using Microsoft.Office.Interop.Excel;
 using System.Xml.XPath;
 using System.Data;
 using ADODB;
-using CallaVia.Office.Framework.ICI;
-using CallaVia.Office.Framework.ICIAPI;
 using BelraBex;
 using BelraBex.DataHelpers;
-using BelraBex.DocPropStreamHelpers;
-using BelraBex.Kernel;
+using static BelraBex.Kernel;
 using ExcelHelpers;
 
 namespace OfficeAdapters.AdapterDisplay
@@ -218,6 +215,31 @@ namespace OfficeAdapters.AdapterDisplay
 				objectInstance.ExecuteStatusDialog.Invoke(objectInstance.ExecuteStatusDialog.SetScreenUpdatingDelegate,
 					new object[] { enable });
 			}
+		}
+
+		/// <summary>
+		/// Joins a chart placed in the user's Excel workbook to the Excel assistant's chart handlers
+		/// (a right click shows the add-in's chart menus, leaving the chart hides them) and keeps
+		/// the chart and the handlers in the assistant's lists so they live as long as it does.
+		/// Under any other host nothing is joined.
+		/// </summary>
+		protected static void JoinChartEvents(Microsoft.Office.Interop.Excel.Chart chart,
+			ref ChartEvents_BeforeRightClickEventHandler beforeRightClick, ref ChartEvents_DeactivateEventHandler deactivate)
+		{
+			AssistExcel assistExcel = BelraBex.Kernel.ApplicationAssistant as AssistExcel;
+			if (assistExcel == null)
+			{
+				return;
+			}
+
+			beforeRightClick = new ChartEvents_BeforeRightClickEventHandler(AssistExcel.ChartBeforeRightClick);
+			deactivate = new ChartEvents_DeactivateEventHandler(AssistExcel.ChartDeactivate);
+			((ChartEvents_Event)chart).BeforeRightClick += beforeRightClick;
+			((ChartEvents_Event)chart).Deactivate += deactivate;
+
+			assistExcel.ChartEvents.Add(beforeRightClick);
+			assistExcel.ChartEvents.Add(deactivate);
+			assistExcel.ChartCollection.Add(chart);
 		}
 
 		// Creates a worksheet or gets it from an existing workbook

@@ -3,8 +3,6 @@ using System.IO;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Xml.XPath;
-using CallaVia.Office.Framework.ICI;
-using CallaVia.Office.Framework.ICIAPI;
 using BelraBex;
 using BelraBex.DataHelpers;
 

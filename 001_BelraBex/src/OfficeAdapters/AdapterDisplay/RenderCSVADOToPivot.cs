@@ -2179,6 +2179,15 @@ namespace OfficeAdapters.AdapterDisplay
             return curName;
         }
 
+        /// <summary>
+        /// Creates the PivotChart of this pivot table; an embedded one gets a chart sheet named
+        /// after the report, made unique in the workbook.
+        /// </summary>
+        private bool RenderPivotChart()
+        {
+            return RenderPivotChart(DetermineUniqueChartNameInWorkbook(Utils.ValidExcelSheetName(_instance.ReportName)), _instance.Guid);
+        }
+
         private bool ChartFound()
         {
             bool found = true;

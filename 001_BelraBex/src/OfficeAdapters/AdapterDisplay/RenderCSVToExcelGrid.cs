@@ -9,10 +9,10 @@ using Microsoft.Win32;
 using Microsoft.Office.Interop.Excel;
 
 using BelraBex;
-using BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+    using static BelraBex.Kernel;
     /// <summary>
     /// Imports a report's comma-separated result file into a worksheet through a temporary query
     /// table, then formats, filters, autofits and names the resulting range. The query table is

@@ -114,7 +114,7 @@ namespace OfficeAdapters.AdapterDisplay
 				}
 				catch
 				{
-					_worksheet = OfficeAdapters.ExcelHelpers.ExcelWorkbookCalls.AddWorksheet(_workbook, _sheetName);
+					_worksheet = ExcelHelpers.ExcelWorkbookCalls.AddWorksheet(_workbook, _sheetName);
 				}
 
 				if (_worksheet == null)
@@ -437,7 +437,7 @@ namespace OfficeAdapters.AdapterDisplay
 								titleCell.WrapText = false;
 								// Formatting is applied on a first render, and on a refresh only
 								// when report formats are applied.
-								if (!_refresh || _refresh && blockLocation.ReportElement.DisplaySettings.ApplyMSTRFormats)
+								if (!_refresh || _refresh && blockLocation.ReportElement.DisplaySettings.ApplyEVRELORFormats)
 								{
 									// The title font is set 4 points larger than the cell's
 									// current size, e.g. 11 becomes 15.
@@ -465,7 +465,7 @@ namespace OfficeAdapters.AdapterDisplay
 							else
 							{
 								((Range)_cell[row, 1]).Value2 = System.ComponentModel.TypeDescriptor.GetConverter(detailsItem.Item).ConvertTo(detailsItem.Item, typeof(string)) + ":";
-								if (!_refresh || _refresh && blockLocation.ReportElement.DisplaySettings.ApplyMSTRFormats)
+								if (!_refresh || _refresh && blockLocation.ReportElement.DisplaySettings.ApplyEVRELORFormats)
 									((Range)_cell[row, 1]).Font.Bold = true;
 
 								//increase the row by 1 for line spacing
@@ -724,7 +724,7 @@ namespace OfficeAdapters.AdapterDisplay
 					if (totalCols > 0)
 						colPercentage = (double)actEndCol / (double)totalCols;
 
-					detail.Value = BelraBex.Utils.GetMSTROfficeString("MOZ_PAGE_DETAILS_INFORMATION",
+					detail.Value = BelraBex.Utils.GetEVRELOROfficeString("MOZ_PAGE_DETAILS_INFORMATION",
 						actStartRow.ToString("n0"), actEndRow.ToString("n0"), totalRows.ToString("n0"), rowPercentage.ToString("p0"),
 						actStartCol.ToString("n0"), actEndCol.ToString("n0"), totalCols.ToString("n0"), colPercentage.ToString("p0"));
 				}

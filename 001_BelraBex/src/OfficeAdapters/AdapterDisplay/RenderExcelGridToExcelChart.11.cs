@@ -366,7 +366,7 @@ namespace OfficeAdapters.AdapterDisplay
 		/// </summary>
 		/// <param name="fillFormat">Pass in an Excel ChartFillFormat reference</param>
 		/// <param name="gradientFormat">The gradient colors, transition type, angle and offsets to render</param>
-		internal void SetGradientFill(Microsoft.Office.Interop.Excel.ChartFillFormat fillFormat, MSTRGradientFormat gradientFormat)
+		internal void SetGradientFill(Microsoft.Office.Interop.Excel.ChartFillFormat fillFormat, EVRELORGradientFormat gradientFormat)
 		{
 			//Declare the direction of the gradient
 			try
@@ -389,9 +389,9 @@ namespace OfficeAdapters.AdapterDisplay
 				switch (gradientFormat.TransitionType)
 				{
 					//Path, center and box transitions radiate from the center or a corner
-					case (int)MSTRChartXMLHelper.EnumGradientTransitionType.TYPE_PATH:
-					case (int)MSTRChartXMLHelper.EnumGradientTransitionType.TYPE_CENTER:
-					case (int)MSTRChartXMLHelper.EnumGradientTransitionType.TYPE_BOX:
+					case (int)EVRELORChartXMLHelper.EnumGradientTransitionType.TYPE_PATH:
+					case (int)EVRELORChartXMLHelper.EnumGradientTransitionType.TYPE_CENTER:
+					case (int)EVRELORChartXMLHelper.EnumGradientTransitionType.TYPE_BOX:
 						// An offset between 45 and 55 on both axes counts as centred. Anything
 						// else radiates from a corner, and variant 1 stays as the default when
 						// neither offset is above 50. If either offset is exactly 50, no variant
@@ -410,8 +410,8 @@ namespace OfficeAdapters.AdapterDisplay
 								gradientPositionVariant = 2;
 						}
 						break;
-					case (int)MSTRChartXMLHelper.EnumGradientTransitionType.TYPE_COLUMN:	//Column contains sub types and does not always properly reflect its direction.
-					case (int)MSTRChartXMLHelper.EnumGradientTransitionType.TYPE_ROW:
+					case (int)EVRELORChartXMLHelper.EnumGradientTransitionType.TYPE_COLUMN:	//Column contains sub types and does not always properly reflect its direction.
+					case (int)EVRELORChartXMLHelper.EnumGradientTransitionType.TYPE_ROW:
 					default:
 						// These angle bands map to the four Office linear styles: 11–80 and
 						// 215–260 map to diagonal down, 101–165 and 281–339 to diagonal up, and

@@ -4,7 +4,6 @@ using BelraBex.DataHelpers;
 using System.Windows.Forms;
 using System.Drawing;
 using Excel = Microsoft.Office.Interop.Excel;
-using EVRELOR.DataTransfer.DataDefs;
 
 
 

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Microsoft.Office.Interop.Excel;
 using BelraBex;
-using Error = BelraBex.Error;
 
 namespace OfficeAdapters.AdapterDisplay
 {
@@ -559,6 +558,137 @@ namespace OfficeAdapters.AdapterDisplay
             {
                 heightPoints = BelraBex.Utils.OtherUnitsToPointsHeight(fixedSizeUnit, fixedHeight);
                 widthPoints = BelraBex.Utils.OtherUnitsToPointsWidth(fixedSizeUnit, fixedWidth);
+            }
+        }
+
+        /// <summary>
+        /// Creates the chart: embedded, a chart sheet of its own that GetChart finds by name;
+        /// otherwise a chart object on the display sheet at the display cell, sized by the display
+        /// settings. A chart left under the same name is deleted first. The series are then built
+        /// from the data sheet.
+        /// </summary>
+        private bool CreateNewChart(RenderReportXMLToExcelGrid theGrid)
+        {
+            try
+            {
+                if (!string.IsNullOrEmpty(_chartName))
+                {
+                    DeleteChart(_chartName, _sheetName);
+                }
+
+                FindSheets();
+                if (_isEmbedded)
+                {
+                    _chart = (Chart)_workbook.Charts.Add(_missing, _missing, _missing);
+                    _chartName = _chart.Name;
+                }
+                else
+                {
+                    Range cell = _worksheet.get_Range(_cellName, _missing);
+                    float widthPoints, heightPoints;
+                    GetChartSize(theGrid, out widthPoints, out heightPoints);
+
+                    ChartObject chartObject = ((ChartObjects)_worksheet.ChartObjects(_missing)).Add((double)cell.Left, (double)cell.Top, widthPoints, heightPoints);
+                    _chart = chartObject.Chart;
+                    _chartName = chartObject.Name;
+                    JoinChartEvents(_chart, ref _eventDel_ChartBeforeRightClick, ref _eventDel_ChartDeactivate);
+                }
+
+                // Excel may have drawn series from the active cell's region; the series are built
+                // from the data sheet below instead.
+                SeriesCollection autoSeries = (SeriesCollection)_chart.SeriesCollection(_missing);
+                for (int i = autoSeries.Count; i >= 1; i--)
+                {
+                    autoSeries.Item(i).Delete();
+                }
+
+                _chart.ChartType = _chartInfo.Chart.ChartType;
+                _seriesToDelete.Clear();
+                _cntr = 1;
+                if (_chartInfo.Chart.ChartType == XlChartType.xlBubble)
+                {
+                    return CreateBubbleChart(theGrid);
+                }
+                return SetNewSeries();
+            }
+            catch (Exception e)
+            {
+                Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.RenderExcelGridToExcelChart.CreateNewChart", theGrid.ReportLoc.ReportInstance.Guid, "Failed to create chart: " + e.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Finds the chart placed before under its stored name and points its series at the new
+        /// data. The user's chart type is kept unless the report's formats are applied again. A
+        /// chart that can no longer be found is created anew.
+        /// </summary>
+        private bool RefreshNewChart(RenderReportXMLToExcelGrid theGrid)
+        {
+            try
+            {
+                FindSheets();
+                if (_isEmbedded)
+                {
+                    _chart = (Chart)_workbook.Charts[_chartName];
+                }
+                else
+                {
+                    _chart = ((ChartObject)_worksheet.ChartObjects(_chartName)).Chart;
+                }
+            }
+            catch (Exception e)
+            {
+                Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.RenderExcelGridToExcelChart.RefreshNewChart", theGrid.ReportLoc.ReportInstance.Guid, "Chart not found, creating a new one: " + e.Message);
+                return CreateNewChart(theGrid);
+            }
+
+            try
+            {
+                // Render puts this line style back when the report's formats are not applied.
+                try
+                {
+                    _originalLineStyle = _chart.Axes(XlAxisType.xlValue, XlAxisGroup.xlPrimary).Border.LineStyle;
+                }
+                catch
+                {
+                    _originalLineStyle = null;
+                }
+
+                if (_displaySettings.ApplyEVRELORChartFormats)
+                {
+                    _chart.ChartType = _chartInfo.Chart.ChartType;
+                }
+                if (!_isEmbedded)
+                {
+                    JoinChartEvents(_chart, ref _eventDel_ChartBeforeRightClick, ref _eventDel_ChartDeactivate);
+                }
+                _seriesToDelete.Clear();
+                _cntr = 1;
+                return SetNewSeries();
+            }
+            catch (Exception e)
+            {
+                Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.RenderExcelGridToExcelChart.RefreshNewChart", theGrid.ReportLoc.ReportInstance.Guid, "Failed to refresh chart: " + e.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Looks up the data sheet and the display sheet by their names. An embedded chart has a
+        /// chart sheet of its own, so there a missing display sheet is no error.
+        /// </summary>
+        private void FindSheets()
+        {
+            _dataSheet = (Worksheet)_workbook.Worksheets[_dataSheetName];
+            try
+            {
+                _worksheet = (Worksheet)_workbook.Worksheets[_sheetName];
+            }
+            catch
+            {
+                if (!_isEmbedded)
+                    throw;
             }
         }
 

@@ -423,6 +423,65 @@ namespace OfficeAdapters.AdapterDisplay
         }
 
         /// <summary>
+        /// Creates the PivotChart of the pivot table built from the grid.
+        /// </summary>
+        private bool RenderPivotChart(RenderReportXMLToExcelGrid theGrid)
+        {
+            return this.RenderPivotChart(null, theGrid.ReportLoc.ReportInstance.Guid);
+        }
+
+        /// <summary>
+        /// Creates the PivotChart of the pivot table built before, of the configured Office chart
+        /// type. Embedded, it is a chart sheet of its own (named chartSheetName when one is given)
+        /// that GetChart finds by name; otherwise a chart object on the chart sheet at the chart
+        /// cell, as many rows high and columns wide as the configured chart area.
+        /// </summary>
+        protected bool RenderPivotChart(string chartSheetName, string guid)
+        {
+            object missingValue = System.Reflection.Missing.Value;
+
+            try
+            {
+                Microsoft.Office.Interop.Excel.Chart theChart = null;
+                if (this._isEmbedded)
+                {
+                    theChart = (Microsoft.Office.Interop.Excel.Chart)this._workbook.Charts.Add(missingValue, missingValue, missingValue);
+                    if (chartSheetName != null)
+                    {
+                        theChart.Name = chartSheetName;
+                    }
+                    this._pivotChartName = theChart.Name;
+                }
+                else
+                {
+                    this._chartWorksheet = OfficeAdapters.AdapterDisplay.Render.CreateOrGetWorksheet(ref this._sheetNameForChart, this._workbook);
+                    Microsoft.Office.Interop.Excel.Range chartArea = this._chartWorksheet.get_Range(this._cellNameForChart, missingValue).get_Resize(
+                        BelraBex.Kernel.ConfigOptions.OfficeChartHeight, BelraBex.Kernel.ConfigOptions.OfficeChartWidth);
+                    ChartObject theChartObject = ((ChartObjects)this._chartWorksheet.ChartObjects(missingValue)).Add(
+                        (double)chartArea.Left, (double)chartArea.Top, (double)chartArea.Width, (double)chartArea.Height);
+                    theChart = theChartObject.Chart;
+                    this._pivotChartName = theChartObject.Name;
+                    JoinChartEvents(theChart, ref this._eventDel_ChartBeforeRightClick, ref this._eventDel_ChartDeactivate);
+                }
+
+                // A chart drawn from the pivot table's range is a PivotChart of that table.
+                theChart.SetSourceData(this._pivotTable.TableRange1, missingValue);
+                this.SetChartType(ref theChart, BelraBex.Kernel.ConfigOptions.OfficeChartType, false);
+                return true;
+            }
+            catch (System.Exception e)
+            {
+                BelraBex.Logger.WriteLogEntry(
+                    "Display",
+                    "Error",
+                    "OfficeAdapters.AdapterDisplay.RenderExcelGridToPivot.RenderPivotChart",
+                    guid,
+                    "Failed to create PivotChart: " + e.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
         /// Builds a new pivot table from the grid's data range on the table sheet. It returns false
         /// after logging any failure. The sheet's prior visibility is restored in the finally block
         /// on every path.

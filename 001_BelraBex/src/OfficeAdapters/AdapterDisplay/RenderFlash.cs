@@ -7,7 +7,6 @@ using System.Web;
 
 using DBShim;
 using ShockwaveFlashObjects;
-using AxShockwaveFlashObjects;
 
 namespace OfficeAdapters.AdapterDisplay
 {

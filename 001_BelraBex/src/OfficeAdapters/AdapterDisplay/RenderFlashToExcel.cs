@@ -3,12 +3,11 @@ using System.Reflection;
 using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 using BelraBex;
-using BelraBex.DataAccess;
-using static BelraBex.Kernel;
 
 
 namespace OfficeAdapters.AdapterDisplay
 {
+	using static BelraBex.Kernel;
 	/// <summary>
 	/// Renders flash results into an Excel worksheet.
 	/// </summary>
@@ -234,7 +233,7 @@ namespace OfficeAdapters.AdapterDisplay
 				string sheetName = presentinfo.DisplaySheetName;
 				// The sheet name is passed by reference, so the helper may give back a different
 				// name than the one requested.
-				this._worksheet = Render.CreateOrGetWorksheet(ref sheetName, officeInt.ActiveWorkbook);
+				this._worksheet = OfficeAdapters.AdapterDisplay.Render.CreateOrGetWorksheet(ref sheetName, officeInt.ActiveWorkbook);
 				this._cell = this._worksheet.get_Range(this._displayCellName, nullValue);
 
 				// calculate the range covered

@@ -4,11 +4,10 @@ using PowerPoint = Microsoft.Office.Interop.PowerPoint;
 using Office = Microsoft.Office.Core;
 using Flash=ShockwaveFlashObjects;
 using BelraBex;
-using BelraBex.DataAccess;
-using static BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+	using static BelraBex.Kernel;
 	/// <summary>
 	/// Renders flash results into a PowerPoint slide.
 	/// </summary>

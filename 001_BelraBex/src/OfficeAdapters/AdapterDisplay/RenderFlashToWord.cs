@@ -5,11 +5,10 @@ using Word = Microsoft.Office.Interop.Word;
 using Office = Microsoft.Office.Core;
 using Flash = ShockwaveFlashObjects;
 using BelraBex;
-using BelraBex.DataAccess;
-using static BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+	using static BelraBex.Kernel;
 	/// <summary>
 	/// Renders flash results into a Word document.
 	/// </summary>

@@ -1,6 +1,4 @@
 using System.Drawing;
-using BelraBex.Definitions;
-using BelraBex.DataAccess;
 
 namespace OfficeAdapters.AdapterDisplay
 {

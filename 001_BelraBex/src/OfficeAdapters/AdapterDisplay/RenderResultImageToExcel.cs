@@ -4,10 +4,10 @@ using Excel = Microsoft.Office.Interop.Excel;
 using Office = Microsoft.Office.Core;
 using BelraBex;
 using BelraBex.DataHelpers;
-using static BelraBex.Kernel;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+	using static BelraBex.Kernel;
 	/// <summary>
 	/// Renders a result image into an Excel worksheet.
 	/// </summary>
@@ -82,7 +82,7 @@ namespace OfficeAdapters.AdapterDisplay
                 if (_refresh == false || _displaySettings.ExcelDisplaySettings.GraphRefreshUsingPersistedSize == true)
                 {
                     // check what does the user wants the size of the graph image to be fixed size, proportional
-                    if (_displaySettings.ExcelDisplaySettings.GraphDisplayOption == EnumScaleDisplayOption.SCALE_FIXED &&
+                    if (_displaySettings.ExcelDisplaySettings.GraphDisplayOption == EnumScaleDisplayOption.SCALE_FIXED_SIZE &&
                         _displaySettings.ExcelDisplaySettings.GraphFixedSizeUnit == EnumScaleFixedSizeUnit.FIXED_SIZE_EXCELCELL)
                     {
                         height = Utils.OtherUnitsToPointsHeight(_displaySettings.ExcelDisplaySettings.GraphFixedSizeUnit, _displaySettings.ExcelDisplaySettings.GraphFixedHeight);

@@ -4,16 +4,7 @@ using ADODB;
 using MozartAddIn.EVRELORWebServices;
 using MineVio;
 using BelraBex;
-using BelraBex.Configuration;
-using BelraBex.Collections;
 using BelraBex.DataHelpers;
-using BelraBex.DataRepresentation;
-using BelraBex.ExtendedWindows;
-using BelraBex.FormSupport;
-using BelraBex.LogicClasses;
-using BelraBex.Presentation;
-using BelraBex.Presentation.Excel;
-using BelraBex.Presentation.Browse;
 using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using OConfig = BelraBex.ConfigOptions;
@@ -141,7 +132,7 @@ namespace OfficeAdapters.AdapterDisplay
             
             DateTime now1 = DateTime.Now;
 
-            if (!VerifyResultLimits(_reportLocation.ReportInstance, manualPageSpecification, BelraBex.Kernel.ConfigOptions.WordResultRowLimit, BelraBex.Kernel.ConfigOptions.WordResultColumnLimit, wHtmlDocument, out rowsToReturn, out colsToReturn, out manualExecuteInfo))
+            if (!VerifyResultLimits(_reportLocation.ReportInstance, manualPageSpecification, BelraBex.Kernel.ConfigOptions.WordResultRowLimit, BelraBex.Kernel.ConfigOptions.WordResultColumnLimit, wHtmlDocument, ref rowsToReturn, ref colsToReturn, ref manualExecuteInfo))
             {
                return false;
             }
@@ -916,7 +907,7 @@ namespace OfficeAdapters.AdapterDisplay
                               presentationInformation,
                               true, theBlock.Guid, true,
                               _reportLocation.DisplaySettings,
-                              out workbook1))
+                              ref workbook1))
             {
                check = false;
             }

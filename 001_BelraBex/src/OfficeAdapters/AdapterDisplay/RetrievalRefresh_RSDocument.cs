@@ -6,7 +6,6 @@ namespace OfficeAdapters.AdapterDisplay
     using System.Runtime.InteropServices;
     using System.Windows.Forms;
     using Microsoft.Office.Interop.Excel;
-    using MSTRBIOOfficeAddIn;
     using MineVio;
     using BelraBex;
     using OfficeAdapters.LogicClasses;

@@ -6,7 +6,6 @@ using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
 using BelraBex;
 using MineVio;
-using EVRELOROfficeADO;
 using ADODB;
 using OfficeAdapters.LogicClasses;
 

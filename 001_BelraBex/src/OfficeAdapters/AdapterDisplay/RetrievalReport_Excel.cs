@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Excel;
 using BelraBex;
 using BelraBex.DataHelpers;
-using BelraBex.Evrelor.Interfaces.Definitions.Base;
 using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
 

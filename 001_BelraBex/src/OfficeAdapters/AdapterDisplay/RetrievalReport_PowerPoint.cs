@@ -4,7 +4,6 @@ using MozartAddIn;
 using MozartAddIn.EVRELORWebServices;
 using BelraBex;
 using BelraBex.DataHelpers;
-using OfficeAdapters.AdapterExecute;
 using OfficeAdapters.LogicClasses;
 
 namespace OfficeAdapters.AdapterDisplay

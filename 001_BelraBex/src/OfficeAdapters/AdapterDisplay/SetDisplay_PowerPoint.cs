@@ -44,7 +44,7 @@ namespace OfficeAdapters.AdapterDisplay
                 case EnumPresentAs.PRESENTAS_CSV_GRID:
                     {
                         // determine the size of the block
-                        DataHelpers.GridSize gridSize = bloc.Block.AreaOfDetails;
+                        BelraBex.DataHelpers.GridSize gridSize = bloc.Block.AreaOfDetails;
                         string sheetName = "Sheet1";
                         string cellName = "A1";
 
@@ -433,7 +433,7 @@ namespace OfficeAdapters.AdapterDisplay
             int blockIndex = bloc.Block.PositionID;
 
             // determine the size of the block
-            DataHelpers.GridSize gridSize = bloc.Block.AreaOfDetails;
+            BelraBex.DataHelpers.GridSize gridSize = bloc.Block.AreaOfDetails;
             string sheetName = "Sheet1";
             string cellName = "A1";
 

@@ -5,13 +5,9 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.PowerPoint;
 using DataHelpers = BelraBex.DataHelpers;
-using DisplayHelpers = BelraBex.DisplayHelpers;
-using KernelVariables = BelraBex.KernelVariables;
 using LogicClasses = OfficeAdapters.LogicClasses;
 using BelraBex;
-using OfficeAdapters.MuteInterfaces;
 using OfficeAdapters.LogicClasses;
-using OfficeAdapters.Properties;
 
 namespace OfficeAdapters.AdapterDisplay
 {

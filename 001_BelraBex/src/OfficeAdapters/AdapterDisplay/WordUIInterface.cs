@@ -6,20 +6,15 @@ using Microsoft.Office.Core;
 using Microsoft.Office.Interop.Word;
 using Microsoft.Office.Interop.PowerPoint;
 using DataHelpers = BelraBex.DataHelpers;
-using DisplayHelpers = BelraBex.DisplayHelpers;
-using KernelVariables = BelraBex.KernelVariables;
 using LogicClasses = OfficeAdapters.LogicClasses;
 using BelraBex;
-using OfficeAdapters.MuteInterfaces;
 
 using OfficeAdapters.LogicClasses;
-using OfficeAdapters.Properties;
 
-using BelraBex.Kernel;
-using BelraBex.MacroHelpers;
 
 namespace OfficeAdapters.AdapterDisplay
 {
+    using static BelraBex.Kernel;
     /// <summary>
     /// Word-side UI helper that holds the active document and wraps shape and screen-updating calls
     /// so that errors are logged, not thrown.
