@@ -5,7 +5,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAccessRights {
 
         /// <remarks/>
@@ -55,7 +55,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Kind of data an attachment carries.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAttachmentType {
 
         /// <remarks/>
@@ -97,7 +97,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAttributeFormCategories {
 
         /// <remarks/>
@@ -114,7 +114,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Which attribute forms a hierarchy call returns.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAttributeFormsSetting {
 
         /// <remarks/>
@@ -128,7 +128,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// How an attribute of a hierarchy prompt is locked.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAttributeLockType {
 
         /// <remarks/>
@@ -139,7 +139,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Authentication mode of a connection.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSAuthMode {
 
         /// <remarks/>
@@ -174,7 +174,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// State of an incremental browse (search).
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSBrowseStatus {
 
         /// <remarks/>
@@ -203,7 +203,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Connect property names of the older property list (MWSConnectProperty).
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSConnectProperties {
 
         /// <remarks/>
@@ -229,7 +229,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Connect property names sent with every connection (MWSConnectProperty2).
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSConnectProperty {
 
         /// <remarks/>
@@ -256,7 +256,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// (WebServicesHelper.ConvertDataType relies on it); 0 is unknown.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSDataType {
 
         /// <remarks/>
@@ -303,7 +303,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Kind of restriction on an element browse.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSElementRestriction {
 
         /// <remarks/>
@@ -318,7 +318,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSElementSourceFlags {
 
         /// <remarks/>
@@ -333,7 +333,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSExecutionFlags {
 
         /// <remarks/>
@@ -365,7 +365,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Kind of executed object a prompt element call refers to.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSExecutionObjType {
 
         /// <remarks/>
@@ -382,7 +382,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Export option of a report execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSExportSetting {
 
         /// <remarks/>
@@ -393,7 +393,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Functions the web server reports it supports.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSFunctionalityProperty {
 
         /// <remarks/>
@@ -419,7 +419,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Graph type of a report; 0 (not sent) means the report has no graph.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSGraphType {
 
         /// <remarks/>
@@ -475,7 +475,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Change applied to history list messages.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSHistoryListAction {
 
         /// <remarks/>
@@ -492,7 +492,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Read state of a history list message.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSHistoryMessageStatus {
 
         /// <remarks/>
@@ -506,7 +506,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Processing state of a history list message; MWSResult marks a message whose results are ready.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSHistoryRequestStatus {
 
         /// <remarks/>
@@ -583,7 +583,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Facts the web server reports about itself.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSInfoProperty {
 
         /// <remarks/>
@@ -607,7 +607,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// WebServicesHelper.ToString and the prompt controls compare against.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSObjSubType {
 
         /// <remarks/>
@@ -696,7 +696,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Object type. Types that EnumXmlObjectType also has carry its numbers.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSObjectType {
 
         /// <remarks/>
@@ -884,7 +884,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Well-known folders of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSProjectFolder {
 
         /// <remarks/>
@@ -913,7 +913,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Properties of a project session.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSProjectSessionProperty {
 
         /// <remarks/>
@@ -948,7 +948,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Governing settings of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSProjectSetting {
 
         /// <remarks/>
@@ -968,7 +968,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Well-known objects of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSProjectWellKnownObj {
 
         /// <remarks/>
@@ -983,7 +983,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSProperties {
 
         /// <remarks/>
@@ -998,7 +998,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSRSExecutionFlags {
 
         /// <remarks/>
@@ -1025,7 +1025,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSRSExportSetting {
 
         /// <remarks/>
@@ -1043,7 +1043,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSRSResultFlags {
 
         /// <remarks/>
@@ -1105,7 +1105,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Result format of the simple document calls.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSRSSimpleResultFlag {
 
         /// <remarks/>
@@ -1117,7 +1117,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSResultFlags {
 
         /// <remarks/>
@@ -1188,7 +1188,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// State of an execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSRunStatusType {
 
         /// <remarks/>
@@ -1209,7 +1209,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSSearchFlags {
 
         /// <remarks/>
@@ -1235,7 +1235,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Kind of restriction on a search.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSSearchRestriction {
 
         /// <remarks/>
@@ -1264,7 +1264,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// How the server answers an incremental browse.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSSyncCommunicationSetting {
 
         /// <remarks/>
@@ -1275,7 +1275,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// User privileges of a project session.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSUserPrivilege {
 
         /// <remarks/>
@@ -1342,7 +1342,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSViewMedia {
 
         /// <remarks/>
@@ -1357,7 +1357,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// </summary>
     [System.FlagsAttribute()]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public enum EnumMWSVisualizationScope {
 
         /// <remarks/>

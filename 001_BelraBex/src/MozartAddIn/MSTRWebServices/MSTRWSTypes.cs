@@ -1,19 +1,9 @@
 namespace MozartAddIn.EVRELORWebServices {
     /// <summary>
-    /// XML namespace of the service's data types and messages: the one MSTRWS's binding and
-    /// operations name.
-    /// </summary>
-    public static class MWSXmlNamespace {
-
-        /// <remarks/>
-        public const string Uri = "http://microstrategy.com/webservices/v1_0";
-    }
-
-    /// <summary>
     /// Login, project and session a call runs under.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSConnectInfo {
 
         /// <remarks/>
@@ -45,7 +35,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One connect property of the older property list.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSConnectProperty {
 
         /// <remarks/>
@@ -59,7 +49,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One connect property sent with a connection.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSConnectProperty2 {
 
         /// <remarks/>
@@ -73,7 +63,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One web server property GetMWSProperties returns.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProperty {
     }
 
@@ -81,7 +71,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One user preference.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSUserPreference {
     }
 
@@ -89,7 +79,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One fact the web server reports about itself.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSInfoProperty {
 
         /// <remarks/>
@@ -103,7 +93,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One function the web server reports on.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSFunctionalityProperty {
 
         /// <remarks/>
@@ -117,7 +107,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Where the server offers the add-in's installer, and its version.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSOfficeInstallInfo {
 
         /// <remarks/>
@@ -131,7 +121,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One project source (server) the web server knows.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectSourceInfo {
 
         /// <remarks/>
@@ -151,7 +141,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One project of a project source.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectInfo {
 
         /// <remarks/>
@@ -168,7 +158,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The session ConnectToProject opens, with the project's folders, objects, privileges and settings.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectSessionInfo {
 
         /// <remarks/>
@@ -197,7 +187,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One well-known folder of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectFolderInfo {
 
         /// <remarks/>
@@ -211,7 +201,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One well-known object of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectWellKnownObjInfo {
 
         /// <remarks/>
@@ -225,7 +215,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One privilege of the session's user; the value is "1" when granted.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSUserPrivilege {
 
         /// <remarks/>
@@ -239,7 +229,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One property of a project session.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectSessionProperty {
 
         /// <remarks/>
@@ -253,7 +243,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One governing setting of a project.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSProjectSetting {
 
         /// <remarks/>
@@ -274,7 +264,7 @@ namespace MozartAddIn.EVRELORWebServices {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MWSRSDocShortcutInfo))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MWSReportShortcutInfo))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectInfo {
 
         /// <remarks/>
@@ -327,7 +317,7 @@ namespace MozartAddIn.EVRELORWebServices {
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MWSRSDocShortcutInfo))]
     [System.Xml.Serialization.XmlIncludeAttribute(typeof(MWSReportShortcutInfo))]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSShortcutObjectInfo : MWSObjectInfo {
 
         /// <remarks/>
@@ -353,7 +343,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A shortcut to a report.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSReportShortcutInfo : MWSShortcutObjectInfo {
 
         /// <remarks/>
@@ -364,7 +354,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A shortcut to a report services document.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRSDocShortcutInfo : MWSShortcutObjectInfo {
 
         /// <remarks/>
@@ -375,7 +365,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A shortcut to an attribute.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSAttributeShortcutInfo : MWSShortcutObjectInfo {
 
         /// <remarks/>
@@ -386,7 +376,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A report services document, with its view modes.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRSDocumentObjectInfo : MWSObjectInfo {
 
         /// <remarks/>
@@ -400,7 +390,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// An attribute, with its forms.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSAttributeObjectInfo : MWSObjectInfo {
 
         /// <remarks/>
@@ -411,7 +401,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One named property of an object.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectInfoProperty {
 
         /// <remarks/>
@@ -425,7 +415,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A named set of object properties.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectInfoPropertySet {
 
         /// <remarks/>
@@ -439,7 +429,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The property sets of one object.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectInfoPropertySetGroup {
 
         /// <remarks/>
@@ -459,7 +449,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The property sets to return with the objects of one type and subtype.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectInfoPropertySetSpec {
 
         /// <remarks/>
@@ -476,7 +466,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One restriction of a search.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRestriction {
 
         /// <remarks/>
@@ -490,7 +480,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One setting of how the server answers a browse.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSSyncCommunicationSetting {
 
         /// <remarks/>
@@ -501,7 +491,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A block of search (incremental browse) results.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSBrowseInfo {
 
         /// <remarks/>
@@ -521,7 +511,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One history list message.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSHistoryInfo {
 
         /// <remarks/>
@@ -566,7 +556,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// totals and page-by.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSResultsWindow {
 
         /// <remarks/>
@@ -601,7 +591,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The element chosen for one page-by attribute.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSCurrentElement {
 
         /// <remarks/>
@@ -615,7 +605,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One page-by attribute and its elements.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSPageByInfo {
 
         /// <remarks/>
@@ -632,7 +622,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One element of a page-by attribute.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSPageByElements {
 
         /// <remarks/>
@@ -646,7 +636,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Extra settings of a report execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSExecutionSettings {
 
         /// <remarks/>
@@ -663,7 +653,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One export option of a report execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSExportSetting {
 
         /// <remarks/>
@@ -677,7 +667,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Extra settings of a report services document execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRSExecutionSettings {
 
         /// <remarks/>
@@ -697,7 +687,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One export option of a report services document.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRSExportSetting {
 
         /// <remarks/>
@@ -712,7 +702,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// the results window.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSExecuteInfo {
 
         /// <remarks/>
@@ -778,7 +768,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// State and results of a document execution.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSObjectExecuteInfo {
 
         /// <remarks/>
@@ -816,7 +806,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One attachment of a result (report XML, CSV, image, Flash, ...).
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSAttachmentInfo {
 
         /// <remarks/>
@@ -836,7 +826,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One header (attribute) of a report's grid.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSReportHeader {
 
         /// <remarks/>
@@ -853,7 +843,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One metric of a report, with its number format.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSMetricInfo {
 
         /// <remarks/>
@@ -867,7 +857,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// Suggested answers of one prompt.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSPromptSuggestions {
 
         /// <remarks/>
@@ -881,7 +871,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One layout of a report services document.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSRSLayoutInfo {
 
         /// <remarks/>
@@ -895,7 +885,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The visualizations of one view mode.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSVisualizationList {
 
         /// <remarks/>
@@ -909,7 +899,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One visualization (style) and the objects it applies to.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSVisualization {
 
         /// <remarks/>
@@ -926,7 +916,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// An attribute of a hierarchy, with its forms and lock.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSHierarchyAttributeInfo {
 
         /// <remarks/>
@@ -955,7 +945,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One form of an attribute.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSHierarchyAttributeFormInfo {
 
         /// <remarks/>
@@ -982,7 +972,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// How an attribute of a hierarchy is locked.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSAttributeLockInfo {
 
         /// <remarks/>
@@ -999,7 +989,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One restriction of an element browse.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSElementRestriction {
 
         /// <remarks/>
@@ -1013,7 +1003,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A block of attribute elements.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSElementBrowseInfo {
 
         /// <remarks/>
@@ -1024,7 +1014,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// An attribute and a block of its elements.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSElementCollectionInfo {
 
         /// <remarks/>
@@ -1038,7 +1028,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// One attribute element, with its form values.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSHierarchyElementInfo {
 
         /// <remarks/>
@@ -1052,7 +1042,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The value of one form of an element.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSElementFormInstance {
 
         /// <remarks/>
@@ -1063,7 +1053,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// An element a prompt drills from.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSHierarchyElementFilter {
 
         /// <remarks/>
@@ -1080,7 +1070,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// The executed report or document a prompt element call refers to.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSExecutionObjSpec {
 
         /// <remarks/>
@@ -1103,7 +1093,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A file asked of the web server.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSResourceRequestInfo {
 
         /// <remarks/>
@@ -1117,7 +1107,7 @@ namespace MozartAddIn.EVRELORWebServices {
     /// A file the web server returns, or why it could not.
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
     public partial class MWSResourceReturnInfo {
 
         /// <remarks/>

@@ -3,8 +3,8 @@ namespace MozartAddIn.EVRELORWebServices {
     /// SOAP header sent with every call (MSTRWS.MWSSoapHeaderValue).
     /// </summary>
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(Namespace=MWSXmlNamespace.Uri)]
-    [System.Xml.Serialization.XmlRootAttribute(Namespace=MWSXmlNamespace.Uri, IsNullable=false)]
+    [System.Xml.Serialization.XmlTypeAttribute()]
+    [System.Xml.Serialization.XmlRootAttribute(IsNullable=false)]
     public partial class MWSSoapHeader : System.Web.Services.Protocols.SoapHeader {
 
         /// <remarks/>
