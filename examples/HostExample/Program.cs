@@ -43,7 +43,7 @@ namespace HostExample
 			addIn.OnConnection(application, ext_ConnectMode.ext_cm_Startup, null, ref custom);
 			addIn.OnStartupComplete(ref custom);
 			string ribbon = addIn.GetCustomUI(RibbonId(host));
-			string contextMenu = addIn.GetCustomUI("Microsoft.Office.ContextMenu");
+			string contextMenu = addIn.GetContextMenu(new RibbonControl("moiPictureMenu"));
 			Console.WriteLine("Ribbon: " + Ids(ribbon).Count + " controls");
 
 			foreach (string action in actions)
@@ -52,6 +52,7 @@ namespace HostExample
 				try
 				{
 					Perform(addIn, application, action, Ids(contextMenu));
+					WhileFormsOpen();
 				}
 				catch (Exception e)
 				{
@@ -63,6 +64,16 @@ namespace HostExample
 			addIn.OnDisconnection(ext_DisconnectMode.ext_dm_HostShutdown, ref custom);
 			Print(application);
 			return 0;
+		}
+
+		// Office runs the message loop: the add-in's modeless dialogs (the main dialog) work until the user closes them.
+		private static void WhileFormsOpen()
+		{
+			while (System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Any(f => f.Visible))
+			{
+				System.Windows.Forms.Application.DoEvents();
+				System.Threading.Thread.Sleep(20);
+			}
 		}
 
 		private static IEnumerable<string> ReadLines()

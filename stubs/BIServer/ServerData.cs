@@ -472,7 +472,7 @@ namespace BIServer
 			if (System.Enum.TryParse(name, out subType))
 				return subType;
 			if (_missingSubTypes.Add(name))
-				Console.WriteLine("The client's EnumMWSObjSubType has no {0}: sent as MWSSubTypeDefault", name);
+				Console.Error.WriteLine("The client's EnumMWSObjSubType has no {0}: sent as MWSSubTypeDefault", name);
 			return EnumMWSObjSubType.MWSSubTypeDefault;
 		}
 

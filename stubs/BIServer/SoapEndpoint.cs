@@ -28,7 +28,8 @@ namespace BIServer
 		internal XmlSerializer RequestSerializer;
 		internal XmlSerializer ResponseSerializer;
 		internal bool HasResult;
-		internal Dictionary<string, XmlSerializer> HeaderSerializers = new Dictionary<string, XmlSerializer>();
+		internal XmlSerializer HeaderSerializer;
+		internal List<string> HeaderNames = new List<string>();
 	}
 
 	/// <summary>
@@ -55,14 +56,11 @@ namespace BIServer
 			string bindingNamespace = binding.Namespace;
 			ServiceNamespace = bindingNamespace;
 
-			XmlReflectionImporter importer = new XmlReflectionImporter();
+			XmlReflectionImporter importer = new XmlReflectionImporter(bindingNamespace);
 			importer.IncludeTypes(typeof(MSTRWS));
 			List<SoapOperation> operationList = new List<SoapOperation>();
 			List<XmlMapping> mappings = new List<XmlMapping>();
 			List<Action<XmlSerializer>> assign = new List<Action<XmlSerializer>>();
-			List<Type> headerTypes = new List<Type>();
-			List<Tuple<SoapOperation, Type>> headerNames = new List<Tuple<SoapOperation, Type>>();
-			Dictionary<string, XmlSerializer> headerSerializers = new Dictionary<string, XmlSerializer>();
 
 			foreach (MethodInfo method in typeof(MSTRWS).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 			{
@@ -112,20 +110,31 @@ namespace BIServer
 				mappings.Add(importer.ImportMembersMapping(responseName, responseNamespace, outMembers, wrapped));
 				assign.Add(s => op.ResponseSerializer = s);
 
+				// The headers as the client writes them: one element per header member, named after
+				// the header type (or its XmlRoot), in the request's namespace unless the root names one.
+				List<XmlReflectionMember> headerMembers = new List<XmlReflectionMember>();
 				foreach (SoapHeaderAttribute header in method.GetCustomAttributes(typeof(SoapHeaderAttribute), true))
 				{
-					MemberInfo[] headerMembers = typeof(MSTRWS).GetMember(header.MemberName);
-					if (headerMembers.Length == 0)
+					MemberInfo[] members = typeof(MSTRWS).GetMember(header.MemberName);
+					if (members.Length == 0)
 						continue;
-					Type headerType = headerMembers[0] is PropertyInfo ? ((PropertyInfo)headerMembers[0]).PropertyType : ((FieldInfo)headerMembers[0]).FieldType;
-					if (!headerTypes.Contains(headerType))
+					Type headerType = members[0] is PropertyInfo ? ((PropertyInfo)members[0]).PropertyType : ((FieldInfo)members[0]).FieldType;
+					XmlReflectionMember member = new XmlReflectionMember();
+					member.MemberName = headerType.Name;
+					member.MemberType = headerType;
+					XmlAttributes typeAttributes = new XmlAttributes(headerType);
+					if (typeAttributes.XmlRoot != null)
 					{
-						headerTypes.Add(headerType);
-						XmlTypeMapping headerMapping = importer.ImportTypeMapping(headerType);
-						mappings.Add(headerMapping);
-						assign.Add(s => headerSerializers[headerMapping.XsdElementName] = s);
+						member.XmlAttributes = new XmlAttributes();
+						member.XmlAttributes.XmlElements.Add(new XmlElementAttribute { ElementName = typeAttributes.XmlRoot.ElementName, Namespace = typeAttributes.XmlRoot.Namespace });
 					}
-					headerNames.Add(Tuple.Create(op, headerType));
+					headerMembers.Add(member);
+					op.HeaderNames.Add(headerType.Name);
+				}
+				if (headerMembers.Count > 0)
+				{
+					mappings.Add(importer.ImportMembersMapping(string.Empty, requestNamespace, headerMembers.ToArray(), false));
+					assign.Add(s => op.HeaderSerializer = s);
 				}
 
 				op.Handler = typeof(Operations).GetMethod(method.Name, BindingFlags.Public | BindingFlags.Instance, null,
@@ -134,18 +143,14 @@ namespace BIServer
 				_byAction[op.Action] = op;
 			}
 
-			XmlSerializer[] serializers = XmlSerializer.FromMappings(mappings.ToArray());
-			for (int i = 0; i < serializers.Length; i++)
-				assign[i](serializers[i]);
-			foreach (Tuple<SoapOperation, Type> header in headerNames)
-			{
-				XmlRootAttribute root = (XmlRootAttribute)Attribute.GetCustomAttribute(header.Item2, typeof(XmlRootAttribute));
-				string element = root != null && !string.IsNullOrEmpty(root.ElementName) ? root.ElementName : header.Item2.Name;
-				header.Item1.HeaderSerializers[element] = headerSerializers[element];
-			}
-
+			// One serializer per mapping: operations with the same parameter types would share a key
+			// in one batch.
+			DateTime start = DateTime.Now;
+			for (int i = 0; i < mappings.Count; i++)
+				assign[i](XmlSerializer.FromMappings(new[] { mappings[i] })[0]);
+			Console.Error.WriteLine("serializers ready in {0:0.0} s", (DateTime.Now - start).TotalSeconds);
 			List<string> unanswered = operationList.FindAll(o => o.Handler == null).ConvertAll(o => o.Name);
-			Console.WriteLine("{0} operations, {1} answered here{2}", operationList.Count, operationList.Count - unanswered.Count,
+			Console.Error.WriteLine("{0} operations, {1} answered here{2}", operationList.Count, operationList.Count - unanswered.Count,
 				unanswered.Count > 0 ? " (not answered: " + string.Join(", ", unanswered) + ")" : string.Empty);
 		}
 
@@ -188,13 +193,19 @@ namespace BIServer
 						{
 							reader.ReadStartElement();
 							reader.MoveToContent();
+							if (op.HeaderSerializer != null && reader.NodeType == XmlNodeType.Element)
+							{
+								object[] values = (object[])op.HeaderSerializer.Deserialize(reader);
+								for (int i = 0; i < values.Length && i < op.HeaderNames.Count; i++)
+								{
+									if (values[i] != null)
+										headers[op.HeaderNames[i]] = values[i];
+								}
+								reader.MoveToContent();
+							}
 							while (reader.NodeType == XmlNodeType.Element)
 							{
-								XmlSerializer headerSerializer;
-								if (op.HeaderSerializers.TryGetValue(reader.LocalName, out headerSerializer))
-									headers[reader.LocalName] = headerSerializer.Deserialize(reader);
-								else
-									reader.Skip();
+								reader.Skip();
 								reader.MoveToContent();
 							}
 							reader.ReadEndElement();

@@ -59,7 +59,8 @@ namespace Tests
 			string line = process.StandardOutput.ReadLine();
 			if (line == null || !line.StartsWith("Listening"))
 				throw new InvalidOperationException("The stand-in server did not start: " + line + process.StandardError.ReadToEnd());
-			process.BeginOutputReadLine();
+			// Mono refuses BeginOutputReadLine after a synchronous read: the rest is drained on a thread.
+			new System.Threading.Thread(() => process.StandardOutput.ReadToEnd()) { IsBackground = true }.Start();
 			process.BeginErrorReadLine();
 			return new StandInServer(process, port, data);
 		}

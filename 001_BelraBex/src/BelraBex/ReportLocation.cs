@@ -518,7 +518,8 @@ namespace BelraBex
         {
             if (_displaySettings != null)
             {
-                if (_displaySettings.PresentAs == EnumPresentAs.PRESENTAS_IMPLICIT ||  
+                if (_displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID ||
+                    _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_IMPLICIT ||  
                     _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID_IMPLICIT || 
                     _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_FLATTENED || 
                     _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_OUTLINE_MODE)

@@ -269,7 +269,7 @@ namespace MineVio
 				//update it.  Otherwise, remove it from the view...
 				BelraBex.ObjectInfo objectInfo = null;
 				string objectID = string.Empty;
-				foreach (ListViewItem item in _detailsFolder.Items)
+				foreach (ListViewItem item in new ArrayList(_detailsFolder.Items))
 				{
 					objectID = ((BelraBex.ObjectInfo)item.Tag).ObjectID;
 					if (hashTable.Contains(objectID))

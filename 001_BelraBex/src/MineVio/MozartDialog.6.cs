@@ -94,6 +94,8 @@ namespace MineVio
 
 			switch(detailsView)
 			{
+				case EnumDetailsView.DETAILS_VIEW_MY_REPORTS:
+				case EnumDetailsView.DETAILS_VIEW_SHARED_REPORTS:
 				case EnumDetailsView.DETAILS_VIEW_FOLDER:
 					_detailsFolder.BringToFront();
 					PopulateDescription(_detailsFolder);
@@ -211,7 +213,7 @@ namespace MineVio
 					}
 					break;
 
-				// Any view without its own case, such as CREATE_REPORT or SHARED_REPORTS, falls
+				// Any view without its own case, such as CREATE_REPORT, falls
 				// back to the project list. _currentDetailsView is overwritten so that the state
 				// matches the pane actually shown.
 				default:

@@ -13,7 +13,7 @@ namespace MineVio
 	/// Credentials dialog. IsCancelled stays true unless the server accepts the entered
 	/// credentials.
 	/// </summary>
-	internal class NTAuthenticationDialog : System.Windows.Forms.Form
+	internal class CredentialsDialog : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.HelpProvider _mozartHelp;
 		private System.Windows.Forms.Label _webServicesURLValueLabel;
@@ -36,8 +36,12 @@ namespace MineVio
 		/// Starts true, so closing the form any way other than an accepted OK counts as cancelled.
 		/// </summary>
 		private bool _isCancelled = true;
+		/// <summary>
+		/// The web services proxy OK puts the credentials on; null for the kernel's shared one.
+		/// </summary>
+		private MozartAddIn.EVRELORWebServices.MSTRWS _webServices;
 
-		internal NTAuthenticationDialog(string loginID, string password, string domain)
+		internal CredentialsDialog(string loginID, string password, string domain)
 		{
 			InitializeComponent();
 			this.TopMost = true;
@@ -97,6 +101,14 @@ namespace MineVio
 			}
 		}
 
+		/// <summary>
+		/// Makes OK put the credentials on this proxy instead of the kernel's shared one.
+		/// </summary>
+		internal void WebServicesInstance(MozartAddIn.EVRELORWebServices.MSTRWS webServices)
+		{
+			_webServices = webServices;
+		}
+
 		internal bool IsCancelled
 		{
 			get
@@ -127,12 +139,12 @@ namespace MineVio
 			_loginID = _userNameText.Text;
 			_password = _passwordText.Text;
 			// On rejection the dialog stays open and nothing is stored.
-			if (Kernel.SetWebServicesCredentials(_loginID, _password))
+			if (_webServices != null ? Utils.SetWebServicesCredentials(_webServices, _loginID, _password) : Kernel.SetWebServicesCredentials(_loginID, _password))
 			{
 				_isCancelled = false;
 				ConfigOptions.LastWebServicesLoginID = _loginID;
 				ConfigOptions.LastWebServicesLoginPassword = _password;
-				this.Close();
+				this.DialogResult = DialogResult.OK;
 			}
 		}
 
@@ -154,7 +166,7 @@ namespace MineVio
 		/// </summary>
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(NTAuthenticationDialog));
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CredentialsDialog));
 			this._mozartHelp = new System.Windows.Forms.HelpProvider();
 			this._webServicesURLValueLabel = new System.Windows.Forms.Label();
 			this._userNameLabel = new System.Windows.Forms.Label();
