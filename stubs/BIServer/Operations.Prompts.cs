@@ -1,4 +1,4 @@
-// Stand-in for the BI server's web services: what prompts need besides the prompt XML — the elements of
+// Stand-in for the BI server's web services: what prompts need besides the prompt XML - the elements of
 // an attribute (all of them, or those that go with elements of other attributes), the attributes of a
 // hierarchy and their parents and children, and the users' saved prompt answers. Elements are the
 // values an attribute takes in the project's report rows.

@@ -80,7 +80,9 @@ namespace BIServer
 		/// <summary>Checks the login (and the project when named) and returns a session.</summary>
 		public string Connect(MWSConnectInfo cInfo)
 		{
-			return Authenticate(cInfo, false).Id;
+			Session session = Authenticate(cInfo, false);
+			_sessions[session.Id] = session;
+			return session.Id;
 		}
 
 		/// <summary>
@@ -92,12 +94,9 @@ namespace BIServer
 		{
 			Session session = Authenticate(cInfo, true);
 			if (ConnectProperty(cInfo, EnumMWSConnectProperty.MWSCheckLicense) == "1")
-			{
-				if (string.IsNullOrEmpty(cInfo.Session))
-					_sessions.Remove(session.Id);
 				throw new ServerFault(ServerFault.LicenseOutOfCompliance,
 					"Licence compliance check failed: this server holds no licence for the Office client.");
-			}
+			_sessions[session.Id] = session;
 
 			ProjectData project = session.Project;
 			List<MWSProjectFolderInfo> folders = new List<MWSProjectFolderInfo>();

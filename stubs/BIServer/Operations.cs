@@ -97,7 +97,10 @@ namespace BIServer
 			return session;
 		}
 
-		/// <summary>Checks the login and password against the users and opens a session.</summary>
+		/// <summary>
+		/// Checks the login and password against the users and opens a session; it is kept (and can be
+		/// named by later calls) once Connect or ConnectToProject hands it out.
+		/// </summary>
 		private Session Login(MWSConnectInfo cInfo)
 		{
 			ProjectSourceData source = FindSource(cInfo.ProjectSource);
@@ -122,7 +125,6 @@ namespace BIServer
 			Session session = new Session { Id = ServerData.NewId(), User = user, Source = source, Started = DateTime.UtcNow };
 			if (!string.IsNullOrEmpty(cInfo.ProjectName))
 				session.Project = FindProject(source, cInfo.ProjectName);
-			_sessions[session.Id] = session;
 			return session;
 		}
 

@@ -32,6 +32,7 @@ namespace BIServer
 			listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
 			listener.Start();
 			Console.WriteLine("Listening on http://127.0.0.1:{0}/ (any path), data folder {1}", port, Path.GetFullPath(dataFolder));
+			Console.WriteLine("Add-in setting WebServicesURL: http://127.0.0.1:{0}{1}", port, new Uri(new MozartAddIn.EVRELORWebServices.MSTRWS().Url).AbsolutePath);
 
 			while (listener.IsListening)
 			{

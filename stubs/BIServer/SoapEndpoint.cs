@@ -23,7 +23,6 @@ namespace BIServer
 	{
 		internal string Name;
 		internal string Action;
-		internal MethodInfo ProxyMethod;
 		internal MethodInfo Handler;
 		internal XmlSerializer RequestSerializer;
 		internal XmlSerializer ResponseSerializer;
@@ -70,7 +69,6 @@ namespace BIServer
 
 				SoapOperation op = new SoapOperation();
 				op.Name = method.Name;
-				op.ProxyMethod = method;
 				op.Action = sdm.Action ?? (bindingNamespace.TrimEnd('/') + "/" + method.Name);
 				string requestName = string.IsNullOrEmpty(sdm.RequestElementName) ? method.Name : sdm.RequestElementName;
 				string responseName = string.IsNullOrEmpty(sdm.ResponseElementName) ? method.Name + "Response" : sdm.ResponseElementName;
@@ -145,10 +143,8 @@ namespace BIServer
 
 			// One serializer per mapping: operations with the same parameter types would share a key
 			// in one batch.
-			DateTime start = DateTime.Now;
 			for (int i = 0; i < mappings.Count; i++)
 				assign[i](XmlSerializer.FromMappings(new[] { mappings[i] })[0]);
-			Console.Error.WriteLine("serializers ready in {0:0.0} s", (DateTime.Now - start).TotalSeconds);
 			List<string> unanswered = operationList.FindAll(o => o.Handler == null).ConvertAll(o => o.Name);
 			Console.Error.WriteLine("{0} operations, {1} answered here{2}", operationList.Count, operationList.Count - unanswered.Count,
 				unanswered.Count > 0 ? " (not answered: " + string.Join(", ", unanswered) + ")" : string.Empty);

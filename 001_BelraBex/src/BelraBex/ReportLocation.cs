@@ -1476,15 +1476,18 @@ namespace BelraBex
         }
 
         /// <summary>
-        /// Initializes the report location from an existing XML file
+        /// Initializes the report location from the result XML, written to a temporary XML file
+        /// that the display reads
         /// </summary>
-        /// <param name="xmlFileName"></param>
+        /// <param name="xmlResult">The result XML of a report</param>
         /// <returns></returns>
-        internal EnumMOIErrorStatus InitializeForXML(string xmlFileName)
+        internal EnumMOIErrorStatus InitializeForXML(string xmlResult)
         {
             EnumMOIErrorStatus status = EnumMOIErrorStatus.MOIDisplayError;
             try
             {
+                string xmlFileName = System.IO.Path.GetTempFileName();
+                Utils.WriteXMLResult(xmlResult, xmlFileName);
                 if (Kernel.ApplicationAssistant == null)
                 {
                     status = EnumMOIErrorStatus.MOIApplicationNotInitialized;

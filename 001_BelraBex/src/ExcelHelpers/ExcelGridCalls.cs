@@ -381,7 +381,7 @@ namespace ExcelHelpers
                             seOptions.LoadConfigOptions();
                             ApplyStyle(styleDef, tmpRange, seOptions);
 
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(tmpRange);
+                            Utils.NAR(tmpRange);
                             tmpRange = null;
                         }
                     }

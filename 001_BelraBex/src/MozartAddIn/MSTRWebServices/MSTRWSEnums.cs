@@ -629,6 +629,9 @@ namespace MozartAddIn.EVRELORWebServices {
         MWSSubTypeSubtotalDefinition = 4,
 
         /// <remarks/>
+        MWSSubTypeReportGrid = 5,
+
+        /// <remarks/>
         MWSSubTypeReportGraph = 6,
 
         /// <remarks/>
