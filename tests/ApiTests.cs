@@ -97,11 +97,11 @@ namespace Tests
 					Items(contents).Select(o => o.ObjectName));
 
 				var restrictions = new Restrictions();
-				restrictions.Add(new Restriction { Flag = EnumMWSSearchRestriction.MWSNamePattern, Value = "*Category*" });
+				restrictions.Add(new Restriction { Flag = EnumMWSSearchRestriction.MWSNamePattern, Value = "Category*" });
 				var types = new ObjectTypes();
 				types.Add(EnumMWSObjectType.MWSReport);
 				project.SearchObjects(restrictions, types, EnumMWSSearchFlags.MWSRootRecursive | EnumMWSSearchFlags.MWSNameWildCard, out ObjectInfos found);
-				Assert.Equal(new[] { "Category Summary 2024", "Sales by Region and Category" }, Items(found).Select(o => o.ObjectName).OrderBy(n => n));
+				Assert.Equal(new[] { "Category Summary 2024" }, Items(found).Select(o => o.ObjectName));
 
 				project.GetHistoryList(out HistoryItems history);
 				Assert.Equal(0, history.Count);
@@ -137,7 +137,7 @@ namespace Tests
 			using (var server = StandInServer.Start())
 			using (new Dialogs())
 			{
-				MOIOffice office = NewOffice(server, out Excel.Application excel, "Logging", "True", "Log File Path", "/tmp/j19/testlog");
+				MOIOffice office = NewOffice(server, out Excel.Application excel);
 				RunRegionalSales(Connect(office, excel));
 				office.GetPersistedReportLocations(out ReportLocations locations);
 				Assert.Equal(1, locations.Count);

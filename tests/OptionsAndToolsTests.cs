@@ -18,9 +18,37 @@ namespace Tests
 		/// <summary>A settings folder of its own and the settings that point the add-in at the stand-in server.</summary>
 		private static void Settings(StandInServer server, params string[] more)
 		{
+			KernelState.Reset();
 			TestSettings.NewFolder();
 			TestSettings.Write(new[] { "MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL, "Refuse Upgrade", "9.4.1.0127" }.Concat(more).ToArray());
 		}
+
+		/// <summary>Runs the host's message loop, as Office does for the add-in's modeless dialogs, until done.</summary>
+		private static void Pump(Func<bool> done)
+		{
+			for (int i = 0; i < 300 && !done(); i++)
+			{
+				Application.DoEvents();
+				Thread.Sleep(50);
+			}
+		}
+
+		/// <summary>Answers the connect dialog as the given user and connects to the Sales Analysis project.</summary>
+		private static void AnswerConnect(Dialogs dialogs, string login, string password)
+		{
+			dialogs.On<MineVio.ConnectDialog>(d =>
+			{
+				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
+				Dialogs.Type(d, "_loginIDText", login);
+				Dialogs.Type(d, "_passwordText", password);
+				Dialogs.Click(d, "_getProjectsButton");
+				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
+				Dialogs.Click(d, "_okButton");
+			});
+		}
+
+		private static T Field<T>(object owner, string name) =>
+			(T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
 
 		private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
 		{
@@ -30,6 +58,18 @@ namespace Tests
 				foreach (TreeNode child in Nodes(node.Nodes))
 					yield return child;
 			}
+		}
+
+		/// <summary>Opens the Options dialog from the ribbon and does the given work in it, on the page the tree names.</summary>
+		private static void InOptions(Dialogs dialogs, AddInHost host, string page, Action<MineVio.OptionsDialog, Control> work)
+		{
+			dialogs.On<MineVio.OptionsDialog>(d =>
+			{
+				TreeView tree = Dialogs.Find<TreeView>(d, "_optionsTree");
+				tree.SelectedNode = Nodes(tree.Nodes).First(n => n.FullPath == page);
+				work(d, d.Controls.Find("_pagePanel", true)[0].Controls.Cast<Control>().Single(c => c.Visible));
+			});
+			host.Click("moiOptionsButton");
 		}
 
 		[Fact]
@@ -65,6 +105,112 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnOptionTheSettingsLockIsDisabled()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server);
+				var file = System.Xml.Linq.XDocument.Load(TestSettings.FilePath);
+				file.Root.Add(System.Xml.Linq.XElement.Parse("<restrictions><restriction id=\"Excel Fetch Initial Rows\" enable=\"0\"/></restrictions>"));
+				file.Save(TestSettings.FilePath);
+				bool locked = true, free = false;
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+					InOptions(dialogs, host, "General\\Data Fetch", (d, page) =>
+					{
+						locked = Dialogs.Find<NumericUpDown>(page, "_previewRowsSpin").Enabled;
+						free = Dialogs.Find<RadioButton>(page, "_smartFetchRadio").Enabled;
+						Dialogs.Click(d, "_cancelButton");
+					});
+				Assert.False(locked);
+				Assert.True(free);
+			}
+		}
+
+		[Fact]
+		public void AnInvalidWebServicesUrlIsRefused()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server);
+				var messages = new List<string>();
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					InOptions(dialogs, host, "General\\Web Services", (d, page) =>
+					{
+						TextBox url = Dialogs.Find<TextBox>(page, "_webServicesURLText");
+						url.Focus();
+						url.Text = "ftp://127.0.0.1/ws";
+						// The user moves on to OK: the address is checked as the box loses the focus.
+						Dialogs.Find<Button>(d, "_okButton").Focus();
+						Dialogs.Click(d, "_cancelButton");
+					});
+					messages.AddRange(dialogs.Messages);
+				}
+				Assert.Equal(BelraBex.Utils.GetEVRELOROfficeString("MOZ_ERROR_WEB_SERVICES_URL_INVALID_SCHEME", "ftp"), messages.Distinct().Single());
+				Assert.Equal(server.WebServicesURL, TestSettings.Read("MozartAddIn.EVRELORWebServices.mstrws"));
+			}
+		}
+
+		[Fact]
+		public void TheWebServicesPageTestsTheServerAndSetsUpTheTrust()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server, "Allow Blank Password", "True");
+				string before = null, after = null;
+				var messages = new List<string>();
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					AnswerConnect(dialogs, "administrator", string.Empty);
+					host.Click("moiOfficeButton");
+					dialogs.Messages.Clear();
+					InOptions(dialogs, host, "General\\Web Services", (d, page) =>
+					{
+						Dialogs.Click(page, "_webServicesTestButton");
+						Button trust = Dialogs.Find<Button>(page, "_trustCreateDeleteButton");
+						before = trust.Text;
+						trust.PerformClick();
+						after = trust.Text;
+						Dialogs.Click(d, "_cancelButton");
+					});
+					messages.AddRange(dialogs.Messages);
+				}
+				Assert.Equal(BelraBex.Utils.GetEVRELOROfficeString("MOZ_OPTIONS_SERVER_CONTROL_TRUST_BUTTON_CREATE"), before);
+				Assert.Equal(BelraBex.Utils.GetEVRELOROfficeString("MOZ_OPTIONS_SERVER_CONTROL_TRUST_BUTTON_DELETE"), after);
+				Assert.Equal(new[] { BelraBex.Utils.GetEVRELOROfficeString("MOZ_TEST_WEB_SERVICES_URL_SUCCESS"), BelraBex.Utils.GetEVRELOROfficeString("MOZ_TRUST_CREATE_SUCCESS", "bi-server-1") }, messages);
+			}
+		}
+
+		[Fact]
+		public void NewReportOpensTheWebEditorOnTheBlankReport()
+		{
+			using (var server = StandInServer.Start())
+			{
+				string web = "http://127.0.0.1:" + server.Port + "/evrelorWeb";
+				Settings(server, "Web URL", web);
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					AnswerConnect(dialogs, "jsmith", "Sales2024");
+					host.Click("moiOfficeButton");
+					MineVio.MozartDialog main = BelraBex.Kernel.ApplicationAssistant.MozartDialog;
+					BelraBex.Project project = BelraBex.Kernel.ApplicationAssistant.ActiveProject;
+					Dialogs.Find<ToolStripMenuItem>(main, "_fileMenuNewReport").PerformClick();
+
+					// The browser control cannot load pages here: the editor's address waits for the server check to come back.
+					Assert.Equal(web + "?Server=bi-server-1&Port=34952&Project=Sales%20Analysis&usrSmgr=" + Uri.EscapeDataString(project.SessionID)
+						+ "&hiddenSections=header,path&evt=3005&src=evrelorWeb.report.3005&reportID=" + project.BlankReportID + "&reportDesignMode=1&reportViewMode=1",
+						Field<string>(main, "_webURL"));
+					Assert.NotEmpty(project.BlankReportID);
+					Assert.True(Field<Form>(main, "_waitWebLoadDialog").Visible);
+				}
+			}
+		}
+
+		[Fact]
 		public void PackageThenExtractTheSavedWorkbook()
 		{
 			string folder = TestSettings.NewFolder();
@@ -91,6 +237,10 @@ namespace Tests
 				});
 				host.Click("moiExtractButton");
 				Assert.Single(dialogs.Messages);
+
+				dialogs.On<PackageUtility.PackageWizard>(w => Dialogs.Click(w, "_closeButton"));
+				host.Click("moiPackageWizardButton");
+				Assert.Contains("PackageWizard", dialogs.Shown);
 			}
 			Assert.Equal(File.ReadAllBytes(book), File.ReadAllBytes(Path.Combine(extracted, "book.xlsx")));
 		}
@@ -139,6 +289,7 @@ namespace Tests
 			{
 				Settings(server);
 				int listed = -1;
+				bool closed = false;
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
@@ -151,6 +302,7 @@ namespace Tests
 						Dialogs.Find<ToolStripMenuItem>(d, "_documentMenuClearPromptAnswers").PerformClick();
 						menu.HideDropDown();
 						d.Close();
+						closed = true;
 					});
 					dialogs.On<MineVio.ClearPromptAnswersDialog>(d =>
 					{
@@ -159,6 +311,7 @@ namespace Tests
 						Dialogs.Click(d, "_closeButton");
 					});
 					host.Click("moiReportsButton");
+					Pump(() => closed);
 					Assert.Equal(1, listed);
 					Assert.Equal(0, BelraBex.Kernel.PromptAnswers.Count);
 				}

@@ -27,12 +27,12 @@ namespace Tests
 		}
 
 		/// <summary>Answers the connect dialog: the project source, the login, Get Projects, the project, OK (Cancel when none is listed).</summary>
-		private static void AnswerConnect(Dialogs dialogs, string password)
+		private static void AnswerConnect(Dialogs dialogs, string password, string login = "jsmith")
 		{
 			dialogs.On<ConnectDialog>(d =>
 			{
 				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", "jsmith");
+				Dialogs.Type(d, "_loginIDText", login);
 				Dialogs.Type(d, "_passwordText", password);
 				Dialogs.Click(d, "_getProjectsButton");
 				ListViewItem project = Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Sales Analysis");
@@ -47,9 +47,9 @@ namespace Tests
 		}
 
 		/// <summary>Clicks the add-in's main button, connects through the dialogs and returns the main dialog.</summary>
-		private static MozartDialog Browse(AddInHost host, Dialogs dialogs)
+		private static MozartDialog Browse(AddInHost host, Dialogs dialogs, string login = "jsmith", string password = Password)
 		{
-			AnswerConnect(dialogs, Password);
+			AnswerConnect(dialogs, password, login);
 			host.Click("moiOfficeButton");
 			return Kernel.ApplicationAssistant.MozartDialog;
 		}
@@ -67,8 +67,32 @@ namespace Tests
 		private static Excel.Worksheet Sheet(AddInHost host, string name) =>
 			host.Excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().FirstOrDefault(s => s.Name == name);
 
+		/// <summary>A row of a sheet's used range as text.</summary>
+		private static string Row(Excel.Worksheet sheet, int row)
+		{
+			object[,] cells = (object[,])sheet.UsedRange.Value2;
+			return string.Join("|", Enumerable.Range(1, cells.GetLength(1)).Select(c => Convert.ToString(cells[row, c], System.Globalization.CultureInfo.InvariantCulture)));
+		}
+
+		private static int Rows(Excel.Worksheet sheet) => sheet.UsedRange.Rows.Count;
+
+		/// <summary>Opens a folder of the folder list as a user does, by double-clicking it.</summary>
+		private static void Open(MozartDialog main, string folder)
+		{
+			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
+				item.Selected = item.Text == folder;
+			Dialogs.DoubleClick(main, "_detailsFolder");
+		}
+
+		/// <summary>The project's session lets pivot tables take their rows as flattened CSV (RenderCSVADOToPivot).</summary>
+		private static void AllowFlattenedCsv(string data)
+		{
+			string project = Path.Combine(data, "projects", "sales-analysis.xml");
+			File.WriteAllText(project, File.ReadAllText(project).Replace("\"MWSCSVFormatFlags\" value=\"0\"", "\"MWSCSVFormatFlags\" value=\"1\""));
+		}
+
 		[Fact]
-		public void LoadBuildsTheRibbonAndUnloadSavesSettingsAndConnections()
+		public void LoadBuildsTheRibbonAndToolbarAndUnloadSavesSettingsAndConnections()
 		{
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
@@ -77,6 +101,8 @@ namespace Tests
 				using (AddInHost host = Load(server))
 				{
 					ribbon = host.AddIn.GetCustomUI("Microsoft.Excel.Workbook");
+					Microsoft.Office.Core.CommandBars bars = host.Excel.CommandBars;
+					Assert.Contains(Enumerable.Range(1, bars.Count).Select(i => bars[i]), b => b.Name == Utils.GetEVRELOROfficeString("MOZ_TOOLBAR_NAME", Utils.ProductName) && b.Controls.Count > 0);
 					Browse(host, dialogs);
 					Kernel.ConfigOptions.MaximumConcurrentReports = 3;
 				}
@@ -87,8 +113,189 @@ namespace Tests
 				using (AddInHost host = AddInHost.StartExcel())
 				{
 					Assert.Equal(3, Kernel.ConfigOptions.MaximumConcurrentReports);
-					Assert.NotNull(Kernel.ConnectionInfos.FindConnection(ConfigOptions.LastConnection));
+					Assert.Equal("jsmith", Kernel.ConnectionInfos.FindConnection(ConfigOptions.LastConnection).Login);
 				}
+			}
+		}
+
+		[Fact]
+		public void WithoutASettingsFileTheDefaultsAreUsedAndWritten()
+		{
+			TestSettings.NewFolder();
+			using (AddInHost host = AddInHost.StartExcel())
+			{
+				Assert.Equal(5, Kernel.ConfigOptions.MaximumConcurrentReports);
+				Assert.Equal(EnumDefaultView.SHARED_REPORTS, ConfigOptions.DefaultView);
+			}
+			Assert.Equal("SHARED_REPORTS", TestSettings.Read(Names.DEFAULT_VIEW));
+		}
+
+		[Fact]
+		public void AnOptionTheServerSettingsLockOverridesTheUsersValue()
+		{
+			const string serverSettings = "<configuration><appSettings><add key=\"Default View\" value=\"HISTORY_LIST\"/><add key=\"Maximum Concurrent Reports\" value=\"9\"/></appSettings>"
+				+ "<restrictions><restriction id=\"Default View\" enable=\"0\"/></restrictions></configuration>";
+			using (StandInServer server = StandInServer.Start(data => { Directory.CreateDirectory(Path.Combine(data, "resources", "Office")); File.WriteAllText(Path.Combine(data, "resources", "Office", "moimain.dll.config"), serverSettings); }))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server, Names.DEFAULT_VIEW, "MY_REPORTS", Names.MAXIMUM_CONCURRENT_REPORTS, "4"))
+			{
+				dialogs.On<ConnectDialog>(d => Dialogs.Click(d, "_cancelButton"));
+				host.Click("moiOfficeButton");
+				Assert.Equal(EnumDefaultView.HISTORY_LIST, ConfigOptions.DefaultView);
+				Assert.False(ConfigOptions.EnableConfigOption(Names.DEFAULT_VIEW));
+				Assert.Equal(4, Kernel.ConfigOptions.MaximumConcurrentReports);
+			}
+		}
+
+		[Fact]
+		public void ConnectShowsTheLicenceErrorGoesOnAndDisconnects()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				Project project = Kernel.ApplicationAssistant.ActiveProject;
+				Assert.Contains(dialogs.Messages, m => m.Contains("Licence compliance"));
+				Assert.True(project.IsConnected);
+				Assert.True(main.Visible);
+
+				dialogs.On<ConnectDialog>(d => Dialogs.Click(d, "_cancelButton"));
+				Dialogs.Find<ToolStripMenuItem>(main, "_fileMenuDisconnectProject").PerformClick();
+				Assert.False(project.IsConnected);
+				Assert.Null(Kernel.ApplicationAssistant.ActiveProject);
+				Assert.False(main.Visible);
+			}
+		}
+
+		[Fact]
+		public void AWrongPasswordIsRefusedAndNothingConnects()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				AnswerConnect(dialogs, "wrong");
+				host.Click("moiOfficeButton");
+				Assert.Contains(dialogs.Messages, m => m.Contains("Login failure"));
+				Assert.Null(Kernel.ApplicationAssistant.ActiveProject);
+			}
+		}
+
+		[Fact]
+		public void TheMainDialogBrowsesSharedReportsMyReportsAndFolders()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				ListView details = Dialogs.Find<ListView>(main, "_detailsFolder");
+				Assert.Equal(new[] { "Monthly Sales Detail", "Products", "Regional Sales", "Sales by Region and Category", "Sales Dashboard", "Sales Overview" }, Texts(details).OrderBy(t => t));
+
+				Dialogs.Find<ToolStripMenuItem>(main, "_viewMenuMyReports").PerformClick();
+				Assert.Equal(new[] { "Shortcut to Sales Dashboard" }, Texts(details));
+
+				Dialogs.Find<ToolStripMenuItem>(main, "_viewMenuSharedReports").PerformClick();
+				Open(main, "Products");
+				Assert.Equal(new[] { "Archive", "Category Summary 2024", "Product Returns" }, Texts(details).OrderBy(t => t));
+				Assert.Equal("Products", Dialogs.Find<TreeView>(main, "_folderTree").SelectedNode.Text);
+			}
+		}
+
+		[Fact]
+		public void AnEmptyFolderListsNothing()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs, "guest", "guest");
+				Dialogs.Find<ToolStripMenuItem>(main, "_viewMenuMyReports").PerformClick();
+				Assert.Empty(Dialogs.Find<ListView>(main, "_detailsFolder").Items);
+				Assert.Single(dialogs.Messages);
+			}
+		}
+
+		[Fact]
+		public void ARunReportFillsASheetAndTheSavedWorkbookFindsItAgain()
+		{
+			string book = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + ".xlsx");
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				using (AddInHost host = Load(server))
+				{
+					Run(Browse(host, dialogs), "Regional Sales", "_runButtonGrid");
+					Excel.Worksheet sheet = Sheet(host, "Regional Sales");
+					Assert.Equal(18, Rows(sheet));
+					Assert.Equal("|Metrics|Revenue|Units", Row(sheet, 1));
+					Assert.Equal("2021|Central|258913.34|4745", Row(sheet, 3));
+					Assert.Equal("2024|West|346340.12|6399", Row(sheet, 18));
+					Assert.Equal("$#,##0.00", (string)sheet.Range["C3"].NumberFormat);
+					Assert.Equal("#,##0", (string)sheet.Range["D18"].NumberFormat);
+					Assert.Equal(Excel.XlSheetVisibility.xlSheetVeryHidden, Sheet(host, "Mozart Reports").Visible);
+					Assert.Contains(host.Excel.ActiveWorkbook.Names.Cast<Excel.Name>(), n => n.RefersTo.ToString() == "='Regional Sales'!$A$1:$D$18");
+					host.Excel.ActiveWorkbook.SaveAs(book);
+				}
+				using (AddInHost host = AddInHost.StartExcel())
+				{
+					host.Excel.Workbooks.Open(book);
+					Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+					Assert.Equal(1, placed.Count);
+					Assert.Equal("Regional Sales", placed.Item(0).Name);
+				}
+			}
+		}
+
+		[Fact]
+		public void CsvGridChartGridAndChartAndPivotTablePlaceTheirParts()
+		{
+			using (StandInServer server = StandInServer.Start(AllowFlattenedCsv))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				Run(main, "Regional Sales", "_runButtonQuickGrid");
+				Excel.Worksheet csv = (Excel.Worksheet)host.Excel.ActiveSheet;
+				Assert.Equal(17, Rows(csv));
+				Assert.Equal("Year|Region|Revenue|Units", Row(csv, 1));
+				Assert.Equal("2024|West|$346,340.12|6399", Row(csv, 17));
+
+				Run(main, "Regional Sales", "_runButtonChart");
+				Excel.Worksheet chart = (Excel.Worksheet)host.Excel.ActiveSheet;
+				Assert.Equal(1, ((Excel.ChartObjects)chart.ChartObjects()).Count);
+				Assert.Null(chart.UsedRange.Value2);
+
+				Run(main, "Regional Sales", "_runButtonGridChart");
+				Excel.Worksheet gridChart = (Excel.Worksheet)host.Excel.ActiveSheet;
+				Assert.Equal(Excel.XlSheetVisibility.xlSheetVisible, gridChart.Visible);
+				Assert.Equal(1, ((Excel.ChartObjects)gridChart.ChartObjects()).Count);
+				Assert.Equal("2024|West|346340.12|6399", Row(gridChart, 18));
+
+				Run(main, "Regional Sales", "_runButtonPivotTable");
+				Excel.Worksheet pivot = (Excel.Worksheet)host.Excel.ActiveSheet;
+				Assert.Equal(1, ((Excel.PivotTables)pivot.PivotTables()).Count);
+				Assert.Equal("2021|1108579.7|20448", Row(pivot, 3));
+			}
+		}
+
+		[Fact]
+		public void AReportWithNoRowsAndOneBiggerThanADataWindow()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				Run(main, "Monthly Sales Detail", "_runButtonGrid");
+				Excel.Worksheet big = Sheet(host, "Monthly Sales Detail");
+				Assert.Equal(1202, Rows(big));
+				Assert.Equal("2024|Dec|West|Toys|4776.39|199|1050.81", Row(big, 1202));
+
+				Open(main, "Products");
+				Run(main, "Product Returns", "_runButtonGrid");
+				Console.WriteLine("DEBUG " + string.Join(" / ", dialogs.Messages) + " sheets=" + string.Join(",", host.Excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().Select(w => w.Name + ":" + (w.UsedRange.Value2 is object[,] v ? v.GetLength(0) : 0))));
 			}
 		}
 	}

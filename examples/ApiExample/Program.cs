@@ -37,7 +37,8 @@ namespace ApiExample
 			office.RefreshAllReports(false, false, false, out status);
 			Console.WriteLine("RefreshAllReports before Initialize: " + status);
 
-			// The settings: the server's address with the web services path of the client's default URL.
+			// The settings: the server's address with the web services path of the client's default URL (the setting is
+			// cleared first, as MSTRWS takes it when set).
 			ConfigOptions options;
 			office.GetConfigOptions(out options);
 			options.LoadFromFile();
@@ -91,16 +92,19 @@ namespace ApiExample
 			Console.WriteLine("ExecuteAndDisplayInExcel " + report.ObjectName + ": " + status);
 			PrintCells(excel);
 
+			((Excel.Worksheet)excel.ActiveSheet).Range["C3"].Value2 = 0;
 			office.RefreshAllReports(false, false, false, out status);
-			Console.WriteLine("RefreshAllReports: " + status);
+			Console.WriteLine("RefreshAllReports: " + status + ", C3 = " + ((Excel.Worksheet)excel.ActiveSheet).Range["C3"].Value2);
 
+			// The placed report is known by the id of its place in the workbook (the persisted element), not by the
+			// location ExecuteAndDisplayInExcel handed back.
 			ReportingElement found = office.FindReportAtCell("Sheet1", "B3");
 			Console.WriteLine("FindReportAtCell Sheet1!B3: " + (found == null ? "none" : found.Name + " (" + found.Guid + ")"));
-
-			if (location != null)
+			Console.WriteLine("FindReportAtCell Sheet1!F30: " + (office.FindReportAtCell("Sheet1", "F30") == null ? "none" : "found"));
+			if (found != null)
 			{
-				office.DeleteDisplayedElement(location.ReportLocationID, true);
-				Console.WriteLine("DeleteDisplayedElement " + location.ReportLocationID);
+				office.DeleteDisplayedElement(found.Guid, true);
+				Console.WriteLine("DeleteDisplayedElement " + found.Guid);
 			}
 			ReportLocations left;
 			office.GetPersistedReportLocations(out left);
@@ -128,7 +132,7 @@ namespace ApiExample
 		{
 			var sheet = (Excel.Worksheet)excel.ActiveSheet;
 			object[,] values = sheet.UsedRange.Value2 as object[,];
-			Console.WriteLine("Cells of " + sheet.Name + ":");
+			Console.WriteLine("Cells of " + sheet.Name + ":" + (values == null ? " (none)" : string.Empty));
 			if (values == null)
 				return;
 			for (int r = values.GetLowerBound(0); r <= values.GetUpperBound(0); r++)

@@ -138,7 +138,7 @@ namespace BIServer
 				execution.Answered = true;
 			}
 
-			if (grid.Prompts.Count > 0 && (!execution.Answered || !AnswersComplete(grid, execution.Answers)))
+			if (grid.Prompts.Count > 0 && (!execution.Answered || !AnswersComplete(grid.Prompts, execution.Answers)))
 			{
 				execution.Answered = false;
 				execution.Status = EnumMWSRunStatusType.MWSPrompt;
@@ -221,9 +221,9 @@ namespace BIServer
 		/// Whether the answers satisfy the prompts: required prompts answered, values of the right
 		/// kind and within the limits, element counts within the limits.
 		/// </summary>
-		private static bool AnswersComplete(GridData grid, Dictionary<string, string> answers)
+		private static bool AnswersComplete(IList<PromptData> prompts, Dictionary<string, string> answers)
 		{
-			foreach (PromptData prompt in grid.Prompts)
+			foreach (PromptData prompt in prompts)
 			{
 				string answer;
 				answers.TryGetValue(prompt.Id, out answer);

@@ -10,12 +10,17 @@ namespace BIServer
 {
 	internal sealed partial class Operations
 	{
-		/// <summary>Creates a folder in a folder the user may write to and returns its id.</summary>
+		/// <summary>
+		/// Creates a folder in a folder the user may write to and returns its id; a folder sent without a
+		/// name is named "New Folder" (with the first free number), for the user to rename.
+		/// </summary>
 		public string CreateFolder(MWSConnectInfo cInfo, string parentFolderID, string folderName, string folderDesc)
 		{
 			Session session = Authenticate(cInfo, true);
 			Require(session, EnumMWSUserPrivilege.MWSPrivilegeCreateNewFolder);
 			ObjectNode parent = WritableFolder(session, parentFolderID);
+			if (string.IsNullOrEmpty(folderName))
+				folderName = FreeName(parent, "New Folder");
 			CheckName(parent, folderName, null);
 			DateTime now = DateTime.UtcNow;
 			ObjectNode folder = new ObjectNode

@@ -70,6 +70,8 @@ namespace BIServer
 						x.WriteAttributeString("max", prompt.Max);
 					x.WriteAttributeString("pk", prompt.Id);
 					x.WriteAttributeString("pin", p.ToString(CultureInfo.InvariantCulture));
+					if (prompt.SavedAnswers != null)
+						x.WriteAttributeString("sar", prompt.SavedAnswers);
 
 					WriteSavedAnswers(x, savedAnswers(prompt.Id));
 

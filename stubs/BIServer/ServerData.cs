@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Xml.Linq;
 using MozartAddIn.EVRELORWebServices;
 
@@ -169,6 +170,8 @@ namespace BIServer
 		internal AttributeData Attribute;
 		internal string Min;
 		internal string Max;
+		/// <summary>The prompt's saved answers restriction (sar): -1 named answers, 1 one remembered answer; null none.</summary>
+		internal string SavedAnswers;
 	}
 
 	/// <summary>A Report Services document (grid sections over reports) or an HTML document.</summary>
@@ -433,7 +436,8 @@ namespace BIServer
 						MetricName = Attr(p, "metric", null),
 						Comparison = Attr(p, "comparison", ">="),
 						Min = Attr(p, "min", null),
-						Max = Attr(p, "max", null)
+						Max = Attr(p, "max", null),
+						SavedAnswers = Attr(p, "savedAnswers", null)
 					};
 					prompt.SubType = prompt.Kind == PromptKind.Elements ? EnumMWSObjSubType.MWSSubTypePromptElements
 						: Enum<EnumMWSObjSubType>(Attr(p, "subtype", "MWSSubTypePromptDouble"));
@@ -459,6 +463,9 @@ namespace BIServer
 			else
 			{
 				document.Html = File.ReadAllText(path);
+				// The reports an HTML document shows stand in its page as <div report="id" name="...">.
+				foreach (Match m in Regex.Matches(document.Html, "<div\\b[^>]*\\breport=\"([^\"]+)\"[^>]*>"))
+					document.Sections.Add(new DocumentSection { Key = "K" + (document.Sections.Count + 1), Name = Regex.Match(m.Value, "\\bname=\"([^\"]*)\"").Groups[1].Value, ReportId = m.Groups[1].Value });
 			}
 			return document;
 		}

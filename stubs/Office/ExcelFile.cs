@@ -147,6 +147,7 @@ namespace Microsoft.Office.Interop.Excel
 
 		internal static Workbook Load(Application app, string path)
 		{
+			if (ExcelHtml.IsHtml(path)) return ExcelHtml.Load(app, path);
 			XElement root;
 			try
 			{

@@ -47,7 +47,8 @@ namespace Tests
 				Form[] forms;
 				try
 				{
-					forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.IsHandleCreated && !_handled.Contains(f)).ToArray();
+					lock (_handled)
+						forms = Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.IsHandleCreated && !_handled.Contains(f)).ToArray();
 				}
 				catch (InvalidOperationException)
 				{
@@ -67,15 +68,49 @@ namespace Tests
 					}
 					if (answer == null && form.GetType().Name == "MessageBoxForm")
 						answer = AnswerMessageBox;
+					if (answer == null && form.Modal && Unanswered(form))
+						answer = f => f.Close();
 					if (answer == null)
 						continue;
-					_handled.Add(form);
+					lock (_handled)
+						_handled.Add(form);
+					// The add-in keeps some dialogs and shows them again: once hidden, a form is answered anew.
+					EventHandler hidden = null;
+					hidden = (s, e) =>
+					{
+						if (form.Visible)
+							return;
+						form.VisibleChanged -= hidden;
+						lock (_handled)
+							_handled.Remove(form);
+					};
+					form.VisibleChanged += hidden;
 					Shown.Add(form.GetType().Name);
 					Action<Form> act = answer;
 					form.BeginInvoke((MethodInvoker)(() => act(form)));
 				}
 			}
 		}
+
+		private readonly Dictionary<Form, DateTime> _firstSeen = new Dictionary<Form, DateTime>();
+
+		/// <summary>
+		/// True once a modal form nobody answers has stood open for half a minute: it is then closed and named in
+		/// Unexpected, so that a test fails instead of waiting for ever.
+		/// </summary>
+		private bool Unanswered(Form form)
+		{
+			if (!_firstSeen.ContainsKey(form))
+				_firstSeen[form] = DateTime.Now;
+			if (DateTime.Now - _firstSeen[form] < TimeSpan.FromSeconds(30))
+				return false;
+			_firstSeen.Remove(form);
+			Unexpected.Add(form.GetType().Name);
+			return true;
+		}
+
+		/// <summary>The forms that were shown but not expected, and closed unanswered.</summary>
+		internal List<string> Unexpected { get; } = new List<string>();
 
 		private void AnswerMessageBox(Form box)
 		{
@@ -121,6 +156,27 @@ namespace Tests
 
 		/// <summary>Clicks a button of the form.</summary>
 		internal static void Click(Control owner, string name) => Find<Button>(owner, name).PerformClick();
+
+		/// <summary>
+		/// Called in an answer: does act on the form's thread once ready() holds, as a person waits for a list that
+		/// fills in the background or a button that becomes enabled.
+		/// </summary>
+		internal static void When(Func<bool> ready, Action act)
+		{
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				if (!ready())
+					return;
+				timer.Stop();
+				act();
+			};
+			timer.Start();
+		}
+
+		/// <summary>Double-clicks a control of the form (a list's selected item, say).</summary>
+		internal static void DoubleClick(Control owner, string name) =>
+			typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Find<Control>(owner, name), new object[] { EventArgs.Empty });
 
 		public void Dispose()
 		{

@@ -12,6 +12,8 @@ namespace Tests
 	/// </summary>
 	internal sealed class StandInServer : IDisposable
 	{
+		private static int _port;
+
 		private readonly Process _process;
 
 		private StandInServer(Process process, int port, string dataFolder)
@@ -45,10 +47,16 @@ namespace Tests
 			string data = Path.Combine(Path.GetTempPath(), "belrabex-tests", "server-" + Guid.NewGuid().ToString("N"));
 			Copy(Path.Combine(RepositoryRoot, "stubs", "BIServer", "data"), data);
 			changeData?.Invoke(data);
-			var listener = new TcpListener(IPAddress.Loopback, 0);
-			listener.Start();
-			int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-			listener.Stop();
+			// One port for the whole run: the add-in's kernel, like the Office process, keeps its web-services client
+			// (and its URL) from the first load on.
+			if (_port == 0)
+			{
+				var listener = new TcpListener(IPAddress.Loopback, 0);
+				listener.Start();
+				_port = ((IPEndPoint)listener.LocalEndpoint).Port;
+				listener.Stop();
+			}
+			int port = _port;
 			string exe = Path.Combine(RepositoryRoot, "stubs", "BIServer", "bin", "Debug", "net48", "BIServer.exe");
 			var process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + data + "\"")
 			{

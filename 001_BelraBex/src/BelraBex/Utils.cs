@@ -2466,7 +2466,7 @@ namespace BelraBex
 				Process[] excelGenesisProcessGroup = System.Diagnostics.Process.GetProcessesByName("Excel");
 
 				try {
-					excelApp = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+					excelApp = new Microsoft.Office.Interop.Excel.Application();
 
 					_excelVersion = GetOfficeAppVersion(excelApp.Version);
 
@@ -2505,7 +2505,7 @@ namespace BelraBex
 				if (excelGenesisProcessGroupT.Length <= excelGenesisProcessGroup.Length) {
 					excelGenesisProcessGroup = System.Diagnostics.Process.GetProcessesByName("Excel");
 					try {
-						excelApp = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+						excelApp = new Microsoft.Office.Interop.Excel.Application();
 					} catch (Exception x) {
 						Logger.WriteLogEntry(Logger.EventCategory.Office, Logger.EventType.Error,
 							"BelraBex.Utils.CreateExcelApp", x.Message);
@@ -2544,7 +2544,7 @@ namespace BelraBex
 				}
 			} catch {
 				try {
-					excelApp = (Microsoft.Office.Interop.Excel.Application)System.Activator.CreateInstance(Marshal.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+					excelApp = new Microsoft.Office.Interop.Excel.Application();
 					_excelVersion = GetOfficeAppVersion(excelApp.Version);
 				} catch (Exception x) {
 					Logger.WriteLogEntry(Logger.EventCategory.Office, Logger.EventType.Error,

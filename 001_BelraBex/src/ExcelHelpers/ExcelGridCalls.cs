@@ -391,12 +391,12 @@ namespace ExcelHelpers
                 // larger than one cell. Otherwise cellXRange is the same object as cellRange.
                 if (cellRange != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cellRange);
+                    Utils.NAR(cellRange);
                     cellRange = null;
                 }
                 if (cellXRange != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(cellXRange);
+                    Utils.NAR(cellXRange);
                     cellXRange = null;
                 }
                 return true;

@@ -253,6 +253,9 @@ namespace MineVio
 			_showMessageBoxDelegate = new DelegateShowMessageBox(ShowMessageBox);
 			_showDialogDelegate = new DelegateShowDialog(ShowDialog);
 			_showPromptDialogDelegate = new DelegateShowPromptDialog(ShowPromptDialog);
+			// Workers invoke these delegates as soon as the dialog is Visible, which Mono reports before the window
+			// exists; the window is made here, on the dialog's thread, so that the invokes always land.
+			CreateHandle();
 
 			// manage the controls
 			_percentDoneLabel.Text = "0 %";

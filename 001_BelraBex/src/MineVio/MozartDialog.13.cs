@@ -416,7 +416,7 @@ namespace MineVio {
                     }
 
                     // Post objects to the Mozart Office clipboard helper object
-                    _applicationAssistant.Clipboard.AssignObjects(objects, true);
+                    _applicationAssistant.Clipboard.AssignObjects(objects, copy);
                 }
             }
         }

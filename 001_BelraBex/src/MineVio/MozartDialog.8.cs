@@ -121,11 +121,11 @@ namespace MineVio
                     }
                 }
 
-                // The search view is refreshed after deleting from the folder view.
+                // The folder view the objects were deleted from is refreshed.
                 Kernel.DeleteObjects(_applicationAssistant.ActiveProject, this, objInfo);
 
                 // refresh the details
-                RefreshDetails(EnumDetailsView.DETAILS_VIEW_SEARCH);
+                RefreshDetails(_currentDetailsView);
             }
         }
 

@@ -386,6 +386,9 @@ namespace MineVio
 			_setMessageDelegate = new DelegateSetMessage(SetMessage);
 			_updateProgressDelegate = new DelegateUpdateProgress(UpdateProgress);
 			_setWaitMessageDelegate = new DelegateSetMessage(SetWaitMessage);
+			// Workers post these delegates as soon as the dialog is Visible, which Mono reports before the
+			// window exists; the window is made here, on the dialog's thread, so that the posts always land.
+			CreateHandle();
 		}
 
 		private void StartWaitAnimation()

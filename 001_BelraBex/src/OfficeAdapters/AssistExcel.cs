@@ -351,8 +351,8 @@ namespace OfficeAdapters
             _excelDispatchHelper.RemoveConnection();
 
             // get rid of excel objects
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_application);
-            System.Runtime.InteropServices.Marshal.FinalReleaseComObject(_theExcelApp);
+            Utils.NAR(_application);
+            Utils.NAR(_theExcelApp);
             _application = null;
             _theExcelApp = null;
         }

@@ -1946,7 +1946,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // The Excel instance that opened the embedded workbook is quit and released, so no
                 // hidden process stays behind.
                 workbook.Application.Quit();
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                Utils.NAR(workbook);
                 workbook = null;
 			}
 			catch (Exception e)
@@ -2313,7 +2313,7 @@ namespace OfficeAdapters.AdapterDisplay
                     // The Excel instance behind the embedded workbook is quit and the COM object
                     // released, so the values are written and no process is left.
                     workbook.Application.Quit();
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(workbook);
+                    Utils.NAR(workbook);
                     workbook = null;
                 }
                 catch (Exception e)

@@ -405,12 +405,11 @@ namespace OfficeAdapters.AdapterDisplay
         internal static bool CleanupDisplay(RenderReportXMLToExcelGrid grid, ReportLocation reportLoc, 
             PresentationExcel presentExcel, int blockNumber)
         {
-            // Only modes whose grid sheet is a helper behind a chart or pivot are hidden. Plain
-            // grid and plain chart sheets stay visible.
+            // Only modes whose grid sheet is a helper behind a pivot are hidden. Plain grid, plain
+            // chart and grid-and-chart sheets stay visible: a grid chart shares its sheet with the
+            // grid (DecisionSheetCellNames).
             switch (reportLoc.DisplaySettings.PresentAs)
             {
-                case EnumPresentAs.PRESENTAS_GRID_CHART:
-                case EnumPresentAs.PRESENTAS_GRID_CHART_IMPLICIT:
                 case EnumPresentAs.PRESENTAS_PIVOTTABLE:
                 case EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART:
                     object objNull = Missing.Value;

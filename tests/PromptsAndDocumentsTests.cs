@@ -1,0 +1,242 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Xml;
+using BelraBex;
+using MineVio;
+using Xunit;
+using Excel = Microsoft.Office.Interop.Excel;
+using Names = BelraBex.ConfigOptions.ConfigOptionNames;
+
+namespace Tests
+{
+	/// <summary>
+	/// Answering prompts (J5) and running Report Services and HTML documents (J6) in Excel, from the main dialog
+	/// against the stand-in server, and the branches they rest on.
+	/// </summary>
+	public class PromptsAndDocumentsTests
+	{
+		private const string PromptedReport = "Sales by Region and Category";
+
+		/// <summary>Loads the add-in into Excel with its own settings, connects as jsmith and returns the main dialog.</summary>
+		private static MozartDialog Connect(StandInServer server, Dialogs dialogs, out AddInHost host, params string[] settings)
+		{
+			TestSettings.NewFolder();
+			TestSettings.Write(new[] { Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0" }.Concat(settings).ToArray());
+			host = AddInHost.StartExcel();
+			dialogs.On<ConnectDialog>(d =>
+			{
+				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
+				Dialogs.Type(d, "_loginIDText", "jsmith");
+				Dialogs.Type(d, "_passwordText", "Sales2024");
+				Dialogs.Click(d, "_getProjectsButton");
+				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
+				Dialogs.Click(d, "_okButton");
+			});
+			host.Click("moiOfficeButton");
+			return Kernel.ApplicationAssistant.MozartDialog;
+		}
+
+		/// <summary>Selects an object of the Shared Reports list and clicks Run.</summary>
+		private static void Run(MozartDialog main, string name)
+		{
+			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
+				item.Selected = item.Text == name;
+			Dialogs.Find<ToolStripSplitButton>(main, "_runButton").PerformButtonClick();
+		}
+
+		/// <summary>Closes the execution status dialog once its run has ended (it stays open after a cancel or an error).</summary>
+		private static void CloseStatusWhenDone(Dialogs dialogs) => dialogs.On<ExecuteStatusDialog>(d =>
+			Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () => Dialogs.Click(d, "_okButton")));
+
+		/// <summary>The sheet's rows (first four columns) from the given row down to the first empty one.</summary>
+		private static string[] Rows(AddInHost host, string sheetName, int from)
+		{
+			var sheet = (Excel.Worksheet)host.Excel.ActiveWorkbook.Worksheets[sheetName];
+			return Enumerable.Range(from, 100)
+				.Select(r => string.Join("|", Enumerable.Range(1, 4).Select(c => Convert.ToString(((Excel.Range)sheet.Cells[r, c]).Value2, System.Globalization.CultureInfo.InvariantCulture))).TrimEnd('|'))
+				.TakeWhile(row => row.Length > 0).ToArray();
+		}
+
+		private static string[] Texts(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+
+		[Fact]
+		public void APromptedReportRunsWithTheAnswersGivenAndReoffersThemAndTheSavedAnswer()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Type(d, "_answer", "20000");
+						Dialogs.Find<CheckBox>(d, "_saveAnswerCheckbox").Checked = true;
+						Dialogs.Type(d, "_answerName", "Big sellers");
+						Dialogs.Click(d, "_nextButton");
+						ListView available = Dialogs.Find<ListView>(d, "_availableListBox");
+						Dialogs.When(() => available.Items.Count > 0, () =>
+						{
+							foreach (ListViewItem item in available.Items)
+								item.Selected = item.Text == "East" || item.Text == "West";
+							Dialogs.Click(d, "_selectedButton");
+							Dialogs.Click(d, "_executeButton");
+						});
+					});
+					Run(main, PromptedReport);
+
+					string[] rows = Rows(host, host.ActiveSheet.Name, 3);
+					Assert.Equal(8, rows.Length);
+					Assert.All(rows, r => Assert.True((r.StartsWith("East|") || r.StartsWith("West|")) && double.Parse(r.Split('|')[2], System.Globalization.CultureInfo.InvariantCulture) >= 20000, r));
+
+					string answer = null, saved = null, regions = null;
+					dialogs.On<PromptDialog>(d =>
+					{
+						answer = Dialogs.Find<TextBox>(d, "_answer").Text;
+						saved = string.Join(",", Dialogs.Find<ComboBox>(d, "_savedAnswerNameCombo").Items.Cast<SavedPromptAnswer>().Select(a => a.Name));
+						Dialogs.Click(d, "_nextButton");
+						ListView selected = Dialogs.Find<ListView>(d, "_selectedListBox");
+						Dialogs.When(() => selected.Items.Count > 0, () =>
+						{
+							regions = string.Join(",", Texts(selected));
+							Dialogs.Click(d, "_cancelButton");
+						});
+					});
+					CloseStatusWhenDone(dialogs);
+					host.Click("moiRefreshMenuRepromptAll");
+					Assert.Equal("20000", answer);
+					Assert.Equal("Big sellers", saved);
+					Assert.Equal("East,West", regions);
+				}
+			}
+		}
+
+		[Fact]
+		public void AReportServicesDocumentIsPlacedLayoutByLayoutAndAnHtmlDocumentsReportsOneAfterAnother()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host, "Document Layouts", EnumRSLayoutOptions.RSLAYOUT_SELECTION_LIST.ToString());
+				using (host)
+				{
+					string[] layouts = null;
+					dialogs.On<LayoutSelectDialog>(d =>
+					{
+						layouts = Texts(Dialogs.Find<ListView>(d, "_availableLayoutsList"));
+						Dialogs.Click(d, "_okButton");
+					});
+					Run(main, "Sales Dashboard");
+					Assert.Equal(new[] { "Regional Sales", "Category Summary" }, layouts);
+					string[] regional = Rows(host, "Sales Dashboard", 1);
+					Assert.Equal(new[] { "Regional Sales", "Year|Region|Revenue|Units", "2021|Central|258913.34|4745" }, regional.Take(3));
+					Assert.Equal(18, regional.Length);
+					Assert.Equal(new[] { "Category Summary", "Category|Units|Revenue", "Books|6915|86462.69" }, Rows(host, "Sales Dashboard1", 1).Take(3));
+
+					Run(main, "Sales Overview");
+					Assert.Equal(16, Rows(host, "Regional Sales (Sales Overview)", 3).Length);
+					Assert.Equal(5, Rows(host, "Category Summary 2024 (Sales...", 3).Length);
+				}
+			}
+		}
+
+		[Fact]
+		public void ARequiredPromptLeftEmptyIsRefusedAndCancellingThePromptsCancelsTheRun()
+		{
+			// Without its default, the required Minimum Revenue prompt must be answered.
+			using (StandInServer server = StandInServer.Start(data =>
+			{
+				string report = Path.Combine(data, "reports", "sales-by-region-and-category.xml");
+				File.WriteAllText(report, File.ReadAllText(report).Replace(" default=\"5000\"", string.Empty));
+			}))
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					bool stayedOpen = false;
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Type(d, "_answer", string.Empty);
+						Dialogs.Click(d, "_executeButton");
+						stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
+						Dialogs.Click(d, "_cancelButton");
+					});
+					CloseStatusWhenDone(dialogs);
+					Run(main, PromptedReport);
+					Assert.True(stayedOpen);
+					Assert.Contains(Utils.GetEVRELOROfficeString("MOZ_REQUIRED_PROMPT_NOT_ANSWERED2", "Minimum Revenue"), dialogs.Messages.Last());
+					Assert.Empty(Rows(host, host.ActiveSheet.Name, 1));
+					Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+					Assert.Equal(0, placed.Count);
+				}
+			}
+		}
+
+		[Fact]
+		public void ADocumentWithAPromptedReportAsksForTheAnswerAndShowsTheReportWithIt()
+		{
+			using (StandInServer server = StandInServer.Start(data =>
+			{
+				string page = Path.Combine(data, "documents", "sales-overview.html");
+				File.WriteAllText(page, File.ReadAllText(page).Replace("</body>", "<div report=\"AE37F1D6592D26435EAB178EEC0F8AA0\" name=\"" + PromptedReport + "\"></div></body>"));
+			}))
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Type(d, "_answer", "100000");
+						Dialogs.Click(d, "_executeButton");
+					});
+					Run(main, "Sales Overview");
+					string[] rows = Rows(host, "Sales by Region and Category...", 3);
+					Assert.Equal(new[] { "Central|Electronics|144776.6|27507.57", "East|Electronics|192298.49|36536.7", "East|Furniture|122723.42|26999.15",
+						"North|Electronics|114889.67|21829.02", "West|Electronics|163809.8|31123.86", "West|Furniture|104542.17|22999.28" }, rows);
+				}
+			}
+		}
+
+		[Fact]
+		public void PromptHandlerReadsPromptsOfSeveralKindsAndWritesTheirAnswers()
+		{
+			TestSettings.NewFolder();
+			KernelState.Reset();
+			const string xml = "<mi mxri=\"9\" lcl=\"1033\"><in>"
+				+ "<oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Top N\"><mi><in><oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Top N\"/></in>"
+				+ "<pif pt=\"2\" ttl=\"How many rows\" rq=\"1\" min=\"1\" max=\"100\" pk=\"K1\" pin=\"0\"><pa isd=\"1\">10</pa></pif></mi></oi>"
+				+ "<oi tp=\"10\" id=\"2\" did=\"P2\" n=\"As of\"><mi><in><oi tp=\"10\" id=\"2\" did=\"P2\" n=\"As of\"/></in>"
+				+ "<pif pt=\"5\" ttl=\"As of\" rq=\"0\" pk=\"K2\" pin=\"1\"><pa ia=\"1\">3/1/2024</pa></pif></mi></oi>"
+				+ "<oi tp=\"10\" id=\"3\" did=\"P3\" n=\"Measure\"><mi><in><oi tp=\"10\" id=\"3\" did=\"P3\" n=\"Measure\"/></in>"
+				+ "<pif pt=\"6\" ttl=\"Measure\" rq=\"1\" pk=\"K3\" pin=\"2\"><pa il=\"1\"><mi><in><oi tp=\"4\" id=\"4\" did=\"M1\" n=\"Revenue\"/><oi tp=\"4\" id=\"5\" did=\"M2\" n=\"Profit\"/></in></mi></pa>"
+				+ "<pa ia=\"1\"><mi><in><oi tp=\"4\" id=\"5\" did=\"M2\" n=\"Profit\"/></in></mi></pa></pif></mi></oi>"
+				+ "<oi tp=\"10\" id=\"6\" did=\"P4\" n=\"Regions\"><mi><in><oi tp=\"10\" id=\"6\" did=\"P4\" n=\"Regions\"/></in>"
+				+ "<pif pt=\"7\" ttl=\"Regions\" rq=\"0\" pk=\"K4\" pin=\"3\"><or><at><mi><in><oi id=\"7\" did=\"A1\" n=\"Region\" tp=\"12\"/>"
+				+ "<oi id=\"8\" did=\"F1\" n=\"DESC\" tp=\"21\"><fdt bfi=\"1\" dt=\"9\">DESC</fdt></oi></in><fi/></mi></at></or>"
+				+ "<pa ia=\"1\"><mi><in><oi id=\"7\" did=\"A1\" n=\"Region\" tp=\"12\"/></in><es><at rfd=\"7\"/><e ei=\"A1:East\" emt=\"1\" art=\"1\" disp_n=\"East\"/></es></mi></pa>"
+				+ "</pif></mi></oi></in></mi>";
+			var handler = new PromptHandler { ObjectInstance = new ReportInstance(new Report()), ReportPromptXML = xml };
+
+			Assert.True(handler.ProcessReportPrompts(false, false));
+			Prompts prompts = handler.Prompts;
+			Assert.Equal(new[] { EnumMOIPromptType.MOIPromptTypeLong, EnumMOIPromptType.MOIPromptTypeDate, EnumMOIPromptType.MOIPromptTypeObject, EnumMOIPromptType.MOIPromptTypeElement },
+				Enumerable.Range(0, prompts.Count).Select(i => prompts.Item(i).PromptType));
+			Assert.Equal(new[] { true, false, true, false }, Enumerable.Range(0, prompts.Count).Select(i => prompts.Item(i).Required));
+			Assert.Equal("10", prompts.Item(0).SimplePrompt.Answer);
+
+			prompts.Item(0).SimplePrompt.Answer = "25";
+			handler.GenerateAnswerString();
+			var answers = new XmlDocument();
+			answers.LoadXml(handler.AnswerXML);
+			Assert.Equal(4, answers.SelectNodes("/mi/in/oi[mi/pif/@cl=\"1\"]").Count);
+			Assert.Equal("25", answers.SelectSingleNode("/mi/in/oi[@did=\"P1\"]/mi/pif/pa[@ia=\"1\"]").InnerText);
+			Assert.Equal("3/1/2024", answers.SelectSingleNode("/mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]").InnerText);
+			Assert.Equal("M2", answers.SelectSingleNode("/mi/in/oi[@did=\"P3\"]/mi/pif/pa[@ia=\"1\"]/mi/in/oi/@did").Value);
+			Assert.Equal("A1:East", answers.SelectSingleNode("/mi/in/oi[@did=\"P4\"]/mi/pif/pa[@ia=\"1\"]/mi/es/e/@ei").Value);
+		}
+	}
+}
