@@ -50,6 +50,27 @@ namespace Tests
 		private static T Field<T>(object owner, string name) =>
 			(T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
 
+		/// <summary>
+		/// Connects as jsmith from the add-in's button and runs a report of Shared Reports into the workbook. With
+		/// atEnd given, the execution status dialog (kept open by the settings) is handed to it once the run has ended.
+		/// </summary>
+		private static MineVio.MozartDialog RunReport(Dialogs dialogs, AddInHost host, string report, Action<MineVio.ExecuteStatusDialog> atEnd = null)
+		{
+			AnswerConnect(dialogs, "jsmith", "Sales2024");
+			host.Click("moiOfficeButton");
+			MineVio.MozartDialog main = BelraBex.Kernel.ApplicationAssistant.MozartDialog;
+			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
+				item.Selected = item.Text == report;
+			if (atEnd != null)
+				dialogs.On<MineVio.ExecuteStatusDialog>(d => Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () =>
+				{
+					atEnd(d);
+					Dialogs.Click(d, "_okButton");
+				}));
+			Dialogs.Find<ToolStripSplitButton>(main, "_runButton").PerformButtonClick();
+			return main;
+		}
+
 		private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
 		{
 			foreach (TreeNode node in nodes)
@@ -96,7 +117,11 @@ namespace Tests
 					});
 					host.Click("moiOptionsButton");
 					Assert.Empty(dialogs.Messages);
-					Assert.Equal(250, BelraBex.Kernel.ConfigOptions.ExcelFetchInitialRowSize);
+
+					// The next report placed in the workbook takes the grid style sharing chosen.
+					RunReport(dialogs, host, "Regional Sales");
+					host.ActiveSheet.Range["A1"].Select();
+					Assert.Equal(StyleManagementTools.EnumShareStyles.STYLE_SHARING_REPORT, BelraBex.Kernel.ApplicationAssistant.FindReportAtCurrentLocation().DisplaySettings.StyleSharingMode);
 				}
 				Assert.True(titles.Count > 30, string.Join(", ", titles));
 				Assert.Equal("250", TestSettings.Read("Excel Fetch Initial Rows"));
@@ -185,7 +210,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void NewReportOpensTheWebEditorOnTheBlankReport()
+		public void EditAPlacedReportAndCreateANewOneInTheWebEditor()
 		{
 			using (var server = StandInServer.Start())
 			{
@@ -194,55 +219,97 @@ namespace Tests
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
-					AnswerConnect(dialogs, "jsmith", "Sales2024");
-					host.Click("moiOfficeButton");
-					MineVio.MozartDialog main = BelraBex.Kernel.ApplicationAssistant.MozartDialog;
+					MineVio.MozartDialog main = RunReport(dialogs, host, "Regional Sales");
 					BelraBex.Project project = BelraBex.Kernel.ApplicationAssistant.ActiveProject;
-					Dialogs.Find<ToolStripMenuItem>(main, "_fileMenuNewReport").PerformClick();
-
 					// The browser control cannot load pages here: the editor's address waits for the server check to come back.
-					Assert.Equal(web + "?Server=bi-server-1&Port=34952&Project=Sales%20Analysis&usrSmgr=" + Uri.EscapeDataString(project.SessionID)
-						+ "&hiddenSections=header,path&evt=3005&src=evrelorWeb.report.3005&reportID=" + project.BlankReportID + "&reportDesignMode=1&reportViewMode=1",
-						Field<string>(main, "_webURL"));
-					Assert.NotEmpty(project.BlankReportID);
+					string editor = web + "?Server=bi-server-1&Port=34952&Project=Sales%20Analysis&usrSmgr=" + Uri.EscapeDataString(project.SessionID)
+						+ "&hiddenSections=header,path&evt=3005&src=evrelorWeb.report.3005&reportID=";
+
+					host.ActiveSheet.Range["A1"].Select();
+					host.ContextClick("moiEdit");
+					Assert.Equal(editor + "1F7305BCD0E5E5B3267CB34396ED8D3C&reportDesignMode=1&reportViewMode=1", Field<string>(main, "_webURL"));
 					Assert.True(Field<Form>(main, "_waitWebLoadDialog").Visible);
+
+					Dialogs.Find<ToolStripMenuItem>(main, "_fileMenuNewReport").PerformClick();
+					Assert.NotEmpty(project.BlankReportID);
+					Assert.Equal(editor + project.BlankReportID + "&reportDesignMode=1&reportViewMode=1", Field<string>(main, "_webURL"));
 				}
 			}
 		}
 
 		[Fact]
-		public void PackageThenExtractTheSavedWorkbook()
+		public void PackageThenExtractTheWorkbookSavedWithAReport()
 		{
-			string folder = TestSettings.NewFolder();
-			string book = Path.Combine(folder, "book.xlsx"), package = Path.Combine(folder, "book.pkg"), extracted = Path.Combine(folder, "out");
-			using (var dialogs = new Dialogs())
-			using (var host = AddInHost.StartExcel())
+			using (var server = StandInServer.Start())
 			{
-				host.Excel.ActiveWorkbook.SaveAs(book);
-				// The question (save and close the workbook first) is answered Yes; the form comes prefilled with it.
-				dialogs.On<PackageUtility.PackageForm>(f =>
+				Settings(server);
+				string folder = Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(TestSettings.FilePath)));
+				string book = Path.Combine(folder, "book.xlsx"), package = Path.Combine(folder, "book.pkg"), extracted = Path.Combine(folder, "out");
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
 				{
-					Assert.Equal(book, Dialogs.Find<ListBox>(f, "_sourceFilesListBox").Items[0]);
-					Dialogs.Type(f, "_destinationTextBox", package);
-					Dialogs.Click(f, "_okButton");
-				});
-				host.Click("moiPackageButton");
-				Assert.Equal(0, host.Excel.Workbooks.Count);
+					RunReport(dialogs, host, "Regional Sales");
+					host.Excel.ActiveWorkbook.SaveAs(book);
+					dialogs.Messages.Clear();
+					// The question (save and close the workbook first) is answered Yes; the form comes prefilled with it.
+					dialogs.On<PackageUtility.PackageForm>(f =>
+					{
+						Assert.Equal(book, Dialogs.Find<ListBox>(f, "_sourceFilesListBox").Items[0]);
+						Dialogs.Type(f, "_destinationTextBox", package);
+						Dialogs.Click(f, "_okButton");
+					});
+					host.Click("moiPackageButton");
+					Assert.Equal(0, host.Excel.Workbooks.Count);
 
-				dialogs.On<PackageUtility.PackageForm>(f =>
-				{
-					Dialogs.Find<ListBox>(f, "_sourceFilesListBox").Items.Add(package);
-					Dialogs.Type(f, "_destinationTextBox", extracted);
-					Dialogs.Click(f, "_okButton");
-				});
-				host.Click("moiExtractButton");
-				Assert.Single(dialogs.Messages);
+					dialogs.On<PackageUtility.PackageForm>(f =>
+					{
+						Dialogs.Find<ListBox>(f, "_sourceFilesListBox").Items.Add(package);
+						Dialogs.Type(f, "_destinationTextBox", extracted);
+						Dialogs.Click(f, "_okButton");
+					});
+					host.Click("moiExtractButton");
+					Assert.Single(dialogs.Messages);
 
-				dialogs.On<PackageUtility.PackageWizard>(w => Dialogs.Click(w, "_closeButton"));
-				host.Click("moiPackageWizardButton");
-				Assert.Contains("PackageWizard", dialogs.Shown);
+					dialogs.On<PackageUtility.PackageWizard>(w => Dialogs.Click(w, "_closeButton"));
+					host.Click("moiPackageWizardButton");
+					Assert.Contains("PackageWizard", dialogs.Shown);
+				}
+				Assert.Equal(File.ReadAllBytes(book), File.ReadAllBytes(Path.Combine(extracted, "book.xlsx")));
 			}
-			Assert.Equal(File.ReadAllBytes(book), File.ReadAllBytes(Path.Combine(extracted, "book.xlsx")));
+		}
+
+		/// <summary>The command line of a process of /proc, empty when it has ended meanwhile.</summary>
+		private static string CommandLine(string proc)
+		{
+			try
+			{
+				return File.ReadAllText(Path.Combine(proc, "cmdline")).Replace('\0', ' ');
+			}
+			catch (IOException)
+			{
+				return string.Empty;
+			}
+		}
+
+		[Fact]
+		public void PowerPointHandsThePresentationToThePackageUtilityProgram()
+		{
+			string deck = Path.Combine(TestSettings.NewFolder(), "deck.pptx");
+			using (var dialogs = new Dialogs())
+			using (var host = AddInHost.StartPowerPoint())
+			{
+				((Microsoft.Office.Interop.PowerPoint.Application)host.Application).ActivePresentation.SaveAs(deck);
+				host.Click("moiPackageButton");
+				// moipkg.exe, installed beside the add-in, runs as a program of its own: found by its command line.
+				string wanted = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "moipkg.exe") + " -p -src:" + deck;
+				int pid = 0;
+				for (int i = 0; i < 50 && pid == 0; i++, Thread.Sleep(100))
+					foreach (string proc in Directory.GetDirectories("/proc"))
+						if (int.TryParse(Path.GetFileName(proc), out int id) && CommandLine(proc).Contains(wanted))
+							pid = id;
+				Assert.NotEqual(0, pid);
+				Process.GetProcessById(pid).Kill();
+			}
 		}
 
 		[Fact]
@@ -280,6 +347,49 @@ namespace Tests
 			}
 			Assert.Contains(BelraBex.Utils.Build, version);
 			Assert.True(fits, version);
+		}
+
+		[Fact]
+		public void TheExecutionStatusDialogShowsTheLogTheAddInWrote()
+		{
+			using (var server = StandInServer.Start())
+			{
+				string logs = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N"));
+				Settings(server, "Logging", "True", "Log File Path", logs, "Execution Status Dialog Auto Close", "False");
+				string caption = null;
+				string[] methods = null;
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					dialogs.On<MineVio.LogViewerDialog>(d =>
+					{
+						caption = d.Text;
+						methods = Dialogs.Find<ListView>(d, "_logList").Items.Cast<ListViewItem>().Select(i => i.SubItems[3].Text).ToArray();
+						d.Close();
+					});
+					RunReport(dialogs, host, "Regional Sales", d => Dialogs.Find<ToolStripMenuItem>(d, "_contextMenuShowLogFile").PerformClick());
+				}
+				Assert.EndsWith(Path.GetFileName(Directory.GetFiles(logs).Single()), caption);
+				Assert.Contains("MozartAddIn.MozartAddIn.OnConnection", methods);
+				Assert.Contains("BelraBex.Kernel.ConnectToProject", methods);
+			}
+		}
+
+		[Fact]
+		public void DiagnosticsWithNoEntriesOfferToTurnLoggingOn()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server, "Execution Status Dialog Auto Close", "False");
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					RunReport(dialogs, host, "Regional Sales", d => Dialogs.Find<ToolStripMenuItem>(d, "_contextMenuShowAllDiagnostics").PerformClick());
+					Assert.DoesNotContain("LogViewerDialog", dialogs.Shown);
+					Assert.Contains(BelraBex.Utils.GetEVRELOROfficeString("MOZ_QUESTION_NO_FILE_ENABLE_LOGGING"), dialogs.Messages);
+					Assert.True(BelraBex.Kernel.ConfigOptions.EnableLogging);
+				}
+			}
 		}
 
 		[Fact]

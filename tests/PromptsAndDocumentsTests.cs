@@ -95,7 +95,12 @@ namespace Tests
 					dialogs.On<PromptDialog>(d =>
 					{
 						answer = Dialogs.Find<TextBox>(d, "_answer").Text;
-						saved = string.Join(",", Dialogs.Find<ComboBox>(d, "_savedAnswerNameCombo").Items.Cast<SavedPromptAnswer>().Select(a => a.Name));
+						dialogs.On<PromptSaveAnswerDialog>(e =>
+						{
+							saved = string.Join(",", Texts(Dialogs.Find<ListView>(e, "_savedAnswersListBox")));
+							Dialogs.Click(e, "_closeButton");
+						});
+						Dialogs.Click(d, "_editButton");
 						Dialogs.Click(d, "_nextButton");
 						ListView selected = Dialogs.Find<ListView>(d, "_selectedListBox");
 						Dialogs.When(() => selected.Items.Count > 0, () =>
@@ -205,26 +210,28 @@ namespace Tests
 		public void PromptHandlerReadsPromptsOfSeveralKindsAndWritesTheirAnswers()
 		{
 			TestSettings.NewFolder();
-			KernelState.Reset();
 			const string xml = "<mi mxri=\"9\" lcl=\"1033\"><in>"
 				+ "<oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Top N\"><mi><in><oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Top N\"/></in>"
-				+ "<pif pt=\"2\" ttl=\"How many rows\" rq=\"1\" min=\"1\" max=\"100\" pk=\"K1\" pin=\"0\"><pa isd=\"1\">10</pa></pif></mi></oi>"
-				+ "<oi tp=\"10\" id=\"2\" did=\"P2\" n=\"As of\"><mi><in><oi tp=\"10\" id=\"2\" did=\"P2\" n=\"As of\"/></in>"
-				+ "<pif pt=\"5\" ttl=\"As of\" rq=\"0\" pk=\"K2\" pin=\"1\"><pa ia=\"1\">3/1/2024</pa></pif></mi></oi>"
+				+ "<pif pt=\"2\" ttl=\"How many rows\" rq=\"1\" min=\"1\" max=\"100\" pk=\"K1\" pin=\"0\" cl=\"0\"><pa isd=\"1\">10</pa></pif></mi></oi>"
+				+ "<oi tp=\"10\" id=\"2\" did=\"P2\" n=\"Yesterday\"><mi><in><oi tp=\"10\" id=\"2\" did=\"P2\" n=\"Yesterday\"/></in>"
+				+ "<pif pt=\"5\" ttl=\"Day\" rq=\"0\" pk=\"K2\" pin=\"1\" cl=\"0\"><pa ia=\"1\"><tp><dt dyt=\"3\" dd=\"-1\"/></tp></pa></pif></mi></oi>"
 				+ "<oi tp=\"10\" id=\"3\" did=\"P3\" n=\"Measure\"><mi><in><oi tp=\"10\" id=\"3\" did=\"P3\" n=\"Measure\"/></in>"
-				+ "<pif pt=\"6\" ttl=\"Measure\" rq=\"1\" pk=\"K3\" pin=\"2\"><pa il=\"1\"><mi><in><oi tp=\"4\" id=\"4\" did=\"M1\" n=\"Revenue\"/><oi tp=\"4\" id=\"5\" did=\"M2\" n=\"Profit\"/></in></mi></pa>"
+				+ "<pif pt=\"6\" ttl=\"Measure\" rq=\"1\" pk=\"K3\" pin=\"2\" cl=\"0\"><pa il=\"1\"><mi><in><oi tp=\"4\" id=\"4\" did=\"M1\" n=\"Revenue\"/><oi tp=\"4\" id=\"5\" did=\"M2\" n=\"Profit\"/></in></mi></pa>"
 				+ "<pa ia=\"1\"><mi><in><oi tp=\"4\" id=\"5\" did=\"M2\" n=\"Profit\"/></in></mi></pa></pif></mi></oi>"
 				+ "<oi tp=\"10\" id=\"6\" did=\"P4\" n=\"Regions\"><mi><in><oi tp=\"10\" id=\"6\" did=\"P4\" n=\"Regions\"/></in>"
-				+ "<pif pt=\"7\" ttl=\"Regions\" rq=\"0\" pk=\"K4\" pin=\"3\"><or><at><mi><in><oi id=\"7\" did=\"A1\" n=\"Region\" tp=\"12\"/>"
+				+ "<pif pt=\"7\" ttl=\"Regions\" rq=\"0\" pk=\"K4\" pin=\"3\" cl=\"0\"><or><at><mi><in><oi id=\"7\" did=\"A1\" n=\"Region\" tp=\"12\"/>"
 				+ "<oi id=\"8\" did=\"F1\" n=\"DESC\" tp=\"21\"><fdt bfi=\"1\" dt=\"9\">DESC</fdt></oi></in><fi/></mi></at></or>"
 				+ "<pa ia=\"1\"><mi><in><oi id=\"7\" did=\"A1\" n=\"Region\" tp=\"12\"/></in><es><at rfd=\"7\"/><e ei=\"A1:East\" emt=\"1\" art=\"1\" disp_n=\"East\"/></es></mi></pa>"
 				+ "</pif></mi></oi></in></mi>";
 			var handler = new PromptHandler { ObjectInstance = new ReportInstance(new Report()), ReportPromptXML = xml };
 
+			// The kernel the handler works in (settings, the session's kept answers), as a program using the API makes it.
+			KernelState.Reset();
+			Kernel.OfflineInitialize();
 			Assert.True(handler.ProcessReportPrompts(false, false));
 			Prompts prompts = handler.Prompts;
 			Assert.Equal(new[] { EnumMOIPromptType.MOIPromptTypeLong, EnumMOIPromptType.MOIPromptTypeDate, EnumMOIPromptType.MOIPromptTypeObject, EnumMOIPromptType.MOIPromptTypeElement },
-				Enumerable.Range(0, prompts.Count).Select(i => prompts.Item(i).PromptType));
+				Enumerable.Range(0, prompts.Count).Select(i => prompts.Item(i).PromptType).ToArray());
 			Assert.Equal(new[] { true, false, true, false }, Enumerable.Range(0, prompts.Count).Select(i => prompts.Item(i).Required));
 			Assert.Equal("10", prompts.Item(0).SimplePrompt.Answer);
 
@@ -234,7 +241,7 @@ namespace Tests
 			answers.LoadXml(handler.AnswerXML);
 			Assert.Equal(4, answers.SelectNodes("/mi/in/oi[mi/pif/@cl=\"1\"]").Count);
 			Assert.Equal("25", answers.SelectSingleNode("/mi/in/oi[@did=\"P1\"]/mi/pif/pa[@ia=\"1\"]").InnerText);
-			Assert.Equal("3/1/2024", answers.SelectSingleNode("/mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]").InnerText);
+			Assert.Equal("3|-1", string.Join("|", answers.SelectNodes("/mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]/tp/dt/@dyt | /mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]/tp/dt/@dd").Cast<XmlNode>().Select(a => a.Value)));
 			Assert.Equal("M2", answers.SelectSingleNode("/mi/in/oi[@did=\"P3\"]/mi/pif/pa[@ia=\"1\"]/mi/in/oi/@did").Value);
 			Assert.Equal("A1:East", answers.SelectSingleNode("/mi/in/oi[@did=\"P4\"]/mi/pif/pa[@ia=\"1\"]/mi/es/e/@ei").Value);
 		}

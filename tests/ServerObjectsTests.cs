@@ -13,13 +13,16 @@ namespace Tests
 	/// </summary>
 	public class ServerObjectsTests
 	{
-		/// <summary>A settings folder of its own pointing the add-in at the server; the upgrade it offers is refused.</summary>
+		/// <summary>
+		/// A settings folder of its own pointing the add-in at the server, with the server's objects open to changes
+		/// (Enable ESS); the upgrade the server offers is refused unless asked otherwise.
+		/// </summary>
 		private static void Settings(StandInServer server, bool refuseUpgrade = true)
 		{
 			KernelState.Reset();
 			TestSettings.NewFolder();
 			if (refuseUpgrade)
-				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL.Replace(":" + server.Port + "/", ":18715/"), "Refuse Upgrade", "9.4.1.0127", "Enable ESS", "True", "Logging", "True", "Log File Path", "/tmp/j15/tlog");
+				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL, "Refuse Upgrade", "9.4.1.0127", "Enable ESS", "True");
 			else
 				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL);
 		}
@@ -80,9 +83,8 @@ namespace Tests
 		/// <summary>Double-clicks a folder of the details list, which opens it.</summary>
 		private static void OpenFolder(MineVio.MozartDialog main, string name)
 		{
-			ListView details = Dialogs.Find<ListView>(main, "_detailsFolder");
-			Select(details, name);
-			typeof(Control).GetMethod("OnDoubleClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(details, new object[] { EventArgs.Empty });
+			Select(Dialogs.Find<ListView>(main, "_detailsFolder"), name);
+			Dialogs.DoubleClick(main, "_detailsFolder");
 		}
 
 		/// <summary>Types a new label into the list's label edit box (Mono's, inside the list) and presses Enter.</summary>
@@ -95,6 +97,10 @@ namespace Tests
 			box.Text = text;
 			box.GetType().GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
 		}
+
+		/// <summary>The texts of the used cells of a sheet.</summary>
+		private static string[] Cells(Microsoft.Office.Interop.Excel.Worksheet sheet) =>
+			(sheet.UsedRange.Value2 as object[,] ?? new object[0, 0]).Cast<object>().Select(v => Convert.ToString(v)).ToArray();
 
 		[Fact]
 		public void ChangedPasswordWorksAtTheNextConnectAndTheOldOneNoLonger()
@@ -294,13 +300,17 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Answers the search dialog: the name typed, subfolders included, Find Now (then Close when it stays open).</summary>
-		private static void Search(Dialogs dialogs, string name)
+		/// <summary>
+		/// Answers the search dialog: the name typed, subfolders included, close after search as asked, Find Now (then
+		/// Close when it stays open).
+		/// </summary>
+		private static void Search(Dialogs dialogs, string name, bool closeAfterSearch = false)
 		{
 			dialogs.On<MineVio.SearchDialog>(d =>
 			{
 				Dialogs.Type(d, "_nameCombo", name);
 				Dialogs.Find<CheckBox>(d, "_includeSubfoldersCheck").Checked = true;
+				Dialogs.Find<CheckBox>(d, "_closeDialogCheck").Checked = closeAfterSearch;
 				Dialogs.Click(d, "_findNowButton");
 				if (d.Visible)
 					Dialogs.Click(d, "_closeButton");
@@ -320,7 +330,6 @@ namespace Tests
 					ListView hits = Dialogs.Find<ListView>(main, "_detailsSearch");
 					Search(dialogs, "Category");
 					Menu(main, "_toolsMenuSearch");
-					Assert.True(false, string.Join("|", dialogs.Shown) + " / " + string.Join("|", dialogs.Messages) + " / " + string.Join("|", dialogs.Unexpected));
 					Assert.Equal(new[] { "Category Summary 2024", "Sales by Region and Category", "Shortcut to Category Summary 2024" }, Names(hits));
 					Assert.True(hits.Visible);
 
@@ -331,7 +340,7 @@ namespace Tests
 					Menu(main, "_viewMenuSearchResults");
 					Select(hits, "Category Summary 2024");
 					Menu(main, "_reportsMenuRunReport");
-					Assert.Equal("Category", ((Microsoft.Office.Interop.Excel.Range)host.ActiveSheet.Cells[1, 1]).Value2);
+					Assert.Contains("Electronics", Cells(host.ActiveSheet));
 				}
 			}
 		}
@@ -346,11 +355,121 @@ namespace Tests
 				using (var host = AddInHost.StartExcel())
 				{
 					MineVio.MozartDialog main = OpenMainDialog(host, dialogs);
-					Search(dialogs, "Inventory");
+					Search(dialogs, "Inventory", closeAfterSearch: true);
 					Menu(main, "_toolsMenuSearch");
+					Assert.Contains(dialogs.Messages, m => m.Contains("The search found no objects. Run a new search?"));
 					Assert.Empty(Dialogs.Find<ListView>(main, "_detailsSearch").Items);
 					Assert.True(Dialogs.Find<ListView>(main, "_detailsFolder").Visible);
-					Assert.Contains(dialogs.Messages, m => m.Contains("search"));
+				}
+			}
+		}
+
+		[Fact]
+		public void NotesOfAReportAndADocumentAreShownAndSaved()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server);
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					MineVio.MozartDialog main = OpenMainDialog(host, dialogs);
+					ListView details = Dialogs.Find<ListView>(main, "_detailsFolder");
+					string shown = null;
+
+					// A note is added to a report.
+					dialogs.On<MineVio.NotesDialog>(d =>
+					{
+						Control notes = Dialogs.Find<Control>(d, "_notesControl");
+						Dialogs.Type(notes, "_newNoteText", "Check the 2023 figures.");
+						Dialogs.Click(notes, "_submitCancelButton");
+						Dialogs.Click(d, "_okButton");
+					});
+					Select(details, "Regional Sales");
+					Menu(main, "_viewMenuNotes");
+
+					// The document's notes are edited.
+					dialogs.On<MineVio.NotesDialog>(d =>
+					{
+						Control notes = Dialogs.Find<Control>(d, "_notesControl");
+						Dialogs.Click(notes, "_editOkButton");
+						Dialogs.Type(notes, "_notesText", "Shown at the Monday meeting.");
+						Dialogs.Click(notes, "_editOkButton");
+						Dialogs.Click(d, "_okButton");
+					});
+					Select(details, "Sales Dashboard");
+					Menu(main, "_viewMenuNotes");
+
+					// Both are read back from the server.
+					foreach (string name in new[] { "Regional Sales", "Sales Dashboard" })
+					{
+						dialogs.On<MineVio.NotesDialog>(d =>
+						{
+							shown += Dialogs.Find<TextBox>(Dialogs.Find<Control>(d, "_notesControl"), "_notesText").Text + "|";
+							Dialogs.Click(d, "_okButton");
+						});
+						Select(details, name);
+						Menu(main, "_viewMenuNotes");
+					}
+					Assert.Matches(@"^Administrator \(.+\):\r\nCheck the 2023 figures\.\|Shown at the Monday meeting\.\|$", shown);
+				}
+			}
+		}
+
+		private static BelraBex.HistoryItem Message(ListView history, string name) =>
+			(BelraBex.HistoryItem)history.Items.Cast<ListViewItem>().Single(i => i.Text == name).Tag;
+
+		[Fact]
+		public void HistoryListRunToHistoryViewRunRenameMarkDeleteAndCancel()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server);
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					MineVio.MozartDialog main = OpenMainDialog(host, dialogs);
+					ListView details = Dialogs.Find<ListView>(main, "_detailsFolder");
+					ListView history = Dialogs.Find<ListView>(main, "_detailsHistory");
+					Select(details, "Regional Sales");
+					Menu(main, "_reportsMenuRunToHistory");
+					Assert.Empty(Cells(host.ActiveSheet));
+
+					Menu(main, "_viewMenuHistoryList");
+					Assert.Equal(new[] { "Regional Sales" }, Names(history));
+					Assert.Equal(MozartAddIn.EVRELORWebServices.EnumMWSHistoryMessageStatus.MWSNewMsg, Message(history, "Regional Sales").MessageStatus);
+
+					// The message's results are run into the sheet.
+					Select(history, "Regional Sales");
+					Menu(main, "_reportsMenuRunReport");
+					Assert.Contains("East", Cells(host.ActiveSheet));
+
+					Select(history, "Regional Sales");
+					Menu(main, "_editMenuRename");
+					TypeLabel(history, "Regional Sales for the board");
+					Assert.Equal(new[] { "Regional Sales for the board" }, Names(history));
+
+					Select(history, "Regional Sales for the board");
+					Menu(main, "_editMenuMarkRead");
+					Assert.Equal(MozartAddIn.EVRELORWebServices.EnumMWSHistoryMessageStatus.MWSReadMsg, Message(history, "Regional Sales for the board").MessageStatus);
+					Select(history, "Regional Sales for the board");
+					Menu(main, "_editMenuMarkUnread");
+					Assert.Equal(MozartAddIn.EVRELORWebServices.EnumMWSHistoryMessageStatus.MWSNewMsg, Message(history, "Regional Sales for the board").MessageStatus);
+
+					Select(history, "Regional Sales for the board");
+					Menu(main, "_editMenuDelete");
+					Assert.Empty(history.Items);
+
+					// A prompted report is run to the history list and its prompts cancelled: the job is cancelled, the message
+					// stays without results.
+					Menu(main, "_viewMenuSharedReports");
+					Select(details, "Sales by Region and Category");
+					dialogs.On<MineVio.PromptDialog>(d => Dialogs.Click(d, "_cancelButton"));
+					// The run was cancelled: the status dialog stays open until OK.
+					dialogs.On<MineVio.ExecuteStatusDialog>(d => Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled, () => Dialogs.Click(d, "_okButton")));
+					Menu(main, "_reportsMenuRunToHistory");
+					Menu(main, "_viewMenuHistoryList");
+					Assert.Equal(MozartAddIn.EVRELORWebServices.EnumMWSHistoryRequestStatus.MWSStatusError, Message(history, "Sales by Region and Category").Status);
 				}
 			}
 		}

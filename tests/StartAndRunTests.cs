@@ -169,6 +169,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void TheLastProjectConnectsAgainAfterTheLoginDialog()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				using (AddInHost host = Load(server))
+				{
+					Browse(host, dialogs);
+					ConfigOptions.AutoConnectLastProject = true;
+				}
+				using (AddInHost host = AddInHost.StartExcel())
+				{
+					dialogs.On<LoginDialog>(d => { Dialogs.Type(d, "_passwordText", Password); Dialogs.Click(d, "_okButton"); });
+					host.Click("moiOfficeButton");
+					Assert.Contains("LoginDialog", dialogs.Shown);
+					Assert.Equal(1, dialogs.Shown.Count(f => f == "ConnectDialog"));
+					Assert.Equal("Sales Analysis", Kernel.ApplicationAssistant.ActiveProject.ProjectName);
+					Assert.True(Kernel.ApplicationAssistant.ActiveProject.IsConnected);
+				}
+			}
+		}
+
+		[Fact]
 		public void AWrongPasswordIsRefusedAndNothingConnects()
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -295,7 +318,8 @@ namespace Tests
 
 				Open(main, "Products");
 				Run(main, "Product Returns", "_runButtonGrid");
-				Console.WriteLine("DEBUG " + string.Join(" / ", dialogs.Messages) + " sheets=" + string.Join(",", host.Excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().Select(w => w.Name + ":" + (w.UsedRange.Value2 is object[,] v ? v.GetLength(0) : 0))));
+				Assert.Contains(dialogs.Messages, m => m.Contains("'Product Returns' returned no data"));
+				Assert.Equal(2, Rows(Sheet(host, "Product Returns")));
 			}
 		}
 	}

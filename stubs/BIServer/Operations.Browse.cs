@@ -58,16 +58,17 @@ namespace BIServer
 			return nodes.OrderBy(n => n.IsFolder ? 0 : 1).ThenBy(n => n.Name, StringComparer.CurrentCultureIgnoreCase);
 		}
 
+		/// <summary>
+		/// Whether the object (a shortcut's target, unless shortcuts are asked for) is of one of the asked
+		/// types or of one of the asked subtypes; with neither asked, every object is.
+		/// </summary>
 		private static bool OfTypes(Session session, ObjectNode node, EnumMWSObjectType[] eTypes, EnumMWSObjSubType[] eSTypes)
 		{
 			ObjectNode effective = node;
 			if (node.Type == EnumMWSObjectType.MWSShortcut && (eTypes == null || !eTypes.Contains(EnumMWSObjectType.MWSShortcut)))
 				effective = session.Project.Find(node.TargetId) ?? node;
-			if (eTypes != null && eTypes.Length > 0 && !eTypes.Contains(effective.Type))
-				return false;
-			if (eSTypes != null && eSTypes.Length > 0 && !eSTypes.Contains(effective.SubType))
-				return false;
-			return true;
+			bool types = eTypes != null && eTypes.Length > 0, subTypes = eSTypes != null && eSTypes.Length > 0;
+			return (!types && !subTypes) || (types && eTypes.Contains(effective.Type)) || (subTypes && eSTypes.Contains(effective.SubType));
 		}
 
 		/// <summary>The requested property sets of each named object.</summary>

@@ -43,7 +43,7 @@ namespace BIServer
 			return ReportResult(session, execution, cInfo, sPrompt, eFlags ?? 0, ResultsWindow, eResults ?? 0, eSettings);
 		}
 
-		/// <summary>Ends an execution; one kept in the history list stays there.</summary>
+		/// <summary>Ends an execution; one kept in the history list stays there, as cancelled unless it had its results.</summary>
 		public void CancelReport(MWSConnectInfo cInfo, string sMsgID)
 		{
 			Session session = Authenticate(cInfo, true);
@@ -52,6 +52,8 @@ namespace BIServer
 				return;
 			if (!execution.InHistory)
 				_executions.Remove(sMsgID);
+			else if (execution.Status != EnumMWSRunStatusType.MWSResult)
+				execution.Status = EnumMWSRunStatusType.MWSCanceled;
 		}
 
 		/// <summary>A report or document by id (a shortcut stands for its target), or else by name.</summary>
@@ -316,9 +318,10 @@ namespace BIServer
 					ObjName = e.HistoryName,
 					ObjDescription = e.Object.Description,
 					FolderName = e.Object.Parent == null ? string.Empty : e.Object.Parent.Name,
-					MessageText = e.Status == EnumMWSRunStatusType.MWSPrompt ? "Waiting for prompt answers" : "Ready",
+					MessageText = e.Status == EnumMWSRunStatusType.MWSPrompt ? "Waiting for prompt answers" : e.Status == EnumMWSRunStatusType.MWSCanceled ? "Cancelled" : "Ready",
 					Status = e.Status == EnumMWSRunStatusType.MWSPrompt ? EnumMWSHistoryRequestStatus.MWSStatusPrompt
-						: e.Status == EnumMWSRunStatusType.MWSResult ? EnumMWSHistoryRequestStatus.MWSStatusResult : EnumMWSHistoryRequestStatus.MWSStatusRunningJob,
+						: e.Status == EnumMWSRunStatusType.MWSResult ? EnumMWSHistoryRequestStatus.MWSResult
+						: e.Status == EnumMWSRunStatusType.MWSCanceled ? EnumMWSHistoryRequestStatus.MWSStatusError : EnumMWSHistoryRequestStatus.MWSStatusRunningJob,
 					MessageStatus = e.MessageStatus,
 					StartTime = FormatTime(e.Started, cInfo),
 					FinishTime = e.Finished == default(DateTime) ? string.Empty : FormatTime(e.Finished, cInfo),

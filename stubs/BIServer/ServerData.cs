@@ -88,17 +88,18 @@ namespace BIServer
 		internal bool IsFolder { get { return Type == EnumMWSObjectType.MWSFolder; } }
 
 		/// <summary>
-		/// Where the object is: the names of the folders from the root down, joined by backslashes; a
-		/// folder's path ends with its own name, any other object's with its folder's name.
+		/// Where the object is, as the client reads it: the names of the folders below the project's
+		/// root folder down to the object, joined by backslashes (the root's own path is empty); the
+		/// last part is the object's name, or a shortcut's id, which the client cuts off to find the folder.
 		/// </summary>
 		internal string Path
 		{
 			get
 			{
 				List<string> names = new List<string>();
-				for (ObjectNode n = IsFolder ? this : Parent; n != null; n = n.Parent)
-					names.Insert(0, n.Name);
-				return "\\" + string.Join("\\", names);
+				for (ObjectNode n = this; n != null && n.Parent != null; n = n.Parent)
+					names.Insert(0, n == this && Type == EnumMWSObjectType.MWSShortcut ? Id : n.Name);
+				return string.Join("\\", names);
 			}
 		}
 

@@ -325,12 +325,16 @@ namespace Microsoft.Office.Interop.PowerPoint
 			_slide.Window().Select(_slide, this, Replace != MsoTriState.msoFalse);
 		}
 
-		/// <summary>Removes the shape from its slide.</summary>
+		/// <summary>Removes the shape from its slide; a window that had it selected loses it and fires WindowSelectionChange.</summary>
 		public void Delete()
 		{
 			_slide.ShapeList.Remove(this);
 			foreach (DocumentWindow window in _slide.Application.OpenWindows)
-				window.SelectedShapes.Remove(this);
+				if (window.SelectedShapes.Remove(this))
+				{
+					if (window.SelectedShapes.Count == 0) window.Show(window.CurrentSlide);
+					_slide.Application.OnSelectionChange(window);
+				}
 			Changed();
 		}
 

@@ -119,7 +119,7 @@ namespace BelraBex
 		internal const string REFUSE_UPGRADE = "0.0.0.0";
 
 		//**************************************
-		// Main dialog details views (zero is left for the default view)
+		// Main dialog details views (My Reports is zero, the view the dialog starts in)
 		//**************************************
 		internal const int DETAILS_VIEW_FOLDER = 1;
 		internal const int DETAILS_VIEW_REPORT_VIEWS = 2;
@@ -141,7 +141,7 @@ namespace BelraBex
 		internal const int DETAILS_VIEW_WEB_FILTER_EDITOR = 18;
 		internal const int DETAILS_VIEW_WEB_CUSTOM_GROUP_EDITOR = 19;
 		internal const int DETAILS_VIEW_SHARED_REPORTS = 20;
-		internal const int DETAILS_VIEW_MY_REPORTS = 21;
+		internal const int DETAILS_VIEW_MY_REPORTS = 0;
 		internal const int DETAILS_VIEW_SHORTCUTS = 22;
 		internal const int DETAILS_VIEW_WEB_SERVERS = 23;
 		internal const int DETAILS_VIEW_WEB_PROJECTS = 24;
@@ -2502,6 +2502,10 @@ namespace BelraBex
 
 				Process[] excelGenesisProcessGroupT = System.Diagnostics.Process.GetProcessesByName("Excel");
 
+				// An Excel that runs with no process of its own (in this process) has none to end: processID stays 0.
+				if (excelGenesisProcessGroupT.Length == 0) {
+					return true;
+				}
 				if (excelGenesisProcessGroupT.Length <= excelGenesisProcessGroup.Length) {
 					excelGenesisProcessGroup = System.Diagnostics.Process.GetProcessesByName("Excel");
 					try {

@@ -560,7 +560,6 @@ namespace MineVio
 				}
 
 				browseInstance.ParentDialog=waitDialog;
-				Logger.WriteLogEntry("GUI", "Error", "DBG", browseInstance.Status + " " + browseInstance.ResultSize + " " + browseInstance.ObjectInfos.Count + " [" + searchString + "] " + folderId + " " + newLocationItem.Path);
 				// If the browse is still running, or it finished with more hits than one fetch
 				// holds, GetResults pulls the rest. Results are stored only when the status ends
 				// as done. Otherwise the collection cleared at the start of the search stays
@@ -581,9 +580,8 @@ namespace MineVio
 				}
 				return;
 			}
-			catch (Exception dbgEx)
+			catch
 			{
-				Logger.WriteLogEntry("GUI", "Error", "DBG", dbgEx.ToString());
 				return;
 			}
 			finally
