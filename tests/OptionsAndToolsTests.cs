@@ -15,12 +15,13 @@ namespace Tests
 	/// </summary>
 	public class OptionsAndToolsTests
 	{
-		/// <summary>A settings folder of its own and the settings that point the add-in at the stand-in server.</summary>
-		private static void Settings(StandInServer server, params string[] more)
+		/// <summary>A new add-in state, a settings folder of its own (returned) and the settings that point the add-in at the stand-in server.</summary>
+		private static string Settings(StandInServer server, params string[] more)
 		{
 			KernelState.Reset();
-			TestSettings.NewFolder();
+			string folder = TestSettings.NewFolder();
 			TestSettings.Write(new[] { "MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL, "Refuse Upgrade", "9.4.1.0127" }.Concat(more).ToArray());
+			return folder;
 		}
 
 		/// <summary>Runs the host's message loop, as Office does for the add-in's modeless dialogs, until done.</summary>
@@ -117,6 +118,8 @@ namespace Tests
 					});
 					host.Click("moiOptionsButton");
 					Assert.Empty(dialogs.Messages);
+					Assert.Equal("250", TestSettings.Read("Excel Fetch Initial Rows"));
+					Assert.Equal("STYLE_SHARING_REPORT", TestSettings.Read("Style Sharing Mode"));
 
 					// The next report placed in the workbook takes the grid style sharing chosen.
 					RunReport(dialogs, host, "Regional Sales");
@@ -124,8 +127,6 @@ namespace Tests
 					Assert.Equal(StyleManagementTools.EnumShareStyles.STYLE_SHARING_REPORT, BelraBex.Kernel.ApplicationAssistant.FindReportAtCurrentLocation().DisplaySettings.StyleSharingMode);
 				}
 				Assert.True(titles.Count > 30, string.Join(", ", titles));
-				Assert.Equal("250", TestSettings.Read("Excel Fetch Initial Rows"));
-				Assert.Equal("STYLE_SHARING_REPORT", TestSettings.Read("Style Sharing Mode"));
 			}
 		}
 
@@ -242,8 +243,7 @@ namespace Tests
 		{
 			using (var server = StandInServer.Start())
 			{
-				Settings(server);
-				string folder = Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(TestSettings.FilePath)));
+				string folder = Settings(server);
 				string book = Path.Combine(folder, "book.xlsx"), package = Path.Combine(folder, "book.pkg"), extracted = Path.Combine(folder, "out");
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
@@ -268,7 +268,7 @@ namespace Tests
 						Dialogs.Click(f, "_okButton");
 					});
 					host.Click("moiExtractButton");
-					Assert.Single(dialogs.Messages);
+					Assert.Equal(new[] { BelraBex.Utils.GetEVRELOROfficeString("MOZ_CLOSE_WORKBOOK_FOR_PACKAGE_UTILITY") }, dialogs.Messages);
 
 					dialogs.On<PackageUtility.PackageWizard>(w => Dialogs.Click(w, "_closeButton"));
 					host.Click("moiPackageWizardButton");

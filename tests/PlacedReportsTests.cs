@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BelraBex;
 using MineVio;
@@ -10,16 +11,33 @@ using Names = BelraBex.ConfigOptions.ConfigOptionNames;
 
 namespace Tests
 {
+	/// <summary>
+	/// The jobs on the reports placed in a workbook, as a user runs them from the ribbon, the context menu of a cell
+	/// and the Reports dialog: refresh, re-execute and re-prompt all (J8) or the report at the cell (J9), the Reports
+	/// dialog (J16), clear and delete (J17), properties (J18), smart tags (J19), go to (J22); and their branches.
+	/// Each starts from "Regional Sales" run as a grid into the workbook (J4).
+	/// </summary>
 	public class PlacedReportsTests
 	{
+		/// <summary>The Revenue of Central in 2021, as the server first has it and after it changed.</summary>
+		private const double Revenue = 258913.34, ChangedRevenue = 111.11;
+
 		private static AddInHost Load(StandInServer server, params string[] settings)
 		{
 			TestSettings.NewFolder();
-			TestSettings.Write(new[] { Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0", Names.LOGGING, "True", Names.LOG_FILE_PATH, "/tmp/j16/log" }.Concat(settings).ToArray());
+			TestSettings.Write(new[] { Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0" }.Concat(settings).ToArray());
 			return AddInHost.StartExcel();
 		}
 
-		private static MozartDialog Browse(AddInHost host, Dialogs dialogs)
+		/// <summary>The server's data with the Revenue of Central in 2021 changed.</summary>
+		private static void ChangeRevenue(string data)
+		{
+			string file = Path.Combine(data, "reports", "regional-sales.xml");
+			File.WriteAllText(file, File.ReadAllText(file).Replace(Revenue.ToString(System.Globalization.CultureInfo.InvariantCulture), ChangedRevenue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
+		}
+
+		/// <summary>Connects through the main dialog as jsmith, runs "Regional Sales" as a grid into a new sheet and hides the main dialog.</summary>
+		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs)
 		{
 			dialogs.On<ConnectDialog>(d =>
 			{
@@ -31,98 +49,322 @@ namespace Tests
 				Dialogs.Click(d, "_okButton");
 			});
 			host.Click("moiOfficeButton");
-			return Kernel.ApplicationAssistant.MozartDialog;
-		}
-
-		private static void Run(MozartDialog main, string report, string runItem)
-		{
+			MozartDialog main = Kernel.ApplicationAssistant.MozartDialog;
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
-				item.Selected = item.Text == report;
-			Dialogs.Find<ToolStripMenuItem>(main, runItem).PerformClick();
+				item.Selected = item.Text == "Regional Sales";
+			Menu(main, "_runButtonGrid");
+			main.Hide();
+			Assert.Equal(Revenue, C3(host));
+			return host.ActiveSheet;
 		}
 
-		private static void Dump(AddInHost host, Dialogs dialogs, string step)
+		/// <summary>Places the report and saves the workbook; returns its file.</summary>
+		private static string PlaceAndSave(StandInServer server)
 		{
-			Console.WriteLine("== " + step + " msgs: " + string.Join(" / ", dialogs.Messages) + " shown " + string.Join(",", dialogs.Shown) + " unexpected " + string.Join(",", dialogs.Unexpected));
-			dialogs.Messages.Clear();
-			dialogs.Shown.Clear();
-			foreach (Excel.Worksheet sheet in host.Excel.ActiveWorkbook.Worksheets)
+			string book = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + ".xlsx");
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
 			{
-				object[,] v = sheet.UsedRange.Value2 as object[,];
-				Console.WriteLine(" sheet " + sheet.Name + " " + sheet.Visible + " rows " + (v == null ? 0 : v.GetLength(0)));
-				if (v != null && sheet.Visible == Excel.XlSheetVisibility.xlSheetVisible)
-					for (int r = 1; r <= Math.Min(4, v.GetLength(0)); r++)
-						Console.WriteLine("   " + string.Join("|", Enumerable.Range(1, v.GetLength(1)).Select(c => Convert.ToString(v[r, c]))));
+				Place(host, dialogs);
+				host.Excel.ActiveWorkbook.SaveAs(book);
 			}
+			return book;
 		}
 
-		private static void Revenue(string data, string from, string to)
+		/// <summary>Answers the login dialog the add-in shows when a saved report's project connects again.</summary>
+		private static void AnswerLogin(Dialogs dialogs) =>
+			dialogs.On<LoginDialog>(d => { Dialogs.Type(d, "_passwordText", "Sales2024"); Dialogs.Click(d, "_okButton"); });
+
+		private static object Cell(AddInHost host, string address) => host.ActiveSheet.Range[address].Value2;
+
+		private static object C3(AddInHost host) => Cell(host, "C3");
+
+		private static void Menu(Form form, string name) => Dialogs.Find<ToolStripMenuItem>(form, name).PerformClick();
+
+		private static int Placed()
 		{
-			string file = Path.Combine(data, "reports", "regional-sales.xml");
-			File.WriteAllText(file, File.ReadAllText(file).Replace(from, to));
+			Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+			return placed.Count;
+		}
+
+		/// <summary>Opens the Reports dialog from the ribbon and returns it with its list of placed reports.</summary>
+		private static ReportListDialog Reports(AddInHost host, out ListView list)
+		{
+			host.Click("moiReportsButton");
+			ReportListDialog dialog = Application.OpenForms.OfType<ReportListDialog>().Single();
+			list = Dialogs.Find<ListView>(Dialogs.Find<Control>(dialog, "_reportInfoControl"), "_reportInfoList");
+			return dialog;
 		}
 
 		[Fact]
-		public void Scratch()
+		public void RefreshReExecuteAndRePromptAllBringTheServersChangedRows()
 		{
-			string book = "/tmp/j16/book.xlsx";
+			string book;
+			using (StandInServer server = StandInServer.Start())
+				book = PlaceAndSave(server);
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start(ChangeRevenue))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				host.Excel.Workbooks.Open(book);
+				Assert.Equal(Revenue, C3(host));
+				AnswerLogin(dialogs);
+				host.Click("moiRefreshButton");
+				Assert.Contains("LoginDialog", dialogs.Shown);
+				Assert.Equal(ChangedRevenue, C3(host));
+				Assert.Equal(6399.0, Cell(host, "D18"));
+
+				host.ActiveSheet.Range["C3"].Value2 = 0;
+				host.Click("moiRefreshMenuReexecuteAll");
+				Assert.Equal(ChangedRevenue, C3(host));
+				host.ActiveSheet.Range["C3"].Value2 = 0;
+				host.ContextClick("moiRepromptAll");
+				Assert.Equal(ChangedRevenue, C3(host));
+				Assert.Empty(dialogs.Unexpected);
+			}
+		}
+
+		[Fact]
+		public void ASavedWorkbookIsRefreshedOnOpenWhenTheUserSaysYes()
+		{
+			string book;
+			using (StandInServer server = StandInServer.Start())
+				book = PlaceAndSave(server);
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start(ChangeRevenue))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server, Names.REFRESH_ON_OPEN, "True"))
+			{
+				AnswerLogin(dialogs);
+				host.Excel.Workbooks.Open(book);
+				Assert.Contains(dialogs.Messages, m => m.Contains(Path.GetFileName(book)));
+				Assert.Equal(ChangedRevenue, C3(host));
+			}
+		}
+
+		[Fact]
+		public void TheReportAtTheSelectedCellIsRefreshedAndNoOtherCell()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				sheet.Range["C3"].Value2 = 0;
+				sheet.Range["B3"].Select();
+				host.ContextClick("moiRefreshReport");
+				Assert.Equal(Revenue, C3(host));
+				sheet.Range["C3"].Value2 = 0;
+				host.ContextClick("moiReexecuteReport");
+				Assert.Equal(Revenue, C3(host));
+
+				sheet.Range["C3"].Value2 = 0;
+				sheet.Range["F30"].Select();
+				host.ContextClick("moiRefreshReport");
+				Assert.Equal(0.0, Convert.ToDouble(C3(host)));
+			}
+		}
+
+		[Fact]
+		public void TheReportsDialogListsRefreshesClearsAndDeletesThePlacedReports()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				ReportListDialog reports = Reports(host, out ListView list);
+				ListViewItem item = list.Items.Cast<ListViewItem>().Single();
+				Assert.Equal(new[] { "Regional Sales", "", "Regional Sales", "A1", "18", "4" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text));
+
+				sheet.Range["C3"].Value2 = 0;
+				item.Selected = true;
+				Menu(reports, "_reportsMenuRefreshReport");
+				Assert.Equal(Revenue, C3(host));
+
+				list.Items[0].Selected = true;
+				Menu(reports, "_editMenuClearData");
+				Assert.Null(C3(host));
+				Assert.Equal("Central", Cell(host, "B3"));
+
+				list.Items[0].Selected = true;
+				Menu(reports, "_editMenuDelete");
+				Assert.Contains(dialogs.Messages, m => m.Contains("Delete the selected report"));
+				Assert.Empty(list.Items);
+				Assert.Equal(0, Placed());
+				Assert.Null(Cell(host, "B3"));
+			}
+		}
+
+		[Fact]
+		public void ClearClearDataAndDeleteFromTheContextMenu()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				sheet.Range["B3"].Select();
+				host.ContextClick("moiClearReportData");
+				Assert.Null(C3(host));
+				Assert.Equal("Central", Cell(host, "B3"));
+				Assert.Equal("Revenue", Cell(host, "C1"));
+
+				host.ContextClick("moiClearReport");
+				Assert.Null(sheet.UsedRange.Value2);
+				Assert.Equal(1, Placed());
+
+				host.ContextClick("moiDeleteReport");
+				Assert.Contains(dialogs.Messages, m => m.Contains("Delete the selected report"));
+				Assert.Equal(0, Placed());
+			}
+		}
+
+		[Fact]
+		public void MovingTheReportInItsPropertiesClearsItAndTheNextRefreshDisplaysItThere()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				sheet.Range["B3"].Select();
+				dialogs.On<PropertiesDialog>(d =>
+				{
+					var properties = (ExcelReportProperties)d._propertyGrid.SelectedObjects.Single();
+					Assert.Equal("A1", properties.Cell);
+					properties.Cell = "F1";
+					Dialogs.Click(d, "_OKButton");
+				});
+				host.ContextClick("moiReportProperties");
+				Assert.Contains(dialogs.Messages, m => m.Contains("displayed again"));
+				Assert.Null(sheet.UsedRange.Value2);
+
+				host.Click("moiRefreshButton");
+				Assert.Equal(Revenue, Cell(host, "H3"));
+				Assert.Null(C3(host));
+			}
+		}
+
+		[Fact]
+		public void SmartTagsAreSavedWithTheirAliasAndTheSmartTagsViewRenamesAndDeletesThem()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Place(host, dialogs).Range["B3"].Select();
+				host.ContextClick("moiSmartTagReport");
+				dialogs.On<SmartTagAliasDialog>(d => { Dialogs.Type(d, "_aliasCombo", "Regions"); Dialogs.Click(d, "_okButton"); });
+				host.ContextClick("moiSmartTagAliasReport");
+
+				host.Click("moiOfficeButton");
+				MozartDialog main = Kernel.ApplicationAssistant.MozartDialog;
+				Menu(main, "_viewMenuSmartTags");
+				ListView tags = Dialogs.Find<ListView>(main, "_detailsSmartTags");
+				Assert.Equal(new[] { "Regional Sales|Regional Sales", "Regions|Regional Sales" }, tags.Items.Cast<ListViewItem>().Select(i => i.Text + "|" + i.SubItems[1].Text).OrderBy(t => t));
+
+				foreach (ListViewItem item in tags.Items)
+					item.Selected = item.Text == "Regions";
+				Menu(main, "_editMenuRename");
+				TypeLabel(tags, "West and East");
+				foreach (ListViewItem item in tags.Items)
+					item.Selected = item.Text == "Regional Sales";
+				Menu(main, "_editMenuDelete");
+				Assert.Equal(new[] { "West and East" }, tags.Items.Cast<ListViewItem>().Select(i => i.Text));
+				Assert.DoesNotContain("alias=\"Regions\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
+				Assert.Contains("alias=\"West and East\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
+			}
+		}
+
+		/// <summary>Types a new label into the list's label edit box (Mono's, inside the list) and presses Enter.</summary>
+		private static void TypeLabel(ListView list, string text)
+		{
+			const BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+			object items = typeof(ListView).GetField("item_control", flags).GetValue(list);
+			var box = (TextBox)items.GetType().GetField("edit_text_box", flags).GetValue(items);
+			Assert.True(box != null && box.Visible, "no label is being edited");
+			box.Text = text;
+			box.GetType().GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new KeyEventArgs(Keys.Enter) });
+		}
+
+		[Fact]
+		public void GoToActivatesTheReportsSheetAndCell()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				((Excel.Worksheet)host.Excel.ActiveWorkbook.Worksheets["Sheet1"]).Activate();
+				ReportListDialog reports = Reports(host, out ListView list);
+				list.Items[0].Selected = true;
+				Menu(reports, "_reportsMenuGoTo");
+				Assert.Equal("Regional Sales", host.ActiveSheet.Name);
+				Assert.Equal("$A$1", host.Excel.ActiveCell.get_Address());
+			}
+		}
+
+		[Fact]
+		public void RefreshWithTheServerGoneLeavesTheCellsAndSaysSo()
+		{
 			using (var dialogs = new Dialogs())
 			{
-				using (StandInServer server = StandInServer.Start())
+				StandInServer server = StandInServer.Start();
 				using (AddInHost host = Load(server))
 				{
-					MozartDialog main = Browse(host, dialogs);
-					Run(main, "Regional Sales", "_runButtonGrid");
-					Dump(host, dialogs, "grid");
-					main.Hide();
-					host.Excel.ActiveWorkbook.SaveAs(book);
-				}
-				KernelState.Reset();
-				using (StandInServer server = StandInServer.Start(d => Revenue(d, "258913.34", "111.11")))
-				using (AddInHost host = Load(server))
-				{
-					dialogs.On<LoginDialog>(d => { Console.WriteLine("login dlg"); Dialogs.Type(d, "_passwordText", "Sales2024"); Dialogs.Click(d, "_okButton"); });
-					host.Excel.Workbooks.Open(book);
-					Dump(host, dialogs, "open");
+					Place(host, dialogs);
+					server.Dispose();
+					host.ActiveSheet.Range["C3"].Value2 = 0;
+					dialogs.Messages.Clear();
 					host.Click("moiRefreshButton");
-					Dump(host, dialogs, "refresh all");
-					host.ActiveSheet.Range["C3"].Value2 = 0;
-					host.Click("moiRefreshMenuReexecuteAll");
-					Dump(host, dialogs, "reexecute all");
-					host.ActiveSheet.Range["C3"].Value2 = 0;
-					host.Click("moiRefreshMenuRepromptAll");
-					Dump(host, dialogs, "reprompt all");
-					host.ActiveSheet.Range["B3"].Select();
-					host.ActiveSheet.Range["C3"].Value2 = 0;
-					host.ContextClick("moiRefreshReport");
-					Dump(host, dialogs, "refresh one");
-					host.ActiveSheet.Range["C3"].Value2 = 0;
-					host.ContextClick("moiReexecuteReport");
-					Dump(host, dialogs, "reexecute one");
-					host.ActiveSheet.Range["C3"].Value2 = 0;
-					host.ContextClick("moiRepromptReport");
-					Dump(host, dialogs, "reprompt one");
-					host.ContextClick("moiSmartTagReport");
-					Dump(host, dialogs, "smart tag");
-					dialogs.On<SmartTagAliasDialog>(d => { Console.WriteLine("alias dlg"); Dialogs.Type(d, "_aliasCombo", "Regions"); Dialogs.Click(d, "_okButton"); });
-					host.ContextClick("moiSmartTagAliasReport");
-					Dump(host, dialogs, "smart tag alias");
-					Console.WriteLine(File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
-					dialogs.On<PropertiesDialog>(d => { Console.WriteLine("props dlg"); d.Close(); });
-					host.ContextClick("moiReportProperties");
-					Dump(host, dialogs, "props");
-					host.Click("moiReportsButton");
-					var list = (ReportListDialog)Application.OpenForms.Cast<Form>().First(f => f is ReportListDialog);
-					ListView items = Dialogs.Find<ListView>(Dialogs.Find<Control>(list, "_reportInfoControl"), "_reportInfoList");
-					Console.WriteLine("LIST " + string.Join(",", items.Items.Cast<ListViewItem>().Select(i => i.Text + "/" + string.Join("/", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(x => x.Text)))));
-					list.Hide();
-					host.ContextClick("moiClearReportData");
-					Dump(host, dialogs, "clear data");
-					host.ContextClick("moiClearReport");
-					Dump(host, dialogs, "clear");
-					host.ContextClick("moiDeleteReport");
-					Dump(host, dialogs, "delete");
+					Assert.Equal(0.0, Convert.ToDouble(C3(host)));
+					Assert.NotEmpty(dialogs.Messages);
+					Assert.Equal(1, Placed());
 				}
+			}
+		}
+
+		[Fact]
+		public void ClearingAReportWhoseRangeWasEditedClearsItsAreaOnly()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				sheet.Range["C5"].Value2 = "typed over";
+				sheet.Range["E3"].Value2 = "beside";
+				sheet.Range["A19"].Value2 = "below";
+				sheet.Range["B3"].Select();
+				host.ContextClick("moiClearReport");
+				Assert.Null(Cell(host, "C5"));
+				Assert.Equal("beside", Cell(host, "E3"));
+				Assert.Equal("below", Cell(host, "A19"));
+			}
+		}
+
+		[Fact]
+		public void AWorkbookWithoutPlacedReportsHasNothingToRefreshListOrClear()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				host.ActiveSheet.Range["B3"].Value2 = "mine";
+				host.ActiveSheet.Range["B3"].Select();
+				host.Click("moiRefreshButton");
+				host.ContextClick("moiClearReport");
+				host.ContextClick("moiDeleteReport");
+				host.ContextClick("moiReportProperties");
+				Assert.Equal("mine", Cell(host, "B3"));
+				Assert.Empty(dialogs.Shown);
+
+				ReportListDialog reports = Reports(host, out ListView list);
+				Assert.Empty(list.Items);
+				Dialogs.Find<ToolStripMenuItem>(reports, "_documentMenu").ShowDropDown();
+				Assert.False(Dialogs.Find<ToolStripMenuItem>(reports, "_documentMenuRefresh").Enabled);
 			}
 		}
 	}

@@ -178,5 +178,27 @@ namespace Tests
 				}
 			}
 		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void Scratch3(string app)
+		{
+			if (Environment.GetEnvironmentVariable("J17APP") != app) return;
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				Settings(server);
+				using (AddInHost host = app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint())
+				{
+					if (host.Application is Word.Application word) { object no = false, m = Type.Missing; word.ActiveDocument.Close(ref no, ref m, ref m); Console.WriteLine("DOCS " + word.Documents.Count); }
+					else { ((PowerPoint.Application)host.Application).ActivePresentation.Close(); }
+					MozartDialog main = Browse(host, dialogs);
+					Run(main, "Regional Sales", "_runButtonGrid");
+					Dump(host, dialogs, "no document");
+					Console.WriteLine("UNEXPECTED " + string.Join(",", dialogs.Unexpected));
+				}
+			}
+		}
 	}
 }

@@ -196,7 +196,7 @@ namespace BIServer
 			}
 			else
 			{
-				string xml = ReportResults.GridXml(report, rows, gridWindow, filterText, grid.Prompts.Count > 0);
+				string xml = ReportResults.GridXml(report, rows, gridWindow, filterText, grid.Prompts.Count > 0, (resultFlags & EnumMWSResultFlags.MWSReturnFlattened) != 0);
 				info.AttachInfo = new[]
 				{
 					new MWSAttachmentInfo

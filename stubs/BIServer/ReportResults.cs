@@ -87,7 +87,7 @@ namespace BIServer
 		/// The report XML for a window of the rows. filterText describes the prompt answers applied
 		/// (empty when none); prompted marks a report with prompts.
 		/// </summary>
-		internal static string GridXml(ObjectNode report, List<string[]> rows, GridWindow window, string filterText, bool prompted)
+		internal static string GridXml(ObjectNode report, List<string[]> rows, GridWindow window, string filterText, bool prompted, bool flattened = false)
 		{
 			GridData grid = report.Grid;
 			int attributeCount = grid.Attributes.Count;
@@ -149,7 +149,7 @@ namespace BIServer
 
 				x.WriteStartElement("vw");
 				x.WriteStartElement("gr");
-				WriteLayout(x, grid, refs, metricsRef);
+				WriteLayout(x, grid, refs, metricsRef, flattened);
 
 				// One style per metric: the metric's number format.
 				x.WriteStartElement("fmts");
@@ -175,11 +175,14 @@ namespace BIServer
 				if (!empty && metrics.Count > 0)
 				{
 					x.WriteStartElement("ch");
-					x.WriteStartElement("t");
-					x.WriteAttributeString("tp", "1");
-					x.WriteAttributeString("dpt", "1");
-					x.WriteAttributeString("spn", "1");
-					x.WriteEndElement();
+					if (!flattened)
+					{
+						x.WriteStartElement("t");
+						x.WriteAttributeString("tp", "1");
+						x.WriteAttributeString("dpt", "1");
+						x.WriteAttributeString("spn", "1");
+						x.WriteEndElement();
+					}
 					for (int i = 0; i < metrics.Count; i++)
 					{
 						x.WriteStartElement("h");
@@ -207,10 +210,10 @@ namespace BIServer
 					x.WriteStartElement("rw");
 					for (int a = 0; a < attributeCount; a++)
 					{
-						if (r > window.FirstRow && SamePrefix(rows[r - 1], row, a))
+						if (!flattened && r > window.FirstRow && SamePrefix(rows[r - 1], row, a))
 							continue;
 						int span = 1;
-						while (r + span < window.FirstRow + window.RowCount && SamePrefix(rows[r + span], row, a))
+						while (!flattened && r + span < window.FirstRow + window.RowCount && SamePrefix(rows[r + span], row, a))
 							span++;
 						AttributeData attribute = grid.Attributes[a];
 						x.WriteStartElement("h");
@@ -270,7 +273,7 @@ namespace BIServer
 		/// The grid's layout: no page titles, the attributes as row titles (depths 1, 2, ...) and the
 		/// metrics as the one column title.
 		/// </summary>
-		private static void WriteLayout(XmlWriter x, GridData grid, Dictionary<string, int> refs, int metricsRef)
+		private static void WriteLayout(XmlWriter x, GridData grid, Dictionary<string, int> refs, int metricsRef, bool flattened = false)
 		{
 			x.WriteStartElement("ly");
 			x.WriteElementString("pts", string.Empty);
@@ -287,6 +290,12 @@ namespace BIServer
 			}
 			x.WriteEndElement();
 			x.WriteStartElement("cts");
+			if (flattened)
+			{
+				x.WriteEndElement();
+				x.WriteEndElement();
+				return;
+			}
 			x.WriteStartElement("t");
 			x.WriteAttributeString("tp", "1");
 			x.WriteAttributeString("dpt", "1");

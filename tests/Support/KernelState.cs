@@ -16,6 +16,7 @@ namespace Tests
 			Set(typeof(BelraBex.Kernel), "_webServicesInfoProperties", null);
 			Set(typeof(BelraBex.Kernel), "_webServicesFunctionalityProperties", null);
 			Set(typeof(BelraBex.ConfigOptions), "_isLoaded", false);
+			Set(typeof(BelraBex.Logger), "_logFilePath", string.Empty);
 		}
 
 		private static void Set(System.Type type, string field, object value) =>
