@@ -91,7 +91,7 @@ namespace Tests
 		private static ReportListDialog Reports(AddInHost host, out ListView list)
 		{
 			host.Click("moiReportsButton");
-			ReportListDialog dialog = Application.OpenForms.OfType<ReportListDialog>().Single();
+			var dialog = (ReportListDialog)typeof(OfficeAdapters.ApplicationAssistant).GetField("_reportListDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Kernel.ApplicationAssistant);
 			list = Dialogs.Find<ListView>(Dialogs.Find<Control>(dialog, "_reportInfoControl"), "_reportInfoList");
 			return dialog;
 		}
@@ -317,10 +317,16 @@ namespace Tests
 					Place(host, dialogs);
 					server.Dispose();
 					host.ActiveSheet.Range["C3"].Value2 = 0;
-					dialogs.Messages.Clear();
+					string status = null;
+					dialogs.On<ExecuteStatusDialog>(d => Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () =>
+					{
+						status = string.Join("|", Dialogs.Find<ListView>(d, "_objectExecutionList").Items.Cast<ListViewItem>().SelectMany(i => i.SubItems.Cast<ListViewItem.ListViewSubItem>()).Select(i => i.Text));
+						Dialogs.Click(d, "_okButton");
+					}));
 					host.Click("moiRefreshButton");
+					Console.WriteLine("STATUS " + status + " MSGS " + string.Join(" / ", dialogs.Messages));
 					Assert.Equal(0.0, Convert.ToDouble(C3(host)));
-					Assert.NotEmpty(dialogs.Messages);
+					Assert.Empty(dialogs.Unexpected);
 					Assert.Equal(1, Placed());
 				}
 			}

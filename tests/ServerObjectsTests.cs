@@ -15,14 +15,15 @@ namespace Tests
 	{
 		/// <summary>
 		/// A settings folder of its own pointing the add-in at the server, with the server's objects open to changes
-		/// (Enable ESS); the upgrade the server offers is refused unless asked otherwise.
+		/// (Enable ESS) and a web address (which offers File > New); the upgrade the server offers is refused unless asked
+		/// otherwise.
 		/// </summary>
 		private static void Settings(StandInServer server, bool refuseUpgrade = true)
 		{
 			KernelState.Reset();
 			TestSettings.NewFolder();
 			if (refuseUpgrade)
-				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL, "Refuse Upgrade", "9.4.1.0127", "Enable ESS", "True");
+				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL, "Refuse Upgrade", "9.4.1.0127", "Enable ESS", "True", "Web URL", "http://127.0.0.1:" + server.Port + "/web");
 			else
 				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL);
 		}
@@ -69,7 +70,18 @@ namespace Tests
 			return main;
 		}
 
-		private static void Menu(Form form, string name) => Dialogs.Find<ToolStripMenuItem>(form, name).PerformClick();
+		/// <summary>Opens the menus down to the item (which fills them in), checks that it is offered and clicks it.</summary>
+		private static void Menu(Form form, string name)
+		{
+			ToolStripMenuItem item = Dialogs.Find<ToolStripMenuItem>(form, name);
+			var menus = new List<ToolStripDropDownItem>();
+			for (ToolStripItem owner = item.OwnerItem; owner != null; owner = owner.OwnerItem)
+				menus.Insert(0, (ToolStripDropDownItem)owner);
+			menus.ForEach(m => m.ShowDropDown());
+			Assert.True(menus.Skip(1).Concat(new[] { item }).All(i => i.Available && i.Enabled), name + " is not offered");
+			menus[0].HideDropDown();
+			item.PerformClick();
+		}
 
 		private static string[] Names(ListView list) => list.Items.Cast<ListViewItem>().Select(i => i.Text).OrderBy(t => t).ToArray();
 

@@ -26,14 +26,20 @@ namespace Tests
 			return AddInHost.StartExcel();
 		}
 
-		/// <summary>Answers the connect dialog: the project source, the login, Get Projects, the project, OK (Cancel when none is listed).</summary>
-		private static void AnswerConnect(Dialogs dialogs, string password, string login = "jsmith")
+		/// <summary>
+		/// Answers the connect dialog: the project source, the login (none typed for a Windows login), Get Projects, the
+		/// project, OK (Cancel when none is listed).
+		/// </summary>
+		private static void AnswerConnect(Dialogs dialogs, string password, string login = "jsmith", string source = "Sales Server")
 		{
 			dialogs.On<ConnectDialog>(d =>
 			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", login);
-				Dialogs.Type(d, "_passwordText", password);
+				Dialogs.Find<ListView>(d, "_projectSourceList").Items.Cast<ListViewItem>().First(i => i.Text == source).Selected = true;
+				if (login != null)
+				{
+					Dialogs.Type(d, "_loginIDText", login);
+					Dialogs.Type(d, "_passwordText", password);
+				}
 				Dialogs.Click(d, "_getProjectsButton");
 				ListViewItem project = Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Sales Analysis");
 				if (project == null)
@@ -82,13 +88,6 @@ namespace Tests
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
 				item.Selected = item.Text == folder;
 			Dialogs.DoubleClick(main, "_detailsFolder");
-		}
-
-		/// <summary>The project's session lets pivot tables take their rows as flattened CSV (RenderCSVADOToPivot).</summary>
-		private static void AllowFlattenedCsv(string data)
-		{
-			string project = Path.Combine(data, "projects", "sales-analysis.xml");
-			File.WriteAllText(project, File.ReadAllText(project).Replace("\"MWSCSVFormatFlags\" value=\"0\"", "\"MWSCSVFormatFlags\" value=\"1\""));
 		}
 
 		[Fact]
@@ -206,6 +205,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AWindowsLoginSourceAsksForTheWebServerLoginUntilItIsRight()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				foreach (string password in new[] { "wrong", Password, Password })
+					dialogs.On<CredentialsDialog>(d => { Dialogs.Type(d, "_userNameText", "jsmith"); Dialogs.Type(d, "_passwordText", password); Dialogs.Click(d, "_okButton"); });
+				AnswerConnect(dialogs, null, null, "Workgroup Server");
+				host.Click("moiOfficeButton");
+				Assert.Equal(3, dialogs.Shown.Count(f => f == "CredentialsDialog"));
+				Assert.Equal("Workgroup Server", Kernel.ApplicationAssistant.ActiveProject.ProjectSource.ProjectSourceName);
+				Assert.True(Kernel.ApplicationAssistant.ActiveProject.IsConnected);
+			}
+		}
+
+		[Fact]
 		public void TheMainDialogBrowsesSharedReportsMyReportsAndFolders()
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -274,7 +290,7 @@ namespace Tests
 		[Fact]
 		public void CsvGridChartGridAndChartAndPivotTablePlaceTheirParts()
 		{
-			using (StandInServer server = StandInServer.Start(AllowFlattenedCsv))
+			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
 			using (AddInHost host = Load(server))
 			{

@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using BelraBex;
+using Microsoft.Office.Core;
 using MineVio;
 using Xunit;
 using Word = Microsoft.Office.Interop.Word;
@@ -11,15 +13,26 @@ using Names = BelraBex.ConfigOptions.ConfigOptionNames;
 
 namespace Tests
 {
+	/// <summary>
+	/// The jobs in Word and PowerPoint, as a user runs them against the stand-in server: run a report into the
+	/// document (J4w, J4p: the grid staged in a hidden Excel workbook and pasted as a shape whose AlternativeText keeps
+	/// the placed report), refresh all (J8), refresh the selected report (J9), the Reports dialog with go to (J16,
+	/// J22), clear data and delete (J17); and the branches they rest on. Each runs in both hosts.
+	/// </summary>
 	public class WordAndPowerPointTests
 	{
-		private static void Settings(StandInServer server)
+		/// <summary>The Revenue of Central in 2021, as the server first has it and after it changed.</summary>
+		private const string Revenue = "258913.34", ChangedRevenue = "111.11";
+
+		private static AddInHost Load(string app, StandInServer server, params string[] settings)
 		{
 			TestSettings.NewFolder();
-			TestSettings.Write(Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0", Names.LOGGING, "True", Names.LOG_FILE_PATH, "/tmp/j17/log");
+			TestSettings.Write(new[] { Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0" }.Concat(settings).ToArray());
+			return app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint();
 		}
 
-		private static MozartDialog Browse(AddInHost host, Dialogs dialogs)
+		/// <summary>Clicks the add-in's main button and connects as jsmith to "Sales Analysis"; returns the main dialog.</summary>
+		private static MozartDialog Connect(AddInHost host, Dialogs dialogs)
 		{
 			dialogs.On<ConnectDialog>(d =>
 			{
@@ -34,170 +47,276 @@ namespace Tests
 			return Kernel.ApplicationAssistant.MozartDialog;
 		}
 
-		private static void Run(MozartDialog main, string report, string runItem)
+		/// <summary>Selects "Regional Sales" in the main dialog and clicks one of the Run button's items.</summary>
+		private static void Run(MozartDialog main, string runItem = "_runButtonGrid")
 		{
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
-				item.Selected = item.Text == report;
+				item.Selected = item.Text == "Regional Sales";
 			Dialogs.Find<ToolStripMenuItem>(main, runItem).PerformClick();
 		}
 
-		private static void Dump(AddInHost host, Dialogs dialogs, string step)
+		/// <summary>Connects, runs "Regional Sales" as a grid the given number of times and hides the main dialog.</summary>
+		private static void Place(AddInHost host, Dialogs dialogs, int times = 1)
 		{
-			Console.WriteLine("== " + step + " msgs: " + string.Join(" / ", dialogs.Messages) + " shown " + string.Join(",", dialogs.Shown));
-			dialogs.Messages.Clear();
-			if (host.Application is Word.Application word)
-			{
-				foreach (Word.Shape s in word.ActiveDocument.Shapes)
-					Console.WriteLine("  SHAPE " + s.Name + " " + s.Type + " " + s.Visible + " " + (s.AlternativeText ?? "").Length + " " + System.Text.RegularExpressions.Regex.Match(s.AlternativeText ?? "", "<lu [^>]*>").Value);
-			}
-			else
-			{
-				var pp = (PowerPoint.Application)host.Application;
-				for (int i = 1; i <= pp.ActivePresentation.Slides.Count; i++)
-					for (int j = 1; j <= pp.ActivePresentation.Slides.Item(i).Shapes.Count; j++)
-					{
-						PowerPoint.Slide slide = pp.ActivePresentation.Slides.Item(i);
-						PowerPoint.Shape s = slide.Shapes.Item(j);
-						Console.WriteLine("  SLIDE " + slide.SlideIndex + " SHAPE " + s.Name + " " + s.Type + " " + s.Visible + " " + (s.AlternativeText ?? "").Length + " " + System.Text.RegularExpressions.Regex.Match(s.AlternativeText ?? "", "<lu [^>]*>").Value);
-					}
-			}
+			MozartDialog main = Connect(host, dialogs);
+			for (int i = 0; i < times; i++)
+				Run(main);
+			main.Hide();
 		}
 
-		private static void SelectFirst(AddInHost host)
+		/// <summary>The shapes of the Word document, or of all slides of the presentation in slide order.</summary>
+		private static List<dynamic> Shapes(AddInHost host)
 		{
+			var shapes = new List<dynamic>();
 			if (host.Application is Word.Application word)
+				shapes.AddRange(word.ActiveDocument.Shapes.Cast<object>());
+			else
+			{
+				PowerPoint.Slides slides = ((PowerPoint.Application)host.Application).ActivePresentation.Slides;
+				for (int i = 1; i <= slides.Count; i++)
+					for (int j = 1; j <= slides.Item(i).Shapes.Count; j++)
+						shapes.Add(slides.Item(i).Shapes.Item(j));
+			}
+			return shapes;
+		}
+
+		/// <summary>Selects a shape as the user's click does before the context menu opens.</summary>
+		private static void Select(dynamic shape)
+		{
+			if (shape is Word.Shape wordShape)
 			{
 				object replace = true;
-				foreach (Word.Shape s in word.ActiveDocument.Shapes)
-					if (!string.IsNullOrEmpty(s.AlternativeText)) { s.Select(ref replace); Console.WriteLine("SELECTED " + s.Name); return; }
+				wordShape.Select(ref replace);
 			}
 			else
+				((PowerPoint.Shape)shape).Select();
+		}
+
+		/// <summary>Saves the document to a new file and returns the file's text (the stand-in keeps what each shape shows).</summary>
+		private static string Save(AddInHost host)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + (host.Application is Word.Application ? ".docx" : ".pptx"));
+			if (host.Application is Word.Application word)
 			{
-				var pp = (PowerPoint.Application)host.Application;
-				for (int i = 1; i <= pp.ActivePresentation.Slides.Count; i++)
-					for (int j = 1; j <= pp.ActivePresentation.Slides.Item(i).Shapes.Count; j++)
-					{
-						PowerPoint.Shape s = pp.ActivePresentation.Slides.Item(i).Shapes.Item(j);
-						if (!string.IsNullOrEmpty(s.AlternativeText)) { pp.ActivePresentation.Slides.Item(i).Select(); s.Select(); Console.WriteLine("SELECTED " + s.Name); return; }
-					}
+				object name = file, format = Type.Missing;
+				word.ActiveDocument.SaveAs(ref name, ref format);
+			}
+			else
+				((PowerPoint.Application)host.Application).ActivePresentation.SaveAs(file);
+			return file;
+		}
+
+		/// <summary>Opens a saved document in the host, as the user does.</summary>
+		private static void Open(AddInHost host, string file)
+		{
+			if (host.Application is Word.Application word)
+			{
+				object name = file, m = Type.Missing;
+				word.Documents.Open(ref name, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m, ref m);
+			}
+			else
+				((PowerPoint.Application)host.Application).Presentations.Open(file);
+		}
+
+		private static int Placed()
+		{
+			Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+			return placed.Count;
+		}
+
+		private static void ChangeRevenue(string data)
+		{
+			string file = Path.Combine(data, "reports", "regional-sales.xml");
+			File.WriteAllText(file, File.ReadAllText(file).Replace(Revenue, ChangedRevenue));
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void RunPlacesTheGridAndTheChartAsShapesThatKeepTheReport(string app)
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
+			{
+				MozartDialog main = Connect(host, dialogs);
+				Run(main);
+				dynamic grid = Assert.Single(Shapes(host));
+				Assert.Equal(MsoShapeType.msoPicture, (MsoShapeType)grid.Type);
+				Assert.Contains("name=\"Regional Sales\"", (string)grid.AlternativeText);
+				Assert.Contains("2021\tCentral\t" + Revenue + "\t4745", Save(host));
+
+				Run(main, "_runButtonGridChart");
+				List<dynamic> shapes = Shapes(host);
+				Assert.Equal(3, shapes.Count);
+				Assert.Contains((string)shapes[2].Name, (string)shapes[1].AlternativeText);
+				Assert.Equal(2, Placed());
 			}
 		}
 
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
-		public void Scratch(string app)
+		public void RefreshAllBringsTheServersChangedRowsIntoTheSavedDocument(string app)
 		{
-			if (Environment.GetEnvironmentVariable("J17APP") != app) return;
+			string file;
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
 			{
-				Settings(server);
-				using (AddInHost host = app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint())
-				{
-					MozartDialog main = Browse(host, dialogs);
-					Run(main, "Regional Sales", "_runButtonGrid");
-					Dump(host, dialogs, "grid");
-					Run(main, "Regional Sales", "_runButtonChart");
-					Dump(host, dialogs, "chart");
-					Run(main, "Regional Sales", "_runButtonGridChart");
-					Dump(host, dialogs, "gridchart");
-					main.Hide();
-					host.Click("moiRefreshButton");
-					Dump(host, dialogs, "refresh all");
-					SelectFirst(host);
-					host.ContextClick("moiRefreshReport");
-					Dump(host, dialogs, "refresh one");
-					SelectFirst(host);
-					host.ContextClick("moiClearReportData");
-					Dump(host, dialogs, "clear data");
-					SelectFirst(host);
-					host.ContextClick("moiClearReport");
-					Dump(host, dialogs, "clear");
-					host.Click("moiReportsButton");
-					var list = (ReportListDialog)Application.OpenForms.Cast<Form>().First(f => f is ReportListDialog);
-					ListView items = Dialogs.Find<ListView>(Dialogs.Find<Control>(list, "_reportInfoControl"), "_reportInfoList");
-					Console.WriteLine("LIST " + string.Join(",", items.Items.Cast<ListViewItem>().Select(i => i.Text)));
-					items.Items[0].Selected = true;
-					Dialogs.Find<ToolStripMenuItem>(list, "_reportsMenuGoTo").PerformClick();
-					Dump(host, dialogs, "goto");
-					Dialogs.Find<ToolStripMenuItem>(list, "_reportsMenuRefreshReport").PerformClick();
-					Dump(host, dialogs, "dialog refresh");
-					Dialogs.Find<ToolStripMenuItem>(list, "_editMenuDelete").PerformClick();
-					Dump(host, dialogs, "dialog delete");
-					SelectFirst(host);
-					host.ContextClick("moiDeleteReport");
-					Dump(host, dialogs, "delete");
-				}
+				Place(host, dialogs);
+				file = Save(host);
+			}
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start(ChangeRevenue))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
+			{
+				Open(host, file);
+				dialogs.On<LoginDialog>(d => { Dialogs.Type(d, "_passwordText", "Sales2024"); Dialogs.Click(d, "_okButton"); });
+				host.Click("moiRefreshButton");
+				Assert.Contains("LoginDialog", dialogs.Shown);
+				string saved = Save(host);
+				Assert.Contains("2021\tCentral\t" + ChangedRevenue + "\t4745", saved);
+				Assert.DoesNotContain(Revenue, saved);
+				Assert.Equal(1, Placed());
 			}
 		}
 
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
-		public void Scratch2(string app)
+		public void RefreshReportReplacesOnlyTheSelectedReportsShape(string app)
 		{
-			if (Environment.GetEnvironmentVariable("J17APP") != app) return;
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
 			{
-				Settings(server);
-				using (AddInHost host = app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint())
-				{
-					MozartDialog main = Browse(host, dialogs);
-					Run(main, "Regional Sales", "_runButtonGrid");
-					Run(main, Environment.GetEnvironmentVariable("J17R") ?? "Regional Sales", "_runButtonGrid");
-					Dump(host, dialogs, "two");
-					if (host.Application is Word.Application word)
-					{
-						foreach (Word.Shape s in word.ActiveDocument.Shapes) Console.WriteLine("  SIZE " + s.Name + " " + s.Left + "," + s.Top + " " + s.Width + "x" + s.Height);
-						object replace = true; foreach (Word.Shape s in word.ActiveDocument.Shapes) { s.Select(ref replace); s.Delete(); break; }
-					}
-					else
-					{
-						var pp = (PowerPoint.Application)host.Application;
-						Console.WriteLine("  SLIDE SIZE " + pp.ActivePresentation.PageSetup.SlideWidth + "x" + pp.ActivePresentation.PageSetup.SlideHeight);
-						for (int i = 1; i <= pp.ActivePresentation.Slides.Count; i++)
-							for (int j = 1; j <= pp.ActivePresentation.Slides.Item(i).Shapes.Count; j++)
-							{ PowerPoint.Shape s = pp.ActivePresentation.Slides.Item(i).Shapes.Item(j); Console.WriteLine("  SIZE " + s.Name + " " + s.Left + "," + s.Top + " " + s.Width + "x" + s.Height); }
-						PowerPoint.Slide slide = pp.ActivePresentation.Slides.Item(2);
-						slide.Select(); slide.Shapes.Item(1).Select(); slide.Shapes.Item(1).Delete();
-					}
-					Dump(host, dialogs, "deleted one");
-					main.Hide();
-					host.Click("moiRefreshButton");
-					Dump(host, dialogs, "refresh all");
-				}
-				using (AddInHost host = app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint())
-				{
-					if (host.Application is Word.Application word) { object no = false, m = Type.Missing; word.ActiveDocument.Close(ref no, ref m, ref m); Console.WriteLine("DOCS " + word.Documents.Count); }
-					else { ((PowerPoint.Application)host.Application).ActivePresentation.Close(); }
-					MozartDialog main = Browse(host, dialogs);
-					Run(main, "Regional Sales", "_runButtonGrid");
-					Dump(host, dialogs, "no document");
-				}
+				Place(host, dialogs, 2);
+				List<dynamic> before = Shapes(host);
+				Select(before[0]);
+				host.ContextClick("moiRefreshReport");
+				List<string> after = Shapes(host).Select(s => (string)s.Name).ToList();
+				Assert.Equal(2, after.Count);
+				Assert.DoesNotContain((string)before[0].Name, after);
+				Assert.Contains((string)before[1].Name, after);
+				Assert.Equal(2, Placed());
 			}
 		}
 
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
-		public void Scratch3(string app)
+		public void ClearDataHidesTheSelectedReportAndDeleteRemovesIt(string app)
 		{
-			if (Environment.GetEnvironmentVariable("J17APP") != app) return;
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
 			{
-				Settings(server);
-				using (AddInHost host = app == "word" ? AddInHost.StartWord() : AddInHost.StartPowerPoint())
+				Place(host, dialogs);
+				dynamic shape = Shapes(host)[0];
+				Select(shape);
+				host.ContextClick("moiClearReportData");
+				Assert.Equal(MsoTriState.msoFalse, (MsoTriState)shape.Visible);
+				Assert.Equal(1, Placed());
+
+				Select(shape);
+				host.ContextClick("moiDeleteReport");
+				Assert.Contains(dialogs.Messages, m => m.Contains("Delete the selected report"));
+				Assert.Empty(Shapes(host));
+				Assert.Equal(0, Placed());
+			}
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void TheReportsDialogGoesToRefreshesClearsAndDeletesAPlacedReport(string app)
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
+			{
+				Place(host, dialogs, 2);
+				host.Click("moiReportsButton");
+				var reports = (ReportListDialog)Application.OpenForms.Cast<Form>().First(f => f is ReportListDialog);
+				ListView list = Dialogs.Find<ListView>(Dialogs.Find<Control>(reports, "_reportInfoControl"), "_reportInfoList");
+				Assert.Equal(new[] { "Regional Sales", "Regional Sales" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+				Action<string> menu = name =>
 				{
-					if (host.Application is Word.Application word) { object no = false, m = Type.Missing; word.ActiveDocument.Close(ref no, ref m, ref m); Console.WriteLine("DOCS " + word.Documents.Count); }
-					else { ((PowerPoint.Application)host.Application).ActivePresentation.Close(); }
-					MozartDialog main = Browse(host, dialogs);
-					Run(main, "Regional Sales", "_runButtonGrid");
-					Dump(host, dialogs, "no document");
-					Console.WriteLine("UNEXPECTED " + string.Join(",", dialogs.Unexpected));
+					list.Items[0].Selected = true;
+					Dialogs.Find<ToolStripMenuItem>(reports, name).PerformClick();
+				};
+
+				dynamic first = Shapes(host)[0];
+				menu("_reportsMenuGoTo");
+				if (host.Application is Word.Application word)
+					Assert.Equal(((Word.Shape)first).Anchor.Start, word.Selection.Start);
+				else
+					Assert.Equal(2, ((PowerPoint.Application)host.Application).ActiveWindow.Selection.SlideRange.Item(1).SlideIndex);
+
+				menu("_reportsMenuRefreshReport");
+				Assert.DoesNotContain((string)first.Name, Shapes(host).Select(s => (string)s.Name));
+				menu("_editMenuClearAll");
+				Assert.Single(Shapes(host), s => (MsoTriState)s.Visible == MsoTriState.msoFalse);
+				menu("_editMenuDelete");
+				Assert.Single(Shapes(host));
+				Assert.Single(list.Items.Cast<ListViewItem>());
+			}
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void WithNoOpenDocumentARunOpensANewOne(string app)
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
+			{
+				if (host.Application is Word.Application word)
+				{
+					object no = false, m = Type.Missing;
+					word.ActiveDocument.Close(ref no, ref m, ref m);
 				}
+				else
+					((PowerPoint.Application)host.Application).ActivePresentation.Close();
+				Place(host, dialogs);
+				Assert.Contains("name=\"Regional Sales\"", (string)Assert.Single(Shapes(host)).AlternativeText);
+			}
+		}
+
+		[Fact]
+		public void AGridTallerThanTheSlideAllowsIsScaledDownToFit()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load("powerpoint", server, Names.POWERPOINT_NON_CHART_NOT_EXCEED_SLIDE_PERCENT, "40"))
+			{
+				Place(host, dialogs);
+				PowerPoint.Shape shape = Shapes(host)[0];
+				Assert.Equal(540f * 0.4f, shape.Height, 2);
+				Assert.Equal(174f * 0.8f, shape.Width, 2);
+			}
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void RefreshAllAfterTheUserDeletedAReportsShapeRefreshesOnlyTheOther(string app)
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(app, server))
+			{
+				Place(host, dialogs, 2);
+				List<dynamic> shapes = Shapes(host);
+				Select(shapes[0]);
+				shapes[0].Delete();
+				host.Click("moiRefreshButton");
+				dynamic refreshed = Assert.Single(Shapes(host));
+				Assert.NotEqual((string)shapes[1].Name, (string)refreshed.Name);
+				Assert.Equal(1, Placed());
 			}
 		}
 	}

@@ -68,6 +68,9 @@ namespace BIServer
 		/// <summary>The SOAP headers of the call being answered, by element name.</summary>
 		internal Dictionary<string, object> Headers { get; set; }
 
+		/// <summary>The HTTP (Basic) credentials the call came with; null without any.</summary>
+		internal System.Net.NetworkCredential HttpCredentials { get; set; }
+
 		#region Login and sessions
 
 		/// <summary>
@@ -83,6 +86,8 @@ namespace BIServer
 			{
 				if (!_sessions.TryGetValue(cInfo.Session, out session))
 					throw new ServerFault(ServerFault.InactiveSession, "The session has ended or is not valid; log in again.");
+				if (WindowsLogin(session.Source))
+					WindowsUser(session.Source);
 			}
 			else
 			{
@@ -105,7 +110,11 @@ namespace BIServer
 		{
 			ProjectSourceData source = FindSource(cInfo.ProjectSource);
 			UserData user;
-			if (cInfo.AuthMode == EnumMWSAuthMode.MWSAnonymous)
+			if (WindowsLogin(source))
+			{
+				user = WindowsUser(source);
+			}
+			else if (cInfo.AuthMode == EnumMWSAuthMode.MWSAnonymous)
 			{
 				user = _data.Users.FirstOrDefault(u => string.Equals(u.Login, "guest", StringComparison.OrdinalIgnoreCase));
 				if (user == null)
@@ -126,6 +135,25 @@ namespace BIServer
 			if (!string.IsNullOrEmpty(cInfo.ProjectName))
 				session.Project = FindProject(source, cInfo.ProjectName);
 			return session;
+		}
+
+		/// <summary>Whether the source's users log in with their Windows login, which the web server asks for before it lets a call through.</summary>
+		private static bool WindowsLogin(ProjectSourceData source)
+		{
+			return source.AuthMode == EnumMWSAuthMode.MWSNTCredential || source.AuthMode == EnumMWSAuthMode.MWSIntegrated;
+		}
+
+		/// <summary>
+		/// The user whose login and password the call's HTTP credentials give; without them the web
+		/// server refuses the call (HTTP 401).
+		/// </summary>
+		private UserData WindowsUser(ProjectSourceData source)
+		{
+			UserData user = HttpCredentials == null ? null : _data.Users.FirstOrDefault(u =>
+				string.Equals(u.Login, HttpCredentials.UserName, StringComparison.OrdinalIgnoreCase) && u.Password == HttpCredentials.Password);
+			if (user == null)
+				throw new AccessDenied(source.Name);
+			return user;
 		}
 
 		private ProjectSourceData FindSource(string name)

@@ -149,7 +149,7 @@ namespace BIServer
 
 				x.WriteStartElement("vw");
 				x.WriteStartElement("gr");
-				WriteLayout(x, grid, refs, metricsRef, flattened);
+				WriteLayout(x, grid, refs, metricsRef);
 
 				// One style per metric: the metric's number format.
 				x.WriteStartElement("fmts");
@@ -175,14 +175,11 @@ namespace BIServer
 				if (!empty && metrics.Count > 0)
 				{
 					x.WriteStartElement("ch");
-					if (!flattened)
-					{
-						x.WriteStartElement("t");
-						x.WriteAttributeString("tp", "1");
-						x.WriteAttributeString("dpt", "1");
-						x.WriteAttributeString("spn", "1");
-						x.WriteEndElement();
-					}
+					x.WriteStartElement("t");
+					x.WriteAttributeString("tp", "1");
+					x.WriteAttributeString("dpt", "1");
+					x.WriteAttributeString("spn", "1");
+					x.WriteEndElement();
 					for (int i = 0; i < metrics.Count; i++)
 					{
 						x.WriteStartElement("h");
@@ -273,7 +270,7 @@ namespace BIServer
 		/// The grid's layout: no page titles, the attributes as row titles (depths 1, 2, ...) and the
 		/// metrics as the one column title.
 		/// </summary>
-		private static void WriteLayout(XmlWriter x, GridData grid, Dictionary<string, int> refs, int metricsRef, bool flattened = false)
+		private static void WriteLayout(XmlWriter x, GridData grid, Dictionary<string, int> refs, int metricsRef)
 		{
 			x.WriteStartElement("ly");
 			x.WriteElementString("pts", string.Empty);
@@ -290,12 +287,6 @@ namespace BIServer
 			}
 			x.WriteEndElement();
 			x.WriteStartElement("cts");
-			if (flattened)
-			{
-				x.WriteEndElement();
-				x.WriteEndElement();
-				return;
-			}
 			x.WriteStartElement("t");
 			x.WriteAttributeString("tp", "1");
 			x.WriteAttributeString("dpt", "1");

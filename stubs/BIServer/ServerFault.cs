@@ -51,4 +51,19 @@ namespace BIServer
 			get { return OuterCode; }
 		}
 	}
+
+	/// <summary>
+	/// The web server's refusal of a call that lacks the Windows login its project source asks for:
+	/// HTTP 401 with a Basic challenge for the source.
+	/// </summary>
+	internal sealed class AccessDenied : Exception
+	{
+		internal AccessDenied(string sourceName)
+			: base("Access denied: the project source '" + sourceName + "' needs the Windows login of one of its users.")
+		{
+			Realm = sourceName;
+		}
+
+		internal string Realm { get; }
+	}
 }

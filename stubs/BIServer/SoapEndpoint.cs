@@ -226,8 +226,16 @@ namespace BIServer
 					lock (_lock)
 					{
 						_operations.Headers = headers;
+						_operations.HttpCredentials = BasicCredentials(context.Request);
 						result = op.Handler.Invoke(_operations, arguments);
 					}
+				}
+				catch (TargetInvocationException e) when (e.InnerException is AccessDenied)
+				{
+					Log(op.Name, "401 " + e.InnerException.Message);
+					response.AddHeader("WWW-Authenticate", "Basic realm=\"" + ((AccessDenied)e.InnerException).Realm + "\"");
+					WriteText(response, 401, "text/plain", e.InnerException.Message + "\n");
+					return;
 				}
 				catch (TargetInvocationException e)
 				{
@@ -256,6 +264,31 @@ namespace BIServer
 				{
 				}
 			}
+		}
+
+		/// <summary>
+		/// The login and password of an HTTP Basic Authorization header, without the "domain\" a
+		/// Windows login puts before the login; null without such a header.
+		/// </summary>
+		private static NetworkCredential BasicCredentials(HttpListenerRequest request)
+		{
+			string header = request.Headers["Authorization"];
+			if (header == null || !header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+				return null;
+			string text;
+			try
+			{
+				text = Encoding.UTF8.GetString(Convert.FromBase64String(header.Substring(6).Trim()));
+			}
+			catch (FormatException)
+			{
+				return null;
+			}
+			int colon = text.IndexOf(':');
+			if (colon < 0)
+				return null;
+			string login = text.Substring(0, colon);
+			return new NetworkCredential(login.Substring(login.LastIndexOf('\\') + 1), text.Substring(colon + 1));
 		}
 
 		private static void Log(string operation, string outcome)

@@ -153,7 +153,7 @@ namespace BelraBex.DataHelpers
                 // passed to the constructor.
                 _layoutOptions = new GridLayoutOptions(_displaySettings.LayoutOptions.EnumOption);
                 _displayForms = displaySettings.GridShowForms;
-                _flattened = (displaySettings.PresentAs == EnumPresentAs.PRESENTAS_FLATTENED);
+                _flattened = _flattened || (displaySettings.PresentAs == EnumPresentAs.PRESENTAS_FLATTENED);
 
                 return InitializeInformation();
             }

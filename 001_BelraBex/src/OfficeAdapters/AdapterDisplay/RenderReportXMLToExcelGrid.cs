@@ -2173,7 +2173,7 @@ namespace OfficeAdapters.AdapterDisplay
 			_gridProcessor = new GridLayoutInformation();
 			_gridProcessor.GridXMLInformer = _gridXMLHelper;
 			_gridProcessor.DisplaySettings = _displaySettings;
-			_gridProcessor.OptionFlattened = _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_FLATTENED;
+			_gridProcessor.OptionFlattened = _flattened || _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_FLATTENED;
 
             List<EventMarker> markers = new List<EventMarker>();
 			EventMarker marker = null;

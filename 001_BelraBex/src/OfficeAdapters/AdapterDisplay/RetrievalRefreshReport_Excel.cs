@@ -714,6 +714,7 @@ namespace OfficeAdapters.AdapterDisplay
                 _csvGrid.Workbook = excel.ActiveWorkbook;
                 _csvGrid.InputInstance = _reportLocation.ReportInstance;
                 _csvGrid.DisplaySettings = _reportLocation.DisplaySettings;
+                _csvGrid.NamedRange = placement.NamedRange;
 
                 // Get the time that the refresh occured
                 _reportLocation.LastUpdateTime = System.DateTime.Now.ToString();
