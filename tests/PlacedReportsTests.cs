@@ -37,7 +37,7 @@ namespace Tests
 		}
 
 		/// <summary>Connects through the main dialog as jsmith, runs "Regional Sales" as a grid into a new sheet and hides the main dialog.</summary>
-		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs)
+		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs, string runItem = "_runButtonGrid")
 		{
 			dialogs.On<ConnectDialog>(d =>
 			{
@@ -52,9 +52,8 @@ namespace Tests
 			MozartDialog main = Kernel.ApplicationAssistant.MozartDialog;
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
 				item.Selected = item.Text == "Regional Sales";
-			Menu(main, "_runButtonGrid");
+			Menu(main, runItem);
 			main.Hide();
-			Assert.Equal(Revenue, C3(host));
 			return host.ActiveSheet;
 		}
 
@@ -66,6 +65,7 @@ namespace Tests
 			using (AddInHost host = Load(server))
 			{
 				Place(host, dialogs);
+				Assert.Equal(Revenue, C3(host));
 				host.Excel.ActiveWorkbook.SaveAs(book);
 			}
 			return book;
@@ -137,9 +137,10 @@ namespace Tests
 			using (AddInHost host = Load(server, Names.REFRESH_ON_OPEN, "True"))
 			{
 				AnswerLogin(dialogs);
-				host.Excel.Workbooks.Open(book);
-				Assert.Contains(dialogs.Messages, m => m.Contains(Path.GetFileName(book)));
-				Assert.Equal(ChangedRevenue, C3(host));
+				Excel.Workbook opened = host.Excel.Workbooks.Open(book);
+				Assert.Contains(dialogs.Messages, m => m.Contains("'" + Path.GetFileName(book) + "' contains 1 report"));
+				Assert.Equal(ChangedRevenue, ((Excel.Worksheet)opened.Worksheets["Regional Sales"]).Range["C3"].Value2);
+				Assert.Equal(1, host.Excel.Workbooks[1].Worksheets.Count);
 			}
 		}
 
@@ -252,7 +253,7 @@ namespace Tests
 		{
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
-			using (AddInHost host = Load(server))
+			using (AddInHost host = Load(server, Names.SHOW_SMART_TAGS_MENUS, "True"))
 			{
 				Place(host, dialogs).Range["B3"].Select();
 				host.ContextClick("moiSmartTagReport");
@@ -290,6 +291,22 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ARefreshedCsvGridKeepsItsOneName()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs, "_runButtonQuickGrid");
+				sheet.Range["C2"].Value2 = 0;
+				host.Click("moiRefreshButton");
+				host.Click("moiRefreshButton");
+				Assert.Equal("$258,913.34", sheet.Range["C2"].Value2);
+				Assert.Equal(new[] { "='Regional Sales'!$A$1:$D$17" }, host.Excel.ActiveWorkbook.Names.Cast<Excel.Name>().Select(n => n.RefersTo.ToString()));
+			}
+		}
+
+		[Fact]
 		public void GoToActivatesTheReportsSheetAndCell()
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -324,8 +341,8 @@ namespace Tests
 						Dialogs.Click(d, "_okButton");
 					}));
 					host.Click("moiRefreshButton");
-					Console.WriteLine("STATUS " + status + " MSGS " + string.Join(" / ", dialogs.Messages));
 					Assert.Equal(0.0, Convert.ToDouble(C3(host)));
+					Assert.Contains("Error submitting to the web services", status);
 					Assert.Empty(dialogs.Unexpected);
 					Assert.Equal(1, Placed());
 				}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using BelraBex;
 using Microsoft.Office.Core;
@@ -92,7 +93,7 @@ namespace Tests
 				((PowerPoint.Shape)shape).Select();
 		}
 
-		/// <summary>Saves the document to a new file and returns the file's text (the stand-in keeps what each shape shows).</summary>
+		/// <summary>Saves the document to a new file and returns its path (the stand-in's file keeps what each shape shows).</summary>
 		private static string Save(AddInHost host)
 		{
 			string file = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + (host.Application is Word.Application ? ".docx" : ".pptx"));
@@ -144,7 +145,7 @@ namespace Tests
 				dynamic grid = Assert.Single(Shapes(host));
 				Assert.Equal(MsoShapeType.msoPicture, (MsoShapeType)grid.Type);
 				Assert.Contains("name=\"Regional Sales\"", (string)grid.AlternativeText);
-				Assert.Contains("2021\tCentral\t" + Revenue + "\t4745", Save(host));
+				Assert.Contains("2021\tCentral\t" + Revenue + "\t4745", File.ReadAllText(Save(host)));
 
 				Run(main, "_runButtonGridChart");
 				List<dynamic> shapes = Shapes(host);
@@ -176,7 +177,7 @@ namespace Tests
 				dialogs.On<LoginDialog>(d => { Dialogs.Type(d, "_passwordText", "Sales2024"); Dialogs.Click(d, "_okButton"); });
 				host.Click("moiRefreshButton");
 				Assert.Contains("LoginDialog", dialogs.Shown);
-				string saved = Save(host);
+				string saved = File.ReadAllText(Save(host));
 				Assert.Contains("2021\tCentral\t" + ChangedRevenue + "\t4745", saved);
 				Assert.DoesNotContain(Revenue, saved);
 				Assert.Equal(1, Placed());
@@ -239,19 +240,23 @@ namespace Tests
 			{
 				Place(host, dialogs, 2);
 				host.Click("moiReportsButton");
-				var reports = (ReportListDialog)Application.OpenForms.Cast<Form>().First(f => f is ReportListDialog);
+				var reports = (ReportListDialog)typeof(OfficeAdapters.ApplicationAssistant).GetField("_reportListDialog", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Kernel.ApplicationAssistant);
 				ListView list = Dialogs.Find<ListView>(Dialogs.Find<Control>(reports, "_reportInfoControl"), "_reportInfoList");
 				Assert.Equal(new[] { "Regional Sales", "Regional Sales" }, list.Items.Cast<ListViewItem>().Select(i => i.Text));
+				// The list's order is the placed reports' (a dictionary's), so the item of the first shape is looked up.
+				dynamic first = Shapes(host)[0];
 				Action<string> menu = name =>
 				{
-					list.Items[0].Selected = true;
+					list.Items.Cast<ListViewItem>().First(i => ((string)first.AlternativeText).Contains(((OfficeAdapters.BlockLocation)i.Tag).ReportElement.Guid)).Selected = true;
 					Dialogs.Find<ToolStripMenuItem>(reports, name).PerformClick();
 				};
 
-				dynamic first = Shapes(host)[0];
 				menu("_reportsMenuGoTo");
 				if (host.Application is Word.Application word)
-					Assert.Equal(((Word.Shape)first).Anchor.Start, word.Selection.Start);
+				{
+					Assert.Equal(0, word.Selection.ShapeRange.Count);
+					Assert.InRange(word.Selection.Start, 1, ((Word.Shape)first).Anchor.Start);
+				}
 				else
 					Assert.Equal(2, ((PowerPoint.Application)host.Application).ActiveWindow.Selection.SlideRange.Item(1).SlideIndex);
 

@@ -243,7 +243,7 @@ namespace Microsoft.Office.Interop.Excel
 			return wb;
 		}
 
-		/// <summary>Opens a workbook file written by Workbook.SaveAs, raises WorkbookOpen and activates it.</summary>
+		/// <summary>Opens a workbook file written by Workbook.SaveAs, activates it and raises WorkbookOpen (Excel shows the opened workbook before its handlers run).</summary>
 		public Workbook Open(string Filename, object UpdateLinks = null, object ReadOnly = null, object Format = null, object Password = null,
 			object WriteResPassword = null, object IgnoreReadOnlyRecommended = null, object Origin = null, object Delimiter = null, object Editable = null,
 			object Notify = null, object Converter = null, object AddToMru = null, object Local = null, object CorruptLoad = null)
@@ -260,8 +260,8 @@ namespace Microsoft.Office.Interop.Excel
 			wb.ReadOnly = Xl.Bool(ReadOnly, false);
 			wb.Saved = true;
 			Items.Add(wb);
-			_app.RaiseWorkbookOpen(wb);
 			wb.Activate();
+			_app.RaiseWorkbookOpen(wb);
 			return wb;
 		}
 

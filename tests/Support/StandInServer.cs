@@ -40,7 +40,7 @@ namespace Tests
 			}
 		}
 
-		internal static string RepositoryRoot => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", ".."));
+		internal static string RepositoryRoot => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "..", "..", "..", ".."));
 
 		internal static StandInServer Start(Action<string> changeData = null)
 		{

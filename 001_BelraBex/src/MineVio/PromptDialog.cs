@@ -381,19 +381,19 @@ namespace MineVio
 				}
 				else
 				{
-					_promptSavedAnswersControl.Visible = false;
 					// Setting the strip's height to 0 raises its SizeChanged handler, which moves
 					// the current prompt's control because _currentPrompt is already set. Saving
 					// and restoring Top undoes that move.
 					int top = prompt.PromptUserControl.Top;
+					_promptSavedAnswersControl.Visible = false;
 					_promptSavedAnswersControl.Height = 0;
 					prompt.PromptUserControl.Top = top;
 				}
 			}
 			else
 			{
-				_promptSavedAnswersControl.Visible = false;
 				int top = prompt.PromptUserControl.Top;
+				_promptSavedAnswersControl.Visible = false;
 				_promptSavedAnswersControl.Height = 0;
 				prompt.PromptUserControl.Top = top;
 			}
