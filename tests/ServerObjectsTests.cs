@@ -133,6 +133,11 @@ namespace Tests
 					});
 					Menu(main, "_toolsMenuChangePassword");
 					Assert.Contains(dialogs.Messages, m => m.Contains("password has been changed"));
+					// Another project of the same project source is connected with the new password.
+					Menu(main, "_viewMenuProjects");
+					Dialogs.Find<ListView>(main, "_detailsProjects").Items.Cast<ListViewItem>().ToList().ForEach(i => i.Selected = i.SubItems[1].Text == "Human Resources");
+					Menu(main, "_fileMenuConnectProject");
+					Assert.Equal("Human Resources", ((BelraBex.IMOIProject)BelraBex.Kernel.ApplicationAssistant.ActiveProject).ProjectName);
 					// Disconnecting offers the connect dialog at once: the old password is refused there.
 					Connect(dialogs, "jsmith", "Sales2024");
 					Menu(main, "_fileMenuDisconnectProjectSource");
@@ -450,6 +455,7 @@ namespace Tests
 					Menu(main, "_viewMenuHistoryList");
 					Assert.Equal(new[] { "Regional Sales" }, Names(history));
 					Assert.Equal(MozartAddIn.EVRELORWebServices.EnumMWSHistoryMessageStatus.MWSNewMsg, Message(history, "Regional Sales").MessageStatus);
+					Assert.Equal("Ready", history.Items[0].SubItems[1].Text);
 
 					// The message's results are run into the sheet.
 					Select(history, "Regional Sales");

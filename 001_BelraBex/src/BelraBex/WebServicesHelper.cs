@@ -118,6 +118,7 @@ namespace BelraBex
         case EnumMWSHistoryRequestStatus.MWSStatusMessageID:
           return Utils.GetEVRELOROfficeString("MOZ_HISTORY_STATUS_MESSAGE_ID");
         case EnumMWSHistoryRequestStatus.MWSStatusResult:
+        case EnumMWSHistoryRequestStatus.MWSResult:
           return Utils.GetEVRELOROfficeString("MOZ_HISTORY_STATUS_RESULT");
         case EnumMWSHistoryRequestStatus.MWSStatusPrompt:
           return Utils.GetEVRELOROfficeString("MOZ_HISTORY_STATUS_PROMPT");

@@ -457,7 +457,8 @@ namespace MineVio {
             ChangePasswordDialog password = new ChangePasswordDialog(_applicationAssistant.ActiveProject.ProjectSource);
             // This is a modal dialog for the active project's source. Control returns here only
             // after it closes.
-            password.ShowDialog();
+            if (password.ShowDialog() == DialogResult.OK)
+                _applicationAssistant.ActiveProject.ProjectSource.Password = password.NewPassword;
         }
 
         void _viewMenuNotes_Click(object sender, EventArgs e) {
