@@ -128,7 +128,8 @@ namespace HostExample
 			switch (verb)
 			{
 				case "select":
-					((Excel.Application)application).ActiveSheet.Range[value].Select();
+					if (application is Excel.Application) ((Excel.Application)application).ActiveSheet.Range[value].Select();
+					else SelectShape(application, value);
 					break;
 				case "open":
 					if (application is Excel.Application) app.Workbooks.Open(Path.GetFullPath(value));
@@ -157,6 +158,24 @@ namespace HostExample
 						addIn.RibbonClickHandler(new RibbonControl(value));
 					break;
 			}
+		}
+
+		/// <summary>Selects the Word or PowerPoint shape of that name, as the user's click on it does.</summary>
+		private static void SelectShape(object application, string name)
+		{
+			if (application is Word.Application word)
+			{
+				foreach (Word.Shape shape in word.ActiveDocument.Shapes)
+					if (shape.Name == name) { object replace = true; shape.Select(ref replace); return; }
+			}
+			else
+			{
+				PowerPoint.Slides slides = ((PowerPoint.Application)application).ActivePresentation.Slides;
+				for (int i = 1; i <= slides.Count; i++)
+					for (int j = 1; j <= slides.Item(i).Shapes.Count; j++)
+						if (slides.Item(i).Shapes.Item(j).Name == name) { slides.Item(i).Shapes.Item(j).Select(); return; }
+			}
+			Console.WriteLine("  no shape " + name);
 		}
 
 		private static void Print(object application)

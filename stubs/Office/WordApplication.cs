@@ -159,6 +159,14 @@ namespace Microsoft.Office.Interop.Word
 			return Attach(new Document(_app, "Document" + number, ""));
 		}
 
+		/// <summary>Open with its optional arguments left out, as a late-bound caller calls Word's.</summary>
+		public Document Open(ref object FileName)
+		{
+			object missing = Type.Missing;
+			return Open(ref FileName, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+				ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
+		}
+
 		/// <summary>Opens a document file the stand-in saved, makes it active and fires DocumentOpen.</summary>
 		public Document Open(ref object FileName, ref object ConfirmConversions, ref object ReadOnly, ref object AddToRecentFiles,
 			ref object PasswordDocument, ref object PasswordTemplate, ref object Revert, ref object WritePasswordDocument,
@@ -240,6 +248,13 @@ namespace Microsoft.Office.Interop.Word
 			}
 			WordFile.Save((Document)this, FullName);
 			Saved = true;
+		}
+
+		/// <summary>SaveAs with its optional arguments left out, as a late-bound caller calls Word's.</summary>
+		public void SaveAs(ref object FileName)
+		{
+			object missing = Type.Missing;
+			SaveAs(ref FileName, ref missing);
 		}
 
 		/// <summary>Saves to another file, which becomes the document's file.</summary>
