@@ -34,20 +34,6 @@ namespace Tests
 			}
 		}
 
-		/// <summary>Answers the connect dialog as the given user and connects to the Sales Analysis project.</summary>
-		private static void AnswerConnect(Dialogs dialogs, string login, string password)
-		{
-			dialogs.On<MineVio.ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", login);
-				Dialogs.Type(d, "_passwordText", password);
-				Dialogs.Click(d, "_getProjectsButton");
-				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
-		}
-
 		private static T Field<T>(object owner, string name) =>
 			(T)owner.GetType().GetField(name, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(owner);
 
@@ -57,7 +43,7 @@ namespace Tests
 		/// </summary>
 		private static MineVio.MozartDialog RunReport(Dialogs dialogs, AddInHost host, string report, Action<MineVio.ExecuteStatusDialog> atEnd = null)
 		{
-			AnswerConnect(dialogs, "jsmith", "Sales2024");
+			dialogs.AnswerConnect("jsmith", "Sales2024");
 			host.Click("moiOfficeButton");
 			MineVio.MozartDialog main = BelraBex.Kernel.ApplicationAssistant.MozartDialog;
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
@@ -190,7 +176,7 @@ namespace Tests
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
-					AnswerConnect(dialogs, "administrator", string.Empty);
+					dialogs.AnswerConnect("administrator", string.Empty);
 					host.Click("moiOfficeButton");
 					dialogs.Messages.Clear();
 					InOptions(dialogs, host, "General\\Web Services", (d, page) =>

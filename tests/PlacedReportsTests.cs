@@ -39,15 +39,7 @@ namespace Tests
 		/// <summary>Connects through the main dialog as jsmith, runs "Regional Sales" as a grid into a new sheet and hides the main dialog.</summary>
 		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs, string runItem = "_runButtonGrid")
 		{
-			dialogs.On<ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", "jsmith");
-				Dialogs.Type(d, "_passwordText", "Sales2024");
-				Dialogs.Click(d, "_getProjectsButton");
-				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
+			dialogs.AnswerConnect("jsmith", "Sales2024");
 			host.Click("moiOfficeButton");
 			MozartDialog main = Kernel.ApplicationAssistant.MozartDialog;
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)

@@ -25,15 +25,7 @@ namespace Tests
 			TestSettings.NewFolder();
 			TestSettings.Write(new[] { Names.WEB_SERVICES_URL, server.WebServicesURL, Names.REFUSE_UPGRADE, "99.0.0.0" }.Concat(settings).ToArray());
 			host = AddInHost.StartExcel();
-			dialogs.On<ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", "jsmith");
-				Dialogs.Type(d, "_passwordText", "Sales2024");
-				Dialogs.Click(d, "_getProjectsButton");
-				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
+			dialogs.AnswerConnect("jsmith", "Sales2024");
 			host.Click("moiOfficeButton");
 			return Kernel.ApplicationAssistant.MozartDialog;
 		}

@@ -28,26 +28,6 @@ namespace Tests
 				TestSettings.Write("MozartAddIn.EVRELORWebServices.mstrws", server.WebServicesURL);
 		}
 
-		/// <summary>Answers the connect dialog: the server's project source, the login, Get Projects, the project, OK.</summary>
-		private static void Connect(Dialogs dialogs, string login, string password, string project = "Sales Analysis")
-		{
-			dialogs.On<MineVio.ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", login);
-				Dialogs.Type(d, "_passwordText", password);
-				Dialogs.Click(d, "_getProjectsButton");
-				ListViewItem item = Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == project);
-				if (item == null)
-				{
-					Dialogs.Click(d, "_cancelButton");
-					return;
-				}
-				item.Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
-		}
-
 		/// <summary>Runs the message loop (Office's part) until the condition holds.</summary>
 		private static void Pump(Func<bool> done, int seconds = 30)
 		{
@@ -63,7 +43,7 @@ namespace Tests
 		/// <summary>Clicks the add-in's button, connects and returns the main dialog once it shows.</summary>
 		private static MineVio.MozartDialog OpenMainDialog(AddInHost host, Dialogs dialogs, string login = "administrator", string password = "")
 		{
-			Connect(dialogs, login, password);
+			dialogs.AnswerConnect(login, password);
 			host.Click("moiOfficeButton");
 			MineVio.MozartDialog main = null;
 			Pump(() => (main = Application.OpenForms.OfType<MineVio.MozartDialog>().FirstOrDefault(f => f.Visible)) != null);
@@ -139,12 +119,12 @@ namespace Tests
 					Menu(main, "_fileMenuConnectProject");
 					Assert.Equal("Human Resources", ((BelraBex.IMOIProject)BelraBex.Kernel.ApplicationAssistant.ActiveProject).ProjectName);
 					// Disconnecting offers the connect dialog at once: the old password is refused there.
-					Connect(dialogs, "jsmith", "Sales2024");
+					dialogs.AnswerConnect("jsmith", "Sales2024");
 					Menu(main, "_fileMenuDisconnectProjectSource");
 					Assert.Contains(dialogs.Messages, m => m.Contains("Login failure"));
 					Assert.False(main.Visible);
 
-					Connect(dialogs, "jsmith", "Winter2025");
+					dialogs.AnswerConnect("jsmith", "Winter2025");
 					host.Click("moiOfficeButton");
 					Assert.True(BelraBex.Kernel.ApplicationAssistant.ActiveProject.IsConnected);
 					Assert.True(main.Visible);

@@ -26,36 +26,10 @@ namespace Tests
 			return AddInHost.StartExcel();
 		}
 
-		/// <summary>
-		/// Answers the connect dialog: the project source, the login (none typed for a Windows login), Get Projects, the
-		/// project, OK (Cancel when none is listed).
-		/// </summary>
-		private static void AnswerConnect(Dialogs dialogs, string password, string login = "jsmith", string source = "Sales Server")
-		{
-			dialogs.On<ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items.Cast<ListViewItem>().First(i => i.Text == source).Selected = true;
-				if (login != null)
-				{
-					Dialogs.Type(d, "_loginIDText", login);
-					Dialogs.Type(d, "_passwordText", password);
-				}
-				Dialogs.Click(d, "_getProjectsButton");
-				ListViewItem project = Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Sales Analysis");
-				if (project == null)
-				{
-					Dialogs.Click(d, "_cancelButton");
-					return;
-				}
-				project.Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
-		}
-
 		/// <summary>Clicks the add-in's main button, connects through the dialogs and returns the main dialog.</summary>
 		private static MozartDialog Browse(AddInHost host, Dialogs dialogs, string login = "jsmith", string password = Password)
 		{
-			AnswerConnect(dialogs, password, login);
+			dialogs.AnswerConnect(login, password);
 			host.Click("moiOfficeButton");
 			return Kernel.ApplicationAssistant.MozartDialog;
 		}
@@ -197,7 +171,7 @@ namespace Tests
 			using (var dialogs = new Dialogs())
 			using (AddInHost host = Load(server))
 			{
-				AnswerConnect(dialogs, "wrong");
+				dialogs.AnswerConnect("jsmith", "wrong");
 				host.Click("moiOfficeButton");
 				Assert.Contains(dialogs.Messages, m => m.Contains("Login failure"));
 				Assert.Null(Kernel.ApplicationAssistant.ActiveProject);
@@ -213,7 +187,7 @@ namespace Tests
 			{
 				foreach (string password in new[] { "wrong", Password, Password })
 					dialogs.On<CredentialsDialog>(d => { Dialogs.Type(d, "_userNameText", "jsmith"); Dialogs.Type(d, "_passwordText", password); Dialogs.Click(d, "_okButton"); });
-				AnswerConnect(dialogs, null, null, "Workgroup Server");
+				dialogs.AnswerConnect(null, null, "Workgroup Server");
 				host.Click("moiOfficeButton");
 				Assert.Equal(3, dialogs.Shown.Count(f => f == "CredentialsDialog"));
 				Assert.Equal("Workgroup Server", Kernel.ApplicationAssistant.ActiveProject.ProjectSource.ProjectSourceName);

@@ -35,15 +35,7 @@ namespace Tests
 		/// <summary>Clicks the add-in's main button and connects as jsmith to "Sales Analysis"; returns the main dialog.</summary>
 		private static MozartDialog Connect(AddInHost host, Dialogs dialogs)
 		{
-			dialogs.On<ConnectDialog>(d =>
-			{
-				Dialogs.Find<ListView>(d, "_projectSourceList").Items[0].Selected = true;
-				Dialogs.Type(d, "_loginIDText", "jsmith");
-				Dialogs.Type(d, "_passwordText", "Sales2024");
-				Dialogs.Click(d, "_getProjectsButton");
-				Dialogs.Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().First(i => i.Text == "Sales Analysis").Selected = true;
-				Dialogs.Click(d, "_okButton");
-			});
+			dialogs.AnswerConnect("jsmith", "Sales2024");
 			host.Click("moiOfficeButton");
 			return Kernel.ApplicationAssistant.MozartDialog;
 		}

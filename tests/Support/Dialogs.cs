@@ -39,6 +39,33 @@ namespace Tests
 			return this;
 		}
 
+		/// <summary>
+		/// Answers the next connect dialog: the project source (the first listed unless named), the login (none typed for a
+		/// Windows login), Get Projects, the Sales Analysis project, OK (Cancel when it is not listed).
+		/// </summary>
+		internal Dialogs AnswerConnect(string login, string password, string source = null)
+		{
+			return On<MineVio.ConnectDialog>(d =>
+			{
+				ListView sources = Find<ListView>(d, "_projectSourceList");
+				(source == null ? sources.Items[0] : sources.Items.Cast<ListViewItem>().First(i => i.Text == source)).Selected = true;
+				if (login != null)
+				{
+					Type(d, "_loginIDText", login);
+					Type(d, "_passwordText", password);
+				}
+				Click(d, "_getProjectsButton");
+				ListViewItem project = Find<ListView>(d, "_projectList").Items.Cast<ListViewItem>().FirstOrDefault(i => i.Text == "Sales Analysis");
+				if (project == null)
+				{
+					Click(d, "_cancelButton");
+					return;
+				}
+				project.Selected = true;
+				Click(d, "_okButton");
+			});
+		}
+
 		private void Watch()
 		{
 			while (!_stop)
