@@ -81,21 +81,10 @@ namespace BIServer
 			ObjectNode document = execution.Object;
 			if (document.SubType != EnumMWSObjSubType.MWSSubTypeDocumentDefinition)
 				throw new ServerFault(ServerFault.Execution, "'" + document.Name + "' is not an HTML document.");
-			MWSObjectExecuteInfo info = new MWSObjectExecuteInfo
-			{
-				MsgID = execution.MessageId,
-				ObjID = document.Id,
-				ExecuteStatus = EnumMWSRunStatusType.MWSResult,
-				ObjectInfo = Describe(session, document, cInfo, null)
-			};
-			info.PromptXML = DocumentPrompts(session, execution, answerXml,
+			MWSObjectExecuteInfo info = DocumentExecuteInfo(session, execution, cInfo, answerXml,
 				(flags & EnumMWSExecutionFlags.MWSUseDefaultPrompts) != 0 && (flags & EnumMWSExecutionFlags.MWSRePrompt) == 0);
 			if (info.PromptXML != null)
-			{
-				info.ExecuteStatus = EnumMWSRunStatusType.MWSPrompt;
 				return info;
-			}
-			Finish(execution);
 			DocumentData data = document.Document ?? new DocumentData();
 			if ((resultFlags & EnumMWSResultFlags.MWSReturnAsHTML) != 0)
 				info.ResultHTML = data.Html ?? string.Empty;
@@ -115,6 +104,27 @@ namespace BIServer
 			execution.Answers = new Dictionary<string, string>(document.Answers);
 			execution.Answered = document.Answered;
 			return ReportResult(session, execution, cInfo, null, EnumMWSExecutionFlags.MWSUseDefaultPrompts, null, resultFlags & ~EnumMWSResultFlags.MWSResultSizeOnly, null);
+		}
+
+		/// <summary>
+		/// The execute info of a document's run: its prompt XML (status MWSPrompt) while prompts lack
+		/// answers, else the run is finished (status MWSResult).
+		/// </summary>
+		private MWSObjectExecuteInfo DocumentExecuteInfo(Session session, Execution execution, MWSConnectInfo cInfo, string answerXml, bool useDefaults)
+		{
+			MWSObjectExecuteInfo info = new MWSObjectExecuteInfo
+			{
+				MsgID = execution.MessageId,
+				ObjID = execution.Object.Id,
+				ExecuteStatus = EnumMWSRunStatusType.MWSResult,
+				ObjectInfo = Describe(session, execution.Object, cInfo, null),
+				PromptXML = DocumentPrompts(session, execution, answerXml, useDefaults)
+			};
+			if (info.PromptXML != null)
+				info.ExecuteStatus = EnumMWSRunStatusType.MWSPrompt;
+			else
+				Finish(execution);
+			return info;
 		}
 
 		/// <summary>
@@ -161,21 +171,10 @@ namespace BIServer
 				throw new ServerFault(ServerFault.Execution, "This server exports documents as HTML only (no PDF, Office Open XML, Flash or visualizations).");
 
 			List<DocumentSection> sections = (document.Document ?? new DocumentData()).Sections;
-			MWSObjectExecuteInfo info = new MWSObjectExecuteInfo
-			{
-				MsgID = execution.MessageId,
-				ObjID = document.Id,
-				ExecuteStatus = EnumMWSRunStatusType.MWSResult,
-				ObjectInfo = Describe(session, document, cInfo, null)
-			};
-			info.PromptXML = DocumentPrompts(session, execution, answerXml,
+			MWSObjectExecuteInfo info = DocumentExecuteInfo(session, execution, cInfo, answerXml,
 				(flags & EnumMWSRSExecutionFlags.MWSRSUseDefaultPrompts) != 0 && (flags & EnumMWSRSExecutionFlags.MWSRSRePrompt) == 0);
 			if (info.PromptXML != null)
-			{
-				info.ExecuteStatus = EnumMWSRunStatusType.MWSPrompt;
 				return info;
-			}
-			Finish(execution);
 			if ((format & EnumMWSRSResultFlags.MWSRSReturnLayouts) != 0)
 				info.LayoutInfo = sections.Select(s => new MWSRSLayoutInfo { Key = s.Key, Name = s.Name }).ToArray();
 
