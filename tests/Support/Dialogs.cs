@@ -122,14 +122,15 @@ namespace Tests
 		private readonly Dictionary<Form, DateTime> _firstSeen = new Dictionary<Form, DateTime>();
 
 		/// <summary>
-		/// True once a modal form nobody answers has stood open for half a minute: it is then closed and named in
-		/// Unexpected, so that a test fails instead of waiting for ever.
+		/// True once a modal form nobody answers has stood open for two minutes (a run's status dialog stays open while
+		/// the run works, which takes longer on a busy machine): it is then closed and named in Unexpected, so that a
+		/// test fails instead of waiting for ever.
 		/// </summary>
 		private bool Unanswered(Form form)
 		{
 			if (!_firstSeen.ContainsKey(form))
 				_firstSeen[form] = DateTime.Now;
-			if (DateTime.Now - _firstSeen[form] < TimeSpan.FromSeconds(30))
+			if (DateTime.Now - _firstSeen[form] < TimeSpan.FromMinutes(2))
 				return false;
 			_firstSeen.Remove(form);
 			Unexpected.Add(form.GetType().Name);
