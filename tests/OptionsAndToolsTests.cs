@@ -287,7 +287,7 @@ namespace Tests
 				((Microsoft.Office.Interop.PowerPoint.Application)host.Application).ActivePresentation.SaveAs(deck);
 				host.Click("moiPackageButton");
 				// moipkg.exe, installed beside the add-in, runs as a program of its own: found by its command line.
-				string wanted = Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "moipkg.exe") + " -p -src:" + deck;
+				string wanted = Path.Combine(StandInServer.OutputFolder, "moipkg.exe") + " -p -src:" + deck;
 				int pid = 0;
 				for (int i = 0; i < 50 && pid == 0; i++, Thread.Sleep(100))
 					foreach (string proc in Directory.GetDirectories("/proc"))

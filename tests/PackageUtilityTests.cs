@@ -123,7 +123,7 @@ namespace Tests
 		/// <summary>Runs moipkg.exe under mono as its users do, in this test's settings folder.</summary>
 		private static void RunProgram(params string[] args)
 		{
-			string exe = Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "moipkg.exe");
+			string exe = Path.Combine(StandInServer.OutputFolder, "moipkg.exe");
 			using (Process process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + string.Join(" ", args.Select(a => "\"" + a + "\""))) { UseShellExecute = false }))
 			{
 				Assert.True(process.WaitForExit(120000), "moipkg did not finish");

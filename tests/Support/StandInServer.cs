@@ -40,7 +40,10 @@ namespace Tests
 			}
 		}
 
-		internal static string RepositoryRoot => Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(StandInServer).Assembly.Location), "..", "..", "..", ".."));
+		/// <summary>The tests' output folder, where the add-in and moipkg.exe are built beside them.</summary>
+		internal static string OutputFolder => Path.GetDirectoryName(typeof(StandInServer).Assembly.Location);
+
+		internal static string RepositoryRoot => Path.GetFullPath(Path.Combine(OutputFolder, "..", "..", "..", ".."));
 
 		internal static StandInServer Start(Action<string> changeData = null)
 		{
