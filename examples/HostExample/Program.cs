@@ -1,6 +1,8 @@
 // Host example: does what Office does when it loads the add-in, and no more. It creates the (stand-in) host
 // application, loads MozartAddIn.MozartAddIn through IDTExtensibility2, asks for the ribbon, clicks the controls
-// it is given the way a user would, unloads the add-in and prints what the document holds.
+// it is given the way a user would, unloads the add-in and prints what the document holds. Where the add-in's
+// registration is missing it first writes it as setup leaves it, and like Office it loads the add-in only while
+// that registration's LoadBehavior is 3.
 //
 //   mono HostExample.exe [excel|word|powerpoint] [action ...]
 //
@@ -14,6 +16,7 @@ using System.Linq;
 using System.Xml.Linq;
 using Extensibility;
 using Microsoft.Office.Core;
+using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
 using Word = Microsoft.Office.Interop.Word;
 using PowerPoint = Microsoft.Office.Interop.PowerPoint;
@@ -38,10 +41,37 @@ namespace HostExample
 			IEnumerable<string> actions = args.Length > 1 ? args.Skip(1) : ReadLines();
 			object application = CreateApplication(host);
 
+			// Setup's keys in HKLM, which Mono keeps in files under MONO_REGISTRY_PATH: here beside this program unless
+			// given, as the machine's store is shared and, but for root, not writable. HomePath is the folder that
+			// holds the add-in and moipkg.exe; setup registers the add-in in Excel, PowerPoint and Word.
+			if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") == null)
+				Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "registry"));
+			RegistryKey suite = Registry.LocalMachine.CreateSubKey(@"Software\CallaVia\DSS Suite\Office");
+			if (suite.GetValue("HomePath") == null)
+				suite.SetValue("HomePath", Path.GetDirectoryName(typeof(MozartAddIn.MozartAddIn).Assembly.Location));
+			string[] missing = new[] { "Excel", "PowerPoint", "Word" }.Where(a => Registry.LocalMachine.OpenSubKey(AddInKey(a)) == null).ToArray();
+			foreach (string a in missing)
+				Registry.LocalMachine.CreateSubKey(AddInKey(a)).SetValue("LoadBehavior", 3);
+			string name = host == "word" ? "Word" : host == "powerpoint" ? "PowerPoint" : "Excel";
+			object loadBehavior = Registry.LocalMachine.OpenSubKey(AddInKey(name)).GetValue("LoadBehavior");
+			if (!3.Equals(loadBehavior))
+			{
+				Console.WriteLine("Add-in not loaded: LoadBehavior " + loadBehavior);
+				Print(application);
+				return 0;
+			}
+
 			var addIn = new MozartAddIn.MozartAddIn();
 			Array custom = new object[0];
 			addIn.OnConnection(application, ext_ConnectMode.ext_cm_Startup, null, ref custom);
 			addIn.OnStartupComplete(ref custom);
+			// Description and FriendlyName as SaveLoadOptions writes them: the product name once the add-in has its settings.
+			foreach (string a in missing)
+			{
+				RegistryKey key = Registry.LocalMachine.OpenSubKey(AddInKey(a), true);
+				key.SetValue("Description", BelraBex.Utils.ProductName + " [" + a + "]");
+				key.SetValue("FriendlyName", BelraBex.Utils.ProductName);
+			}
 			string ribbon = addIn.GetCustomUI(RibbonId(host));
 			string contextMenu = addIn.GetContextMenu(new RibbonControl("moiPictureMenu"));
 			Console.WriteLine("Ribbon: " + Ids(ribbon).Count + " controls");
@@ -85,6 +115,8 @@ namespace HostExample
 					yield return line.Trim();
 			}
 		}
+
+		private static string AddInKey(string application) => @"Software\Microsoft\Office\" + application + @"\AddIns\MozartAddIn.MozartAddIn";
 
 		private static string RibbonId(string host) =>
 			host == "word" ? "Microsoft.Word.Document" : host == "powerpoint" ? "Microsoft.PowerPoint.Presentation" : "Microsoft.Excel.Workbook";
