@@ -413,6 +413,43 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void AnEditAfterAddingANoteIsSavedAndOnlyAChangeOnTheServerAsks()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server);
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					MineVio.MozartDialog main = OpenMainDialog(host, dialogs);
+					string shown = null;
+					dialogs.On<MineVio.NotesDialog>(d =>
+					{
+						Control notes = Dialogs.Find<Control>(d, "_notesControl");
+						Dialogs.Type(notes, "_newNoteText", "Check the 2023 figures.");
+						Dialogs.Click(notes, "_submitCancelButton");
+						Dialogs.Click(notes, "_editOkButton");
+						Dialogs.Type(notes, "_notesText", "Checked.");
+						Dialogs.Click(notes, "_editOkButton");
+						shown = Dialogs.Find<TextBox>(notes, "_notesText").Text + "|";
+
+						// Another user changes the notes while they are edited: OK asks, and Yes reloads them.
+						Dialogs.Click(notes, "_editOkButton");
+						BelraBex.Kernel.SetReportAnnotation(Dialogs.Find<BelraBex.Project>(notes, "_project"), Dialogs.Find<string>(notes, "_objectID"), "Approved.", d);
+						Dialogs.Type(notes, "_notesText", "Checked twice.");
+						Dialogs.Click(notes, "_editOkButton");
+						shown += Dialogs.Find<TextBox>(notes, "_notesText").Text;
+						Dialogs.Click(d, "_okButton");
+					});
+					Select(Dialogs.Find<ListView>(main, "_detailsFolder"), "Regional Sales");
+					Menu(main, "_viewMenuNotes");
+					Assert.Equal("Checked.|Approved.", shown);
+					Assert.Single(dialogs.Messages, m => m.Contains("changed by another user"));
+				}
+			}
+		}
+
 		private static BelraBex.HistoryItem Message(ListView history, string name) =>
 			(BelraBex.HistoryItem)history.Items.Cast<ListViewItem>().Single(i => i.Text == name).Tag;
 

@@ -31,7 +31,7 @@ namespace MineVio
 		private bool _isRSDocument = false;
 		private Form _parentDialog = null;
 		/// <summary>
-		/// The notes as the server last returned them; an edit is only written over these.
+		/// The notes as the server keeps them (line breaks as LF), as last read or saved; an edit is only written over these.
 		/// </summary>
 		private string _loadedNotes = string.Empty;
 		private bool _allowAdd = false;
@@ -134,11 +134,11 @@ namespace MineVio
 		}
 
 		/// <summary>
-		/// Keeps the server's text and shows it with Windows line breaks.
+		/// Keeps the text as the server keeps it (line breaks as LF) and shows it with Windows line breaks.
 		/// </summary>
 		private void ShowNotes(string notes)
 		{
-			_loadedNotes = (notes == null) ? string.Empty : notes;
+			_loadedNotes = (notes == null) ? string.Empty : notes.Replace("\r\n", "\n");
 			_notesText.Text = _loadedNotes.Replace("\r\n", "\n").Replace("\n", "\r\n");
 		}
 
