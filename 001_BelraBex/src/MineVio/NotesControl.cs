@@ -139,7 +139,7 @@ namespace MineVio
 		private void ShowNotes(string notes)
 		{
 			_loadedNotes = (notes == null) ? string.Empty : notes.Replace("\r\n", "\n");
-			_notesText.Text = _loadedNotes.Replace("\r\n", "\n").Replace("\n", "\r\n");
+			_notesText.Text = _loadedNotes.Replace("\n", "\r\n");
 		}
 
 		/// <summary>
