@@ -43,10 +43,10 @@ namespace Tests
 			return Items(contents).First(o => o.ObjectName == name);
 		}
 
-		/// <summary>Runs "Regional Sales" into Sheet1!A1 as a grid.</summary>
-		private static void RunRegionalSales(Project project)
+		/// <summary>Runs "Regional Sales" into Sheet1!A1 as a grid, or as the given display type.</summary>
+		private static void RunRegionalSales(Project project, EnumMOIDisplayType displayType = EnumMOIDisplayType.MOIDisplayGrid)
 		{
-			SharedReport(project, "Regional Sales").ExecuteAndDisplayInExcel(false, "", "Sheet1", "A1", false, true, EnumMOIDisplayType.MOIDisplayGrid, false, false,
+			SharedReport(project, "Regional Sales").ExecuteAndDisplayInExcel(false, "", "Sheet1", "A1", false, true, displayType, false, false,
 				out ReportLocation location, out Prompts prompts, out EnumMOIErrorStatus status);
 			Assert.Equal(EnumMOIErrorStatus.MOISuccess, status);
 		}
@@ -128,6 +128,20 @@ namespace Tests
 				Assert.Equal(EnumMOIErrorStatus.MOISuccess, status);
 				Assert.Equal(258913.34, Cell(excel, "J3"));
 				Assert.Equal(6399.0, Cell(excel, "K18"));
+			}
+		}
+
+		[Fact]
+		public void AnExecutedReportDisplayedAsAPivotTableSumsItsMetricsAsTheAddInsOwnRunDoes()
+		{
+			using (var server = StandInServer.Start())
+			using (new Dialogs())
+			{
+				MOIOffice office = NewOffice(server, out Excel.Application excel);
+				RunRegionalSales(Connect(office, excel), EnumMOIDisplayType.MOIDisplayPivotTable);
+				Assert.Equal("Sum of Revenue", Cell(excel, "B4"));
+				Assert.Equal(1108579.7, Cell(excel, "B5"));
+				Assert.Equal(4810817.49, (double)Cell(excel, "B9"), 2);
 			}
 		}
 

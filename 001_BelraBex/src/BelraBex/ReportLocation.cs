@@ -776,7 +776,9 @@ namespace BelraBex
                 }
                 else
                 {
-                    // Only the flattened result flag is carried over into SetResultFlags.
+                    // Only the flattened result flag is carried over into SetResultFlags, which computes
+                    // the flags for the presentation being displayed, not the one executed with.
+                    _objectInstance.PresentAs = _displaySettings.PresentAs;
                     _objectInstance.SetResultFlags((_objectInstance.ResultFlags & EnumMWSResultFlags.MWSReturnFlattened) == EnumMWSResultFlags.MWSReturnFlattened);
                     ReportLocation displayedReport = Kernel.ApplicationAssistant.DisplayReport(ReportInstance, StartLocation, _displaySettings, false, false);                    
                     if (displayedReport == null)
