@@ -294,6 +294,46 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AChartTakesTheKindAndSizeOfTheReportsGraph()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				Open(main, "Products");
+				Run(main, "Category Summary 2024", "_runButtonChart");
+				Excel.ChartObject chart = ((Excel.ChartObjects)((Excel.Worksheet)host.Excel.ActiveSheet).ChartObjects()).Item(1);
+				Assert.Equal(Excel.XlChartType.xlBarClustered, chart.Chart.ChartType);
+				// The graph's 480 x 320 pixels at the screen's 96 dots per inch.
+				Assert.Equal(360, chart.Width, 2);
+				Assert.Equal(240, chart.Height, 2);
+			}
+		}
+
+		[Fact]
+		public void RunToPdfWritesTheReportsRowsToAPdfFileInTheTempFolder()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				DateTime start = DateTime.Now;
+				// No PDF reader is registered here: the add-in says so and its status dialog stays open after the run.
+				dialogs.On<GetPDFReaderDialog>(d => Dialogs.Click(d, "_cancelButton"));
+				dialogs.On<ExecuteStatusDialog>(d => Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () => Dialogs.Click(d, "_okButton")));
+				Run(main, "Regional Sales", "_runButtonPDF");
+				string file = Directory.GetFiles(Path.GetTempPath(), "Regional Sales_*.pdf").Single(f => File.GetLastWriteTime(f) >= start);
+				string pdf = File.ReadAllText(file);
+				File.Delete(file);
+				Assert.StartsWith("%PDF-", pdf);
+				Assert.Contains("(2021  Central  $258,913.34  4,745) '", pdf);
+				Assert.Contains("(2024  West     $346,340.12  6,399) '", pdf);
+			}
+		}
+
+		[Fact]
 		public void AReportWithNoRowsAndOneBiggerThanADataWindow()
 		{
 			using (StandInServer server = StandInServer.Start())

@@ -1,5 +1,6 @@
 // Stand-in for the BI server's web services: running reports (with their prompts), fetching their
-// results window by window as report XML or CSV, cancelling them, and the history list.
+// results window by window as report XML or CSV or all at once as a PDF file, cancelling them, and the
+// history list.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -170,6 +171,13 @@ namespace BIServer
 					.Concat(grid.Metrics.Select(m => Header(m.Id, m.Name, m.Description))).ToArray();
 			}
 
+			// A PDF export holds every row of the answer, whether or not the size alone was asked for.
+			if ((resultFlags & EnumMWSResultFlags.MWSPDF) != 0)
+			{
+				info.AttachInfo = new[] { new MWSAttachmentInfo { AttachType = EnumMWSAttachmentType.MWSPDF, ContentType = "application/pdf", BinaryData = ReportPdf.Write(report, rows) } };
+				return info;
+			}
+
 			if ((resultFlags & EnumMWSResultFlags.MWSResultSizeOnly) != 0)
 				return info;
 
@@ -190,13 +198,10 @@ namespace BIServer
 			{
 				info.ResultHTML = ReportResults.Html(report, rows, gridWindow);
 			}
-			else if ((resultFlags & EnumMWSResultFlags.MWSPDF) != 0)
-			{
-				throw new ServerFault(ServerFault.Execution, "This server cannot export reports to PDF.");
-			}
 			else
 			{
-				string xml = ReportResults.GridXml(report, rows, gridWindow, filterText, grid.Prompts.Count > 0, (resultFlags & EnumMWSResultFlags.MWSReturnFlattened) != 0);
+				string xml = ReportResults.GridXml(report, rows, gridWindow, filterText, grid.Prompts.Count > 0, (resultFlags & EnumMWSResultFlags.MWSReturnFlattened) != 0,
+					(flags & EnumMWSExecutionFlags.MWSRunReportAsChart) != 0);
 				info.AttachInfo = new[]
 				{
 					new MWSAttachmentInfo

@@ -2,9 +2,11 @@
 // XML (an attachment of type MWSXML) is the grid format the add-in's readers parse: mi/rit with the
 // report's description (rd, rdt), its prompts marker (rsl), the view (vw) holding the grid (gr: layout
 // ly with page, row and column titles pts/rt/cts, formats fmts, page headers phs, column headers chs/ch
-// and the rows rh/rw with their headers h/fv and metric values mv) and the window's size (vws/gdp
-// wmr, wmc); mi/in lists the objects the grid refers to (oi, by the ids in rfd). CSV results carry the
-// same rows as comma-separated text, with the layout (ly) as the original layout.
+// and the rows rh/rw with their headers h/fv and metric values mv), the window's size (vws/gdp
+// wmr, wmc) and, for a run that asks for the graph, the graph's properties (vws/gpp: its major and
+// minor type gat, git, its size in pixels gw, gh, no subtotals ist); mi/in lists the objects the grid
+// refers to (oi, by the ids in rfd). CSV results carry the same rows as comma-separated text, with the
+// layout (ly) as the original layout.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -77,6 +79,15 @@ namespace BIServer
 		/// <summary>The value type of a metric value (the vtp attribute).</summary>
 		private const string MetricValueType = "4";
 
+		/// <summary>
+		/// The graph kinds of the data files as graph major and minor types (gat, git), which the client
+		/// maps to Office's clustered column, clustered bar, line with markers, area and pie charts.
+		/// </summary>
+		private static readonly Dictionary<string, int[]> GraphTypes = new Dictionary<string, int[]>
+		{
+			{ "column", new[] { 4, 1 } }, { "bar", new[] { 8, 1 } }, { "line", new[] { 16, 1 } }, { "area", new[] { 1, 1 } }, { "pie", new[] { 64, 1 } }
+		};
+
 		/// <summary>The element id of an attribute value, as prompts and headers name it.</summary>
 		internal static string ElementId(AttributeData attribute, string value)
 		{
@@ -85,9 +96,9 @@ namespace BIServer
 
 		/// <summary>
 		/// The report XML for a window of the rows. filterText describes the prompt answers applied
-		/// (empty when none); prompted marks a report with prompts.
+		/// (empty when none); prompted marks a report with prompts; withGraph adds the graph's properties.
 		/// </summary>
-		internal static string GridXml(ObjectNode report, List<string[]> rows, GridWindow window, string filterText, bool prompted, bool flattened = false)
+		internal static string GridXml(ObjectNode report, List<string[]> rows, GridWindow window, string filterText, bool prompted, bool flattened = false, bool withGraph = false)
 		{
 			GridData grid = report.Grid;
 			int attributeCount = grid.Attributes.Count;
@@ -248,6 +259,16 @@ namespace BIServer
 				x.WriteAttributeString("wmr", (empty ? 0 : window.RowCount).ToString(CultureInfo.InvariantCulture));
 				x.WriteAttributeString("wmc", (empty ? 0 : window.ColumnCount).ToString(CultureInfo.InvariantCulture));
 				x.WriteEndElement();
+				if (withGraph)
+				{
+					x.WriteStartElement("gpp");
+					x.WriteAttributeString("gat", GraphTypes[grid.GraphKind][0].ToString(CultureInfo.InvariantCulture));
+					x.WriteAttributeString("git", GraphTypes[grid.GraphKind][1].ToString(CultureInfo.InvariantCulture));
+					x.WriteAttributeString("gw", grid.GraphWidth.ToString(CultureInfo.InvariantCulture));
+					x.WriteAttributeString("gh", grid.GraphHeight.ToString(CultureInfo.InvariantCulture));
+					x.WriteAttributeString("ist", "0");
+					x.WriteEndElement();
+				}
 				x.WriteEndElement();
 				x.WriteEndElement();
 				x.WriteEndElement();

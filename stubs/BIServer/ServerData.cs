@@ -139,7 +139,7 @@ namespace BIServer
 
 	/// <summary>
 	/// A grid report's definition and rows: attributes on the rows, metrics on the columns, optional
-	/// prompts that filter the rows.
+	/// prompts that filter the rows, and its graph: the kind and size in pixels a chart of it takes.
 	/// </summary>
 	internal sealed class GridData
 	{
@@ -148,6 +148,9 @@ namespace BIServer
 		internal List<string[]> Rows = new List<string[]>();
 		internal List<PromptData> Prompts = new List<PromptData>();
 		internal bool Indented;
+		internal string GraphKind;
+		internal int GraphWidth;
+		internal int GraphHeight;
 	}
 
 	internal enum PromptKind { Value, Elements }
@@ -406,6 +409,10 @@ namespace BIServer
 			XElement x = XDocument.Load(System.IO.Path.Combine(folder, file)).Root;
 			GridData grid = new GridData();
 			grid.Indented = Attr(x, "indented", "0") == "1";
+			XElement graph = x.Element("graph") ?? new XElement("graph");
+			grid.GraphKind = Attr(graph, "kind", "column");
+			grid.GraphWidth = int.Parse(Attr(graph, "width", "600"), CultureInfo.InvariantCulture);
+			grid.GraphHeight = int.Parse(Attr(graph, "height", "400"), CultureInfo.InvariantCulture);
 			foreach (XElement a in x.Element("rows").Elements("attribute"))
 				grid.Attributes.Add(project.Attributes[Attr(a, "ref", null)]);
 			foreach (XElement m in x.Element("columns").Elements("metric"))
