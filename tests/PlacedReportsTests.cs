@@ -36,14 +36,14 @@ namespace Tests
 			File.WriteAllText(file, File.ReadAllText(file).Replace(Revenue.ToString(System.Globalization.CultureInfo.InvariantCulture), ChangedRevenue.ToString(System.Globalization.CultureInfo.InvariantCulture)));
 		}
 
-		/// <summary>Connects through the main dialog as jsmith, runs "Regional Sales" as a grid into a new sheet and hides the main dialog.</summary>
-		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs, string runItem = "_runButtonGrid")
+		/// <summary>Connects through the main dialog as jsmith, runs "Regional Sales" (or the given report) as a grid into a new sheet and hides the main dialog.</summary>
+		private static Excel.Worksheet Place(AddInHost host, Dialogs dialogs, string runItem = "_runButtonGrid", string report = "Regional Sales")
 		{
 			dialogs.AnswerConnect("jsmith", "Sales2024");
 			host.Click("moiOfficeButton");
 			MozartDialog main = Kernel.ApplicationAssistant.MozartDialog;
 			foreach (ListViewItem item in Dialogs.Find<ListView>(main, "_detailsFolder").Items)
-				item.Selected = item.Text == "Regional Sales";
+				item.Selected = item.Text == report;
 			Menu(main, runItem);
 			main.Hide();
 			return host.ActiveSheet;
@@ -215,6 +215,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ClearDataRefreshAndDeleteOfOneReportLeaveTheOtherReportsNameAndCells()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs);
+				Excel.Worksheet other = Place(host, dialogs, report: "Monthly Sales Detail");
+				object cells = other.UsedRange.Value2;
+
+				sheet.Activate();
+				sheet.Range["B3"].Select();
+				host.ContextClick("moiClearReportData");
+				host.ContextClick("moiRefreshReport");
+				Assert.Equal(Revenue, C3(host));
+				host.ContextClick("moiDeleteReport");
+				Assert.Equal(new[] { "EVRELOR.Monthly_Sales_Detail ='Monthly Sales Detail'!$A$1:$G$1202" }, host.Excel.ActiveWorkbook.Names.Cast<Excel.Name>().Select(n => n.Name + " " + n.RefersTo));
+				Assert.Equal(cells, other.UsedRange.Value2);
+			}
+		}
+
+		[Fact]
 		public void MovingTheReportInItsPropertiesClearsItAndTheNextRefreshDisplaysItThere()
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -231,7 +253,7 @@ namespace Tests
 					Dialogs.Click(d, "_OKButton");
 				});
 				host.ContextClick("moiReportProperties");
-				Assert.Contains(dialogs.Messages, m => m.Contains("displayed again"));
+				Assert.Contains(dialogs.Messages, m => m.Contains("placed where the new properties say at its next refresh"));
 				Assert.Null(sheet.UsedRange.Value2);
 
 				host.Click("moiRefreshButton");

@@ -1515,6 +1515,7 @@ namespace BelraBex
 					if (string.Compare(theName.Name, rangeName, true) == 0) {
 						break;
 					}
+					theName = null;
 				}
 
 				if (theName != null) {
@@ -1539,6 +1540,7 @@ namespace BelraBex
 					if (string.Compare(theName.Name, rangeName, true) == 0) {
 						break;
 					}
+					theName = null;
 				}
 
 				return theName;
