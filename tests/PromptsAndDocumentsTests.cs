@@ -173,6 +173,69 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnAnswerBelowThePromptsMinimumIsRefusedAndTheDialogStaysOpen()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					bool stayedOpen = false;
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Type(d, "_answer", "-5");
+						Dialogs.Click(d, "_executeButton");
+						stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
+						Dialogs.Click(d, "_cancelButton");
+					});
+					CloseStatusWhenDone(dialogs);
+					Run(main, PromptedReport);
+					Assert.True(stayedOpen);
+					Assert.Contains(Utils.GetEVRELOROfficeString("MOZ_PROMPT_ANSWER_UNDER_MIN", "Minimum Revenue"), dialogs.Messages.Last());
+				}
+			}
+		}
+
+		[Fact]
+		public void PromptsTheServerAsksForAgainBringTheDialogBackAndCancellingItEndsTheRun()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					// The dialog takes 1,000; the server reads numbers without a thousands separator and asks again for
+					// both prompts, which this run answered.
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Type(d, "_answer", "1,000");
+						Dialogs.Click(d, "_nextButton");
+						ListView available = Dialogs.Find<ListView>(d, "_availableListBox");
+						Dialogs.When(() => available.Items.Count > 0, () =>
+						{
+							foreach (ListViewItem item in available.Items)
+								item.Selected = item.Text == "East";
+							Dialogs.Click(d, "_selectedButton");
+							Dialogs.Click(d, "_executeButton");
+						});
+					});
+					string again = null;
+					dialogs.On<PromptDialog>(d =>
+					{
+						again = Dialogs.Find<TextBox>(d, "_answer").Text;
+						Dialogs.Click(d, "_cancelButton");
+					});
+					CloseStatusWhenDone(dialogs);
+					Run(main, PromptedReport);
+					Assert.Equal("1,000", again);
+					Assert.Empty(Rows(host, host.ActiveSheet.Name, 1));
+				}
+			}
+		}
+
+		[Fact]
 		public void ADocumentWithAPromptedReportAsksForTheAnswerAndShowsTheReportWithIt()
 		{
 			using (StandInServer server = StandInServer.Start(data =>

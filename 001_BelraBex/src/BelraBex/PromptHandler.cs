@@ -42,6 +42,10 @@ namespace BelraBex
 		/// Prompts answered with the answer given to the same prompt key earlier in this run.
 		/// </summary>
 		private ArrayList _sharedPrompts = new ArrayList();
+		/// <summary>
+		/// Whether the server asks again for a prompt this run answered.
+		/// </summary>
+		private bool _askedAgain;
 
 		#region Properties
 
@@ -89,9 +93,9 @@ namespace BelraBex
 		/// <summary>
 		/// Builds the prompts from ReportPromptXML. With displayPrompts the prompt dialog is shown
 		/// unless every prompt is answered already (shared answer, default answers when so
-		/// configured, a saved answer that closes the editor) and rePrompt is off; the answers are
-		/// then kept and AnswerXML built. Returns false when the dialog is cancelled or the prompts
-		/// cannot be read.
+		/// configured, a saved answer that closes the editor), rePrompt is off and the server asks
+		/// again for none of this run's answers; the answers are then kept and AnswerXML built.
+		/// Returns false when the dialog is cancelled or the prompts cannot be read.
 		/// </summary>
 		internal bool ProcessReportPrompts(bool displayPrompts, bool rePrompt)
 		{
@@ -104,7 +108,7 @@ namespace BelraBex
 					return true;
 				}
 
-				bool showDialog = rePrompt;
+				bool showDialog = rePrompt || _askedAgain;
 				int requiredIndex = -1;
 				for (int i = 0; i < _prompts.Count; i++)
 				{
@@ -170,6 +174,7 @@ namespace BelraBex
 		{
 			_prompts.Clear();
 			_sharedPrompts.Clear();
+			_askedAgain = false;
 
 			_promptsDocument = new XmlDocument();
 			_promptsDocument.LoadXml(_reportPromptXML);
@@ -211,6 +216,9 @@ namespace BelraBex
 				prompt.SavedAnswersRestriction = Convert.ToInt32(GetAttributeText(pifNode, "sar", "0"));
 				prompt.IsSAP = GetAttributeText(pifNode, "sap", "0") == "1";
 
+				// The server sends a prompt this run answered back with that answer (pa ia="1") when it
+				// asks for it again.
+				_askedAgain = _askedAgain || (Kernel.UsedPromptKeys.ContainsKey(prompt.PromptKey) && pifNode.SelectSingleNode("./pa[@ia=\"1\"]") != null);
 				LoadSavedAnswers(prompt);
 				ApplyEarlierAnswer(prompt);
 				prompt.HasDefaultAnswer = (prompt.GetAnswerNode() != null);
@@ -282,8 +290,9 @@ namespace BelraBex
 
 		/// <summary>
 		/// With shared answers (or reused, which includes sharing) a prompt whose key was answered
-		/// earlier in this run takes that answer and needs no dialog. With reused answers a prompt
-		/// answered in an earlier run takes its kept answer as the answer to start from.
+		/// earlier in this run takes that answer and needs no dialog, unless the server asks for it
+		/// again. With reused answers a prompt answered in an earlier run takes its kept answer as
+		/// the answer to start from.
 		/// </summary>
 		private void ApplyEarlierAnswer(Prompt prompt)
 		{

@@ -498,7 +498,11 @@ namespace MineVio
 					case (EnumMOIPromptType.MOIPromptTypeString):
 					case (EnumMOIPromptType.MOIPromptTypeDouble):
 					case (EnumMOIPromptType.MOIPromptTypeBigDecimal):
-						canExecute = prompt.SimplePrompt.ValidateAnswer();
+						// The page checks the answer against the prompt's limits, with its messages; a
+						// page never selected is initialized first.
+						PromptSimpleControl simpleControl = (PromptSimpleControl)prompt.PromptUserControl;
+						simpleControl.Initialize(prompt);
+						canExecute = prompt.SimplePrompt.ValidateAnswer() && simpleControl.ValidateAnswer();
 						break;
 
 					case (EnumMOIPromptType.MOIPromptTypeDate):
