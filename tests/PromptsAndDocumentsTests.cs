@@ -173,7 +173,7 @@ namespace Tests
 		}
 
 		[Fact]
-		public void AnAnswerBelowThePromptsMinimumIsRefusedAndTheDialogStaysOpen()
+		public void AnAnswerOutsideThePromptsLimitsIsRefusedAndTheDialogStaysOpen()
 		{
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
@@ -181,18 +181,23 @@ namespace Tests
 				MozartDialog main = Connect(server, dialogs, out AddInHost host);
 				using (host)
 				{
-					bool stayedOpen = false;
+					// Minimum Revenue takes 0 to 40000; text that is no number is refused with the parse error.
+					bool stayedOpen = true;
 					dialogs.On<PromptDialog>(d =>
 					{
-						Dialogs.Type(d, "_answer", "-5");
-						Dialogs.Click(d, "_executeButton");
-						stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
+						foreach (string answer in new[] { "-5", "99999", "abc" })
+						{
+							Dialogs.Type(d, "_answer", answer);
+							Dialogs.Click(d, "_executeButton");
+							stayedOpen &= d.Visible && d.DialogResult == DialogResult.None;
+						}
 						Dialogs.Click(d, "_cancelButton");
 					});
 					CloseStatusWhenDone(dialogs);
 					Run(main, PromptedReport);
 					Assert.True(stayedOpen);
-					Assert.Contains(Utils.GetEVRELOROfficeString("MOZ_PROMPT_ANSWER_UNDER_MIN", "Minimum Revenue"), dialogs.Messages.Last());
+					Assert.Contains(dialogs.Messages, m => m.Contains(Utils.GetEVRELOROfficeString("MOZ_PROMPT_ANSWER_UNDER_MIN", "Minimum Revenue")));
+					Assert.Contains(dialogs.Messages, m => m.Contains(Utils.GetEVRELOROfficeString("MOZ_PROMPT_ANSWER_OVER_MAX", "Minimum Revenue")));
 				}
 			}
 		}
@@ -250,13 +255,14 @@ namespace Tests
 				{
 					dialogs.On<PromptDialog>(d =>
 					{
-						Dialogs.Type(d, "_answer", "100000");
+						Dialogs.Type(d, "_answer", "40000");
 						Dialogs.Click(d, "_executeButton");
 					});
 					Run(main, "Sales Overview");
 					string[] rows = Rows(host, "Sales by Region and Category...", 3);
-					Assert.Equal(new[] { "Central|Electronics|144776.6|27507.57", "East|Electronics|192298.49|36536.7", "East|Furniture|122723.42|26999.15",
-						"North|Electronics|114889.67|21829.02", "West|Electronics|163809.8|31123.86", "West|Furniture|104542.17|22999.28" }, rows);
+					Assert.Equal(new[] { "Central|Electronics|144776.6|27507.57", "Central|Furniture|90662.5|19945.76", "East|Electronics|192298.49|36536.7",
+						"East|Furniture|122723.42|26999.15", "East|Toys|47429.08|10434.42", "North|Electronics|114889.67|21829.02", "North|Furniture|71709.33|15776.06",
+						"West|Electronics|163809.8|31123.86", "West|Furniture|104542.17|22999.28", "West|Toys|40402.54|8888.56" }, rows);
 				}
 			}
 		}
