@@ -38,10 +38,6 @@ namespace Tests
 			Dialogs.Find<ToolStripSplitButton>(main, "_runButton").PerformButtonClick();
 		}
 
-		/// <summary>Closes the execution status dialog once its run has ended (it stays open after a cancel or an error).</summary>
-		private static void CloseStatusWhenDone(Dialogs dialogs) => dialogs.On<ExecuteStatusDialog>(d =>
-			Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () => Dialogs.Click(d, "_okButton")));
-
 		/// <summary>The sheet's rows (first four columns) from the given row down to the first empty one.</summary>
 		private static string[] Rows(AddInHost host, string sheetName, int from)
 		{
@@ -101,7 +97,7 @@ namespace Tests
 							Dialogs.Click(d, "_cancelButton");
 						});
 					});
-					CloseStatusWhenDone(dialogs);
+					dialogs.CloseStatusWhenDone();
 					host.Click("moiRefreshMenuRepromptAll");
 					Assert.Equal("20000", answer);
 					Assert.Equal("Big sellers", saved);
@@ -161,7 +157,7 @@ namespace Tests
 						stayedOpen = d.Visible && d.DialogResult == DialogResult.None;
 						Dialogs.Click(d, "_cancelButton");
 					});
-					CloseStatusWhenDone(dialogs);
+					dialogs.CloseStatusWhenDone();
 					Run(main, PromptedReport);
 					Assert.True(stayedOpen);
 					Assert.Contains(Utils.GetEVRELOROfficeString("MOZ_REQUIRED_PROMPT_NOT_ANSWERED2", "Minimum Revenue"), dialogs.Messages.Last());
@@ -193,7 +189,7 @@ namespace Tests
 						}
 						Dialogs.Click(d, "_cancelButton");
 					});
-					CloseStatusWhenDone(dialogs);
+					dialogs.CloseStatusWhenDone();
 					Run(main, PromptedReport);
 					Assert.True(stayedOpen);
 					Assert.Contains(dialogs.Messages, m => m.Contains(Utils.GetEVRELOROfficeString("MOZ_PROMPT_ANSWER_UNDER_MIN", "Minimum Revenue")));
@@ -232,7 +228,7 @@ namespace Tests
 						again = Dialogs.Find<TextBox>(d, "_answer").Text;
 						Dialogs.Click(d, "_cancelButton");
 					});
-					CloseStatusWhenDone(dialogs);
+					dialogs.CloseStatusWhenDone();
 					Run(main, PromptedReport);
 					Assert.Equal("1,000", again);
 					Assert.Empty(Rows(host, host.ActiveSheet.Name, 1));

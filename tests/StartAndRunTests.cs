@@ -322,7 +322,7 @@ namespace Tests
 				DateTime start = DateTime.Now;
 				// No PDF reader is registered here: the add-in says so and its status dialog stays open after the run.
 				dialogs.On<GetPDFReaderDialog>(d => Dialogs.Click(d, "_cancelButton"));
-				dialogs.On<ExecuteStatusDialog>(d => Dialogs.When(() => Dialogs.Find<Button>(d, "_okButton").Enabled && !Dialogs.Find<Button>(d, "_cancelAllButton").Enabled, () => Dialogs.Click(d, "_okButton")));
+				dialogs.CloseStatusWhenDone();
 				Run(main, "Regional Sales", "_runButtonPDF");
 				string file = Directory.GetFiles(Path.GetTempPath(), "Regional Sales_*.pdf").Single(f => File.GetLastWriteTime(f) >= start);
 				string pdf = File.ReadAllText(file);

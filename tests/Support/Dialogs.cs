@@ -66,6 +66,10 @@ namespace Tests
 			});
 		}
 
+		/// <summary>Closes the next execution status dialog once its run has ended (it stays open after a cancel or an error).</summary>
+		internal Dialogs CloseStatusWhenDone() => On<MineVio.ExecuteStatusDialog>(d =>
+			When(() => Find<Button>(d, "_okButton").Enabled && !Find<Button>(d, "_cancelAllButton").Enabled, () => Click(d, "_okButton")));
+
 		private void Watch()
 		{
 			while (!_stop)
