@@ -90,6 +90,15 @@ namespace Tests
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
+					// OK checks only the pages opened (not the Web Services page, say) and saves.
+					InOptions(dialogs, host, "General\\Data Fetch", (d, page) =>
+					{
+						Dialogs.Find<NumericUpDown>(page, "_previewRowsSpin").Value = 250;
+						Dialogs.Click(d, "_okButton");
+					});
+					Assert.Empty(dialogs.Messages);
+					Assert.Equal("250", TestSettings.Read("Excel Fetch Initial Rows"));
+
 					dialogs.On<MineVio.OptionsDialog>(d =>
 					{
 						TreeView tree = Dialogs.Find<TreeView>(d, "_optionsTree");
@@ -98,13 +107,11 @@ namespace Tests
 							tree.SelectedNode = node;
 							titles.Add(Dialogs.Find<Label>(d, "_pageTitleLabel").Text);
 						}
-						Dialogs.Find<NumericUpDown>(Dialogs.Find<Control>(d, "_dataFetchPage"), "_previewRowsSpin").Value = 250;
 						Dialogs.Find<RadioButton>(Dialogs.Find<Control>(d, "_gridStylesPage"), "_styleSharingReportRadio").Checked = true;
 						Dialogs.Click(d, "_okButton");
 					});
 					host.Click("moiOptionsButton");
 					Assert.Empty(dialogs.Messages);
-					Assert.Equal("250", TestSettings.Read("Excel Fetch Initial Rows"));
 					Assert.Equal("STYLE_SHARING_REPORT", TestSettings.Read("Style Sharing Mode"));
 
 					// The next report placed in the workbook takes the grid style sharing chosen.
@@ -146,6 +153,7 @@ namespace Tests
 			{
 				Settings(server);
 				var messages = new List<string>();
+				bool open = false;
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
@@ -154,13 +162,17 @@ namespace Tests
 						TextBox url = Dialogs.Find<TextBox>(page, "_webServicesURLText");
 						url.Focus();
 						url.Text = "ftp://127.0.0.1/ws";
-						// The user moves on to OK: the address is checked as the box loses the focus.
+						// The user moves on to OK: the address is checked as the box loses the focus, and again by OK, which keeps the dialog open.
 						Dialogs.Find<Button>(d, "_okButton").Focus();
+						Dialogs.Click(d, "_okButton");
+						open = d.Visible;
 						Dialogs.Click(d, "_cancelButton");
 					});
 					messages.AddRange(dialogs.Messages);
 				}
-				Assert.Equal(BelraBex.Utils.GetEVRELOROfficeString("MOZ_ERROR_WEB_SERVICES_URL_INVALID_SCHEME", "ftp"), messages.Distinct().Single());
+				Assert.True(open);
+				// Cancel shows no message.
+				Assert.Equal(Enumerable.Repeat(BelraBex.Utils.GetEVRELOROfficeString("MOZ_ERROR_WEB_SERVICES_URL_INVALID_SCHEME", "ftp"), 2), messages);
 				Assert.Equal(server.WebServicesURL, TestSettings.Read("MozartAddIn.EVRELORWebServices.mstrws"));
 			}
 		}

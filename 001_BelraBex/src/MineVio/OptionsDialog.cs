@@ -321,7 +321,7 @@ namespace MineVio
 		private bool SaveOptions()
 		{
 			// A field whose Validating handler refuses its text keeps the dialog open.
-			if (!this.Validate())
+			if (!this.ValidateChildren())
 				return false;
 
 			string restartOptions = string.Empty;
@@ -351,6 +351,24 @@ namespace MineVio
 			if (restartOptions.Length > 0)
 			{
 				Utils.DisplayEVRELOROfficeError(this, Utils.GetEVRELOROfficeString("MOZ_OPTIONS_RESTART", restartOptions), MessageBoxButtons.OK, MessageBoxIcon.Information);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// Runs the Validating handlers of the pages that have been shown, the only ones the user
+		/// could have changed (a page never shown holds no settings). Closing the form calls it too.
+		/// </summary>
+		/// <returns>False when a field refuses its text.</returns>
+		public override bool ValidateChildren()
+		{
+			foreach (TreeNode node in AllNodes(_optionsTree.Nodes))
+			{
+				OptionsPage page = node.Tag as OptionsPage;
+				if (page != null && page.IsInitialized && !page.Control.ValidateChildren())
+				{
+					return false;
+				}
 			}
 			return true;
 		}
@@ -405,8 +423,8 @@ namespace MineVio
 
 		private void _cancelButton_Click(object sender, System.EventArgs e)
 		{
+			// Setting the result closes the modal dialog; Close() would validate the pages.
 			this.DialogResult = DialogResult.Cancel;
-			this.Close();
 		}
 		#endregion
 
