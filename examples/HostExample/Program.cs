@@ -73,7 +73,7 @@ namespace HostExample
 				key.SetValue("FriendlyName", BelraBex.Utils.ProductName);
 			}
 			string ribbon = addIn.GetCustomUI(RibbonId(host));
-			string contextMenu = addIn.GetContextMenu(new RibbonControl("moiPictureMenu"));
+			string contextMenu = Ids(ribbon).Contains("moiPictureMenu") ? addIn.GetContextMenu(new RibbonControl("moiPictureMenu")) : null;
 			Console.WriteLine("Ribbon: " + Ids(ribbon).Count + " controls");
 
 			foreach (string action in actions)
