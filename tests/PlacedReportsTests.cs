@@ -69,6 +69,8 @@ namespace Tests
 
 		private static object Cell(AddInHost host, string address) => host.ActiveSheet.Range[address].Value2;
 
+		private static string[] WorkbookNames(AddInHost host) => host.Excel.ActiveWorkbook.Names.Cast<Excel.Name>().Select(n => n.Name + " " + (string)n.RefersTo).ToArray();
+
 		private static object C3(AddInHost host) => Cell(host, "C3");
 
 		private static void Menu(Form form, string name) => Dialogs.Find<ToolStripMenuItem>(form, name).PerformClick();
@@ -228,11 +230,22 @@ namespace Tests
 				sheet.Activate();
 				sheet.Range["B3"].Select();
 				host.ContextClick("moiClearReportData");
+				host.Excel.ActiveWorkbook.SaveAs(Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + ".xlsx"));
 				host.ContextClick("moiRefreshReport");
 				Assert.Equal(Revenue, C3(host));
+				Excel.Worksheet again = Place(host, dialogs);
+				object againCells = again.UsedRange.Value2;
+				string[] named = { "EVRELOR.Monthly_Sales_Detail ='Monthly Sales Detail'!$A$1:$G$1202", "EVRELOR.Regional_Sales ='Regional Sales'!$A$1:$D$18", "EVRELOR.Regional_Sales.1 ='Regional Sales1'!$A$1:$D$18" };
+				Assert.Equal(named, WorkbookNames(host));
+
+				sheet.Activate();
+				sheet.Range["B3"].Select();
+				host.ContextClick("moiRefreshReport");
+				Assert.Equal(named, WorkbookNames(host));
 				host.ContextClick("moiDeleteReport");
-				Assert.Equal(new[] { "EVRELOR.Monthly_Sales_Detail ='Monthly Sales Detail'!$A$1:$G$1202" }, host.Excel.ActiveWorkbook.Names.Cast<Excel.Name>().Select(n => n.Name + " " + n.RefersTo));
+				Assert.Equal(new[] { named[0], named[2] }, WorkbookNames(host));
 				Assert.Equal(cells, other.UsedRange.Value2);
+				Assert.Equal(againCells, again.UsedRange.Value2);
 			}
 		}
 

@@ -2086,6 +2086,8 @@ namespace OfficeAdapters
 						if (blockLocation.CanClearData())
 						{
 							ClearDataArea(blockLocation);
+							// Saved again, so the document's report forgets the name the clear deleted.
+							this.Persist(blockLocation.ReportElement);
 						}
 						else
 						{

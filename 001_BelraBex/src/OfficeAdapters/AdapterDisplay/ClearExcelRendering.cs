@@ -421,6 +421,7 @@ namespace OfficeAdapters.AdapterDisplay
 					if( _peToProcess.NamedRange.Length > 0 ) //named ranges
 					{
 						Utils.DeleteNamedRange( _workbook, _peToProcess.NamedRange ); // not including _clearAll condition, because this function is specific to when user right clicks "Clear"
+						_peToProcess.NamedRange = string.Empty;
 					}
 				}
 				return true;
@@ -816,6 +817,7 @@ namespace OfficeAdapters.AdapterDisplay
 					if( _peToProcess.NamedRange.Length > 0 ) //named ranges
 					{
 						Utils.DeleteNamedRange( _workbook, _peToProcess.NamedRange ); // not including _clearAll condition, because this function is specific to when user right clicks "Clear"
+						_peToProcess.NamedRange = string.Empty;
 					}
 				}
 				cell = worksheet.Range[presentExcel.DisplayCellName, missing];

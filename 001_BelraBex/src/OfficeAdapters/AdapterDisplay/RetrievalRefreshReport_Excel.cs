@@ -530,6 +530,10 @@ namespace OfficeAdapters.AdapterDisplay
                     if (success)
                     {
                         success = _grid.CompleteRendering();
+                        // The name the grid kept or made afresh is moved onto the placement, as the
+                        // first display does, so a later page does not inherit it.
+                        placement.NamedRange = _grid.NamedRange;
+                        _grid.NamedRange = string.Empty;
                     }
                 }
 
