@@ -272,6 +272,18 @@ namespace Tests
 				host.Click("moiRefreshButton");
 				Assert.Equal(Revenue, Cell(host, "H3"));
 				Assert.Null(C3(host));
+				Assert.Equal(new[] { "EVRELOR.Regional_Sales ='Regional Sales'!$F$1:$I$18" }, WorkbookNames(host));
+
+				sheet.Range["G3"].Select();
+				dialogs.On<PropertiesDialog>(d =>
+				{
+					var properties = (ExcelReportProperties)d._propertyGrid.SelectedObjects.Single();
+					Assert.Equal("EVRELOR.Regional_Sales", properties.RangeName);
+					properties.RangeName = "Regions";
+					Dialogs.Click(d, "_OKButton");
+				});
+				host.ContextClick("moiReportProperties");
+				Assert.Equal(new[] { "EVRELOR.Regions ='Regional Sales'!$F$1:$I$18" }, WorkbookNames(host));
 			}
 		}
 

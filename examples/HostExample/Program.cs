@@ -81,7 +81,7 @@ namespace HostExample
 				Console.WriteLine("> " + action);
 				try
 				{
-					Perform(addIn, application, action, Ids(contextMenu));
+					Perform(addIn, application, action, Ids(ribbon), Ids(contextMenu));
 					WhileFormsOpen();
 				}
 				catch (Exception e)
@@ -151,7 +151,7 @@ namespace HostExample
 			}
 		}
 
-		private static void Perform(MozartAddIn.MozartAddIn addIn, object application, string action, HashSet<string> contextMenuIds)
+		private static void Perform(MozartAddIn.MozartAddIn addIn, object application, string action, HashSet<string> ribbonIds, HashSet<string> contextMenuIds)
 		{
 			int colon = action.IndexOf(':');
 			string verb = colon > 0 ? action.Substring(0, colon) : null;
@@ -184,10 +184,13 @@ namespace HostExample
 					Console.WriteLine("  no toolbar button " + value);
 					break;
 				default:
+					// Like Office, only a control the ribbon or the context menu shows can be clicked.
 					if (contextMenuIds.Contains(value))
 						addIn.ContextMenuClick(new RibbonControl(value));
-					else
+					else if (ribbonIds.Contains(value))
 						addIn.RibbonClickHandler(new RibbonControl(value));
+					else
+						Console.WriteLine("  no control " + value);
 					break;
 			}
 		}

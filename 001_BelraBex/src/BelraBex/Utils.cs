@@ -1570,7 +1570,9 @@ namespace BelraBex
 			string rangeName = originalName;
 
 			try {
-				if (string.Compare(newName, originalName, true) != 0 && workbook != null) {
+				// With no original name (a clear has just deleted it) there is nothing to rename: the next
+				// display names the report afresh.
+				if (!string.IsNullOrEmpty(originalName) && string.Compare(newName, originalName, true) != 0 && workbook != null) {
 					rangeName = DetermineNewRangeName(workbook, newName);
 					if (rangeName.Length == 0) {
 						return originalName;
