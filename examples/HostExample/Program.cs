@@ -73,15 +73,16 @@ namespace HostExample
 				key.SetValue("FriendlyName", BelraBex.Utils.ProductName);
 			}
 			string ribbon = addIn.GetCustomUI(RibbonId(host));
-			string contextMenu = Ids(ribbon).Contains("moiPictureMenu") ? addIn.GetContextMenu(new RibbonControl("moiPictureMenu")) : null;
-			Console.WriteLine("Ribbon: " + Ids(ribbon).Count + " controls");
+			HashSet<string> ribbonIds = Ids(ribbon);
+			HashSet<string> contextMenuIds = Ids(ribbonIds.Contains("moiPictureMenu") ? addIn.GetContextMenu(new RibbonControl("moiPictureMenu")) : null);
+			Console.WriteLine("Ribbon: " + ribbonIds.Count + " controls");
 
 			foreach (string action in actions)
 			{
 				Console.WriteLine("> " + action);
 				try
 				{
-					Perform(addIn, application, action, Ids(ribbon), Ids(contextMenu));
+					Perform(addIn, application, action, ribbonIds, contextMenuIds);
 					WhileFormsOpen();
 				}
 				catch (Exception e)
