@@ -306,6 +306,7 @@ namespace BelraBex
 			catch (System.Exception xcp)
 			{
 				Logger.WriteLogEntry("Miscellaneous", "Error", "BelraBex.ConnectionInfo.SaveToFile", xcp.Message);
+				return;
 			}
 
 			try
