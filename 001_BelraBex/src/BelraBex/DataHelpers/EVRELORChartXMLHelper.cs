@@ -131,11 +131,11 @@ namespace BelraBex.DataHelpers
                 _chart.GraphMinorType = Int32.Parse(gAttributestr, ci);
 
                 gAttributestr = gpPropertiesNav.GetAttribute("gh", string.Empty);
-                if (gAttributestr != null)
+                if (!string.IsNullOrEmpty(gAttributestr))
                     _chart.OriginalChartHeight = Int32.Parse(gAttributestr, ci);
 
                 gAttributestr = gpPropertiesNav.GetAttribute("gw", string.Empty);
-                if (gAttributestr != null)
+                if (!string.IsNullOrEmpty(gAttributestr))
                     _chart.OriginalChartWidth = Int32.Parse(gAttributestr, ci);
 
                 //Drawing on X or Y
@@ -1075,8 +1075,8 @@ namespace BelraBex.DataHelpers
                                         DecideAutoScale(strAxis1RangeArray[0], ref bIsPrimaryAutoScale, ref bIsSecondaryAutoScale);
                                         _chart.PrimaryAxisMaxScaleAuto = bIsPrimaryAutoScale;
                                         _chart.PrimaryAxisMinScaleAuto = bIsSecondaryAutoScale;
-                                        _chart.PrimaryAxisMinScale = Convert.ToDouble(strAxis1RangeArray[2]);
-                                        _chart.PrimaryAxisMaxScale = Convert.ToDouble(strAxis1RangeArray[1]);
+                                        _chart.PrimaryAxisMinScale = Double.Parse(strAxis1RangeArray[2], ci);
+                                        _chart.PrimaryAxisMaxScale = Double.Parse(strAxis1RangeArray[1], ci);
                                         break;
 
                                     case (int)EnumEVRELORChartProperties.EVRELOR_CHART_DOCID_AXIS1_MAJOR_UNIT:
