@@ -96,10 +96,10 @@ namespace BelraBex.DataHelpers
         {
             try
             {
-                if (this._doc != null)
+                if (xmlString != null)
                 {
-                    // Writes the loaded document; the xmlString argument is never used.
-                    return Utils.WriteXMLResult(this._doc.OuterXml, fileName);
+                    // Writes the given XML text.
+                    return Utils.WriteXMLResult(xmlString, fileName);
                 }
                 return false;
             }
