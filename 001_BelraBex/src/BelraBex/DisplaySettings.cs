@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Xml;
+using System.Globalization;
 using Microsoft.Win32;
 
 namespace BelraBex
@@ -557,13 +558,13 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ecfw");
-				// Float sizes are written with the current culture's ToString. LoadFromXML reads
-				// them back with Single.Parse, which also uses the current culture.
-				displayOptionsAttribute.Value = _excelDisplaySettings.GraphFixedWidth.ToString();
+				// These float sizes are written with the invariant culture. LoadFromXML reads them
+				// with the invariant culture first and falls back to the current culture.
+				displayOptionsAttribute.Value = _excelDisplaySettings.GraphFixedWidth.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ecfh");
-				displayOptionsAttribute.Value = _excelDisplaySettings.GraphFixedHeight.ToString();
+				displayOptionsAttribute.Value = _excelDisplaySettings.GraphFixedHeight.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ecfsu");
@@ -601,11 +602,11 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wcfw");
-				displayOptionsAttribute.Value = _wordDisplaySettings.GraphFixedWidth.ToString();
+				displayOptionsAttribute.Value = _wordDisplaySettings.GraphFixedWidth.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wcfh");
-				displayOptionsAttribute.Value = _wordDisplaySettings.GraphFixedHeight.ToString();
+				displayOptionsAttribute.Value = _wordDisplaySettings.GraphFixedHeight.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wcfsu");
@@ -641,11 +642,11 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wncfw");
-				displayOptionsAttribute.Value = _wordDisplaySettings.NonGraphFixedWidth.ToString();
+				displayOptionsAttribute.Value = _wordDisplaySettings.NonGraphFixedWidth.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wncfh");
-				displayOptionsAttribute.Value = _wordDisplaySettings.NonGraphFixedHeight.ToString();
+				displayOptionsAttribute.Value = _wordDisplaySettings.NonGraphFixedHeight.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("wncfsu");
@@ -694,11 +695,11 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppcfw");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.GraphFixedWidth.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.GraphFixedWidth.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppcfh");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.GraphFixedHeight.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.GraphFixedHeight.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppcfsu");
@@ -734,11 +735,11 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppncfw");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.NonGraphFixedWidth.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.NonGraphFixedWidth.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppncfh");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.NonGraphFixedHeight.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.NonGraphFixedHeight.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppncfsu");
@@ -774,7 +775,7 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("pppho");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.HorizontalOffset.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.HorizontalOffset.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("ppphosu");
@@ -786,7 +787,7 @@ namespace BelraBex
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("pppvo");
-				displayOptionsAttribute.Value = _powerPointDisplaySettings.VerticalOffset.ToString();
+				displayOptionsAttribute.Value = _powerPointDisplaySettings.VerticalOffset.ToString(CultureInfo.InvariantCulture);
 				displayOptionsNode.Attributes.Append(displayOptionsAttribute);
 
 				displayOptionsAttribute = ownerDocument.CreateAttribute("pppvosu");
@@ -1206,7 +1207,7 @@ namespace BelraBex
 						excelNode = xmlAttribs.GetNamedItem("ecfw");
 						if (excelNode != null)
 						{
-							_excelDisplaySettings.GraphFixedWidth = Single.Parse(excelNode.InnerText);
+							_excelDisplaySettings.GraphFixedWidth = ParseStoredSingle(excelNode.InnerText);
 						}
 						else
 						{
@@ -1216,7 +1217,7 @@ namespace BelraBex
 						excelNode = xmlAttribs.GetNamedItem("ecfh");
 						if (excelNode != null)
 						{
-							_excelDisplaySettings.GraphFixedHeight = Single.Parse(excelNode.InnerText);
+							_excelDisplaySettings.GraphFixedHeight = ParseStoredSingle(excelNode.InnerText);
 						}
 						else
 						{
@@ -1305,7 +1306,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wcfw");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.GraphFixedWidth = Single.Parse(wordNode.InnerText);
+							_wordDisplaySettings.GraphFixedWidth = ParseStoredSingle(wordNode.InnerText);
 						}
 						else
 						{
@@ -1315,7 +1316,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wcfh");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.GraphFixedHeight = Single.Parse(wordNode.InnerText);
+							_wordDisplaySettings.GraphFixedHeight = ParseStoredSingle(wordNode.InnerText);
 						}
 						else
 						{
@@ -1407,7 +1408,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wncfw");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.NonGraphFixedWidth = Single.Parse(wordNode.InnerText);
+							_wordDisplaySettings.NonGraphFixedWidth = ParseStoredSingle(wordNode.InnerText);
 						}
 						else
 						{
@@ -1417,7 +1418,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wncfh");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.NonGraphFixedHeight = Single.Parse(wordNode.InnerText);
+							_wordDisplaySettings.NonGraphFixedHeight = ParseStoredSingle(wordNode.InnerText);
 						}
 						else
 						{
@@ -1524,7 +1525,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppcfw");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.GraphFixedWidth = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.GraphFixedWidth = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1534,7 +1535,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppcfh");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.GraphFixedHeight = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.GraphFixedHeight = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1624,7 +1625,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppncfw");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.NonGraphFixedWidth = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.NonGraphFixedWidth = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1634,7 +1635,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppncfh");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.NonGraphFixedHeight = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.NonGraphFixedHeight = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1696,7 +1697,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("pppho");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.HorizontalOffset = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.HorizontalOffset = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1726,7 +1727,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("pppvo");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.VerticalOffset = Single.Parse(powerPointNode.InnerText);
+							_powerPointDisplaySettings.VerticalOffset = ParseStoredSingle(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1805,6 +1806,16 @@ namespace BelraBex
 			{
 				return false;
 			}
+		}
+
+		private static float ParseStoredSingle(string text)
+		{
+			float value;
+			if (Single.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+			{
+				return value;
+			}
+			return Single.Parse(text);
 		}
 
 		#endregion
