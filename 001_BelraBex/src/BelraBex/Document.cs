@@ -69,9 +69,8 @@ namespace BelraBex
             {
                 _project = tempProject;
 
-                // An empty document name falls back to the ID. A null name would throw here,
-                // because Length is read without a null check.
-                if (documentName.Length == 0)
+                // An empty or null document name falls back to the ID.
+                if (documentName == null || documentName.Length == 0)
                 {
                     _objectName = documentID;
                 }
