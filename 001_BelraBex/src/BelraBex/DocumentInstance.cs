@@ -279,9 +279,9 @@ namespace BelraBex
             if(Status == EnumProcessStatus.PROMPT_ANSWER_REQUIRED)
             {
                 UpdateDisplayStatus();
-                // Removing by ascending index while Count shrinks skips every other item. For
-                // example, with 4 prompts only indices 0 and 2 of the original list are removed.
-                for(int idx = 0; idx < this.Prompts.Count; idx++)
+                // Removing by descending index keeps the lower indices valid while Count shrinks,
+                // so every old prompt is removed.
+                for(int idx = this.Prompts.Count - 1; idx >= 0; idx--)
                 {
                     this.Prompts.Remove(idx);
                 }
