@@ -695,6 +695,14 @@ namespace BelraBex
                                 // Retry
                                 ++cRetry;
                             }
+                            else if (Utils.IsRedirect(wex, ref bPermanent))
+                            {
+                                string redirectURL = wex.Response.Headers["Location"];
+                                Logger.WriteLogEntry("Web Services", "Security", "BelraBex.Kernel.GetMWSIdentity",
+                                    string.Format("Web Services was {0} redirected from '{1}' to '{2}' [HTTP {3}]",
+                                    (bPermanent ? "temporarily" : "permanently"), webServices.Url, redirectURL, (int)((HttpWebResponse)wex.Response).StatusCode));
+                                webServices.Url = redirectURL;
+                            }
                             else
                             {
                                 // The default case catches connect errors, timeouts, DNS problems, etc.
@@ -716,18 +724,7 @@ namespace BelraBex
                         }
                         else
                         {
-                            if (Utils.IsRedirect(wex, ref bPermanent))
-                            {
-                                string redirectURL = wex.Response.Headers["Location"];
-                                Logger.WriteLogEntry("Web Services", "Security", "BelraBex.Kernel.GetMWSIdentity",
-                                    string.Format("Web Services was {0} redirected from '{1}' to '{2}' [HTTP {3}]",
-                                    (bPermanent ? "temporarily" : "permanently"), webServices.Url, redirectURL, (int)((HttpWebResponse)wex.Response).StatusCode));
-                                webServices.Url = redirectURL;
-                            }
-                            else
-                            {
-                                return false;
-                            }
+                            return false;
                         }
                     }
                     catch (SoapException sx)
