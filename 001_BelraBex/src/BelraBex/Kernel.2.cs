@@ -31,6 +31,7 @@ namespace BelraBex
 			if(browseInstance.Project.IsConnected == false)
 			{
 				Utils.DisplayEVRELOROfficeError(browseInstance.ParentDialog, Utils.GetEVRELOROfficeString("MOZ_ERROR_RECONNECT_SESSION"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				browseInstance.Status = EnumMWSBrowseStatus.MWSBrowseError;
 				return;
 			}
 			// The timeout is set on the shared _webServices object, so it applies to whichever
