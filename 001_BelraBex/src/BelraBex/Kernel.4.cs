@@ -279,6 +279,7 @@ namespace BelraBex
                             Logger.WriteLogEntry("Display", "Error", 
                                 "BelraBex.Kernel.GetXMLAttachmentByIndexAsFile", objectInstance.Guid,
                                 "Error writing XML file '" + xmlFileName + "': " + ex.Message);
+                            return false;
                         }
                         finally
                         {
@@ -288,8 +289,8 @@ namespace BelraBex
                             }
                         }
 
-                        // The payload is cleared after the write attempt, including when the write
-                        // failed and was only logged, so it cannot be written a second time.
+                        // The payload is cleared after a successful write, so it cannot be written
+                        // a second time.
                         arrAttachInfo[index].BinaryData = null;
                     }
                     else
@@ -434,6 +435,7 @@ namespace BelraBex
                             Logger.WriteLogEntry("Display", "Error", 
                                 "BelraBex.Kernel.GetBinaryAttachmentByIndex", objectInstance.Guid,
                                 string.Format("Error writing binary file'{0}': {1}", fileName, ex.Message));
+                            return false;
                         }
                         finally
                         {
@@ -443,7 +445,7 @@ namespace BelraBex
                             }
                         }
 
-                        // Cleared whether or not the write succeeded, so a second call sees the
+                        // Cleared after a successful write, so a second call sees the
                         // attachment as empty.
                         arrAttachInfo[index].BinaryData = null;
                     }
@@ -575,6 +577,7 @@ namespace BelraBex
                                 Logger.WriteLogEntry("Display", "Error", 
                                     "BelraBex.Kernel.GetSWFAttachmentByIndex", objectInstance.Guid,
                                     string.Format("Error writing SWF file '{0}': {1}", filePath, ex.Message));
+                                return string.Empty;
                             }
                             finally
                             {
