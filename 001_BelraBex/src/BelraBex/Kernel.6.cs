@@ -581,14 +581,13 @@ namespace BelraBex
                                 ((Shortcut)objectInfo).TargetParentFolderID = mwsShortcut.TargetParentFolderID;
                                 ((Shortcut)objectInfo).TargetPath = mwsShortcut.TargetPath;
 
-                                // A shortcut's view modes come from its target document. The
-                                // target's AvailableModes are read before the null check below, so
-                                // that check covers only the property sets.
+                                // A shortcut's view modes come from its target document, when the
+                                // server sent the target document info.
                                 if (((Shortcut)objectInfo).TargetSubType == EnumMWSObjSubType.MWSSubTypeReportWritingDocument && mwsShortcut is MWSRSDocShortcutInfo)
                                 {
                                     bool propsFound = true;
                                     MWSRSDocShortcutInfo mwsRSDocument = (MWSRSDocShortcutInfo)mwsShortcut;
-                                    if (mwsRSDocument.TargetRSDoc.AvailableModes > 0)
+                                    if (mwsRSDocument.TargetRSDoc != null && mwsRSDocument.TargetRSDoc.AvailableModes > 0)
                                     {
                                         propsFound = false;
                                         if ((mwsRSDocument.TargetRSDoc.AvailableModes & EnumMWSViewMedia.MWSViewMediaViewFlash) == EnumMWSViewMedia.MWSViewMediaViewFlash)
@@ -758,9 +757,9 @@ namespace BelraBex
                               mwsShortcut is MWSReportShortcutInfo)
                             {
                                 MWSReportShortcutInfo mwsReport = (MWSReportShortcutInfo)mwsShortcut;
-                                // Unlike the content conversion, TargetReport is not checked for
+                                // As in the content conversion, TargetReport is checked for
                                 // null before its property sets are read.
-                                if (mwsReport.TargetReport.PropertySets != null)
+                                if (mwsReport.TargetReport != null && mwsReport.TargetReport.PropertySets != null)
                                 {
                                     SetShortcutProperties((Shortcut)objectInfo,
                                       mwsReport.TargetReport.PropertySets, false);
@@ -772,7 +771,7 @@ namespace BelraBex
                             {
                                 bool propsFound = true;
                                 MWSRSDocShortcutInfo mwsRSDocument = (MWSRSDocShortcutInfo)mwsShortcut;
-                                if (mwsRSDocument.TargetRSDoc.AvailableModes > 0)
+                                if (mwsRSDocument.TargetRSDoc != null && mwsRSDocument.TargetRSDoc.AvailableModes > 0)
                                 {
                                     propsFound = false;
                                     if ((mwsRSDocument.TargetRSDoc.AvailableModes & EnumMWSViewMedia.MWSViewMediaViewFlash) == EnumMWSViewMedia.MWSViewMediaViewFlash)
