@@ -113,9 +113,8 @@ namespace BelraBex {
         /// <returns>Returns hash code</returns>
         public override int GetHashCode()
         {
-            // This keeps reference hashing while Equals compares by ID. Equal layouts can
-            // therefore hash differently, and hashed collections will not find them by ID.
-            return base.GetHashCode();
+            // The hash follows the ID, matching Equals, so equal layouts hash the same.
+            return _id == null ? 0 : _id.GetHashCode();
         }
 
         internal EnumSelectionType SelectionType {
