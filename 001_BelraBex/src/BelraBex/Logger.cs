@@ -20,6 +20,8 @@ namespace BelraBex
         private static MineVio.ExecuteStatusDialog _executionStatusDialog = null;
         private static System.Collections.Generic.List<string> _logMessages = new List<string>();
         private static System.IO.StreamWriter _logTextStream = null;
+        [ThreadStatic]
+        private static bool _inWriteErrorHandler;
 
         #region Performance Counters
         private static PerformanceCounter _pfMem = null;
@@ -366,7 +368,18 @@ namespace BelraBex
             }
             catch(Exception exc)
             {
-                Logger.WriteLogEntry("Miscellaneous", "Error", "BelraBex.Logger.WriteLogEntry", exc.Message);
+                if(!_inWriteErrorHandler)
+                {
+                    _inWriteErrorHandler = true;
+                    try
+                    {
+                        Logger.WriteLogEntry("Miscellaneous", "Error", "BelraBex.Logger.WriteLogEntry", exc.Message);
+                    }
+                    finally
+                    {
+                        _inWriteErrorHandler = false;
+                    }
+                }
             }
         }
  
@@ -388,6 +401,7 @@ namespace BelraBex
                     // entry opens a new file.
                     _logTextStream.Close();
                     _logTextStream = null;
+                    _logFilePath = string.Empty;
                 }
             }
         }
