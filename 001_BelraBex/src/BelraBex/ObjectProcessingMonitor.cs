@@ -343,9 +343,8 @@ namespace BelraBex
                 {
                     ReportingElements runningElements = new ReportingElements();
                     int index;
-                    // Failed elements still use up a start slot, because index advances anyway.
-                    // This can leave fewer jobs running than the cap allows.
-                    for (index = 0; index < NumberOfAllowedConcurrentJobs && index < nonDependentOnFirstReportingElements.Count; index++)
+                    // Failed elements are passed over, so connected ones fill every start slot.
+                    for (index = 0; runningElements.Count < NumberOfAllowedConcurrentJobs && index < nonDependentOnFirstReportingElements.Count; index++)
                     {
                         reportingElement = nonDependentOnFirstReportingElements.Item(index);
                         bool flatten = OfficeAdapters.ApplicationAssistant.PresentFlattenResult(reportingElement.DisplaySettings.PresentAs, reportingElement.DisplaySettings.FlattenQuickGrid);
@@ -359,7 +358,7 @@ namespace BelraBex
                     string message = Utils.GetEVRELOROfficeString("MOZ_EXECUTING_MULTIPLE_REPORTS", new object[] { runningElements.Count, reportingElements.Count });
                     UpdateStatusMessage(message);
 
-                    int indexToSubmit = runningElements.Count;
+                    int indexToSubmit = index;
                     // Same sliding window as in ExecuteAndDisplayObjects, keyed by element Guid
                     // rather than by position.
                     while (runningElements.Count > 0)
@@ -388,7 +387,8 @@ namespace BelraBex
                                 this.RefreshDisplay(completedReportingElement);
                             runningElements.Remove(completedReportingElement.Guid);
 
-                            if (indexToSubmit < nonDependentOnFirstReportingElements.Count)
+                            bool submitted = false;
+                            while (!submitted && indexToSubmit < nonDependentOnFirstReportingElements.Count)
                             {
                                 reportingElement = nonDependentOnFirstReportingElements.Item(indexToSubmit);
                                 bool flatten = OfficeAdapters.ApplicationAssistant.PresentFlattenResult(reportingElement.DisplaySettings.PresentAs, reportingElement.DisplaySettings.FlattenQuickGrid);
@@ -398,10 +398,11 @@ namespace BelraBex
                                     // is never missed by the wait scan.
                                     runningElements.Add(reportingElement, true);
                                     this.SubmitForExecution(reportingElement.ObjectInstance, false, flatten, noCache, rePrompt, displayPrompts);
+                                    submitted = true;
                                 }
                                 // The index advances even when the element was skipped for a
-                                // connection error. That slot stays empty until another job
-                                // finishes.
+                                // connection error. The next pending element then takes the
+                                // free slot.
                                 indexToSubmit++;
                             }
                         }
