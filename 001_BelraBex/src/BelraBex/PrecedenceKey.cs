@@ -65,7 +65,7 @@ namespace BelraBex
 				// Keys with different element counts are never treated as equal.
 				if(comp.NumberOfElements!=this.NumberOfElements)
 				{
-					return -1;
+					return this.NumberOfElements.CompareTo(comp.NumberOfElements);
 				}
 
 				System.Collections.IEnumerator le=_listElements.GetEnumerator();
