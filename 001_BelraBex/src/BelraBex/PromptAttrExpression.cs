@@ -18,6 +18,8 @@ namespace BelraBex {
 
         private bool _defaultToSpecificForm = true;
 
+        private bool _answerXmlFailed = false;
+
         #region Constructor
 
         internal PromptAttrExpression() {
@@ -525,9 +527,10 @@ namespace BelraBex {
             }
             
             // Prompt XML is written only for a valid answer, and HasAnswer mirrors the result. An
-            // optional prompt is always treated as valid.
+            // optional prompt is treated as valid unless writing its XML fails.
             if (isAnswerValid) {
                 FormulateAnswerXML();
+                isAnswerValid = !_answerXmlFailed;
             }
 
             _prompt.HasAnswer = isAnswerValid;
@@ -538,7 +541,7 @@ namespace BelraBex {
             XmlNode mi1,
                     oif,
                     q1,
-                    prefix,
+                    prefix = null,
                     oic,
                     nitNode,
                     answerResolutionNode,
@@ -549,6 +552,7 @@ namespace BelraBex {
             XmlAttribute nav;
             int nextKey = 0;
             try {
+                _answerXmlFailed = false;
                 // If we are using customdefaultanswer, we do NO changes to the answer
                 if (_attributeAnswer.UseDefaultCustomAnswer)
                     return;
@@ -706,6 +710,10 @@ namespace BelraBex {
                     attrNode.InnerText = qualifier.QualifierID;
                 }
             } catch (Exception e) {
+                _answerXmlFailed = true;
+                if (prefix != null && prefix.ParentNode != null) {
+                    prefix.ParentNode.RemoveChild(prefix);
+                }
                 Utils.DisplayEVRELOROfficeError(_prompt.ParentDialog, e.Message);
             }
         }
