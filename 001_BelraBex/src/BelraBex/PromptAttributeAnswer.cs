@@ -208,7 +208,7 @@ namespace BelraBex
                                     EnumXmlDataType Determined = EnumXmlDataType.DATA_TYPE_CHAR;
                                     for (int j = 0; j < split.Length; j++)
                                     {
-                                        Determined = Utils.DetermineDataType(split.GetValue(0).ToString(), TempDataType);
+                                        Determined = Utils.DetermineDataType(split.GetValue(j).ToString(), TempDataType);
                                         TempDataType = ((int)Determined).ToString();
                                     }
                                     cst_DataType = (int)Determined;
