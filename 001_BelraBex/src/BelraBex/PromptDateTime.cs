@@ -217,11 +217,15 @@ namespace BelraBex
                         dtp.Text = _staticDate;
 
                         int hour = _staticHour;
-                        // PM adds 12 only to hours below 12, so 12 PM stays at 12. This path makes
-                        // no change for 12 AM.
+                        // PM adds 12 only to hours below 12, so 12 PM stays at 12. 12 AM or a
+                        // stored 24 is taken as hour 0.
                         if (_isHourPM && (_staticHour < 12))
                         {
                             hour += 12;
+                        }
+                        if ((!_isHourPM && _staticHour == 12) || _staticHour == 24)
+                        {
+                            hour = 0;
                         }
                         DateTime staticDateTime = new DateTime(dtp.Value.Year, dtp.Value.Month, dtp.Value.Day, hour, _staticMinute, 0);
                         _answer = staticDateTime.ToShortDateString();
@@ -242,14 +246,14 @@ namespace BelraBex
                     DateTime newDate = ResolveDynamicDate();
 
                     // The minimum and maximum checks compare dates only, not times. If a limit is
-                    // empty or cannot be parsed, the empty catch skips that check and the answer
-                    // is allowed.
+                    // empty, or cannot be parsed and the empty catch is reached, that check is
+                    // skipped and the answer is allowed.
                     DateTimePicker dtp = new DateTimePicker();
                     //check the min date
                     try
                     {
                         dtp.Text = _prompt.Minimum;
-                        if (newDate.Date < dtp.Value.Date)
+                        if (!string.IsNullOrEmpty(_prompt.Minimum) && newDate.Date < dtp.Value.Date)
                         {
                             Utils.DisplayEVRELOROfficeError(Utils.GetEVRELOROfficeString("MOZ_PROMPT_UNDER_MIN_DATE"));
                             return false;
@@ -263,7 +267,7 @@ namespace BelraBex
                     try
                     {
                         dtp.Text = _prompt.Maximum;
-                        if (newDate.Date > dtp.Value.Date)
+                        if (!string.IsNullOrEmpty(_prompt.Maximum) && newDate.Date > dtp.Value.Date)
                         {
                             Utils.DisplayEVRELOROfficeError(Utils.GetEVRELOROfficeString("MOZ_PROMPT_OVER_MAX_DATE"));
                             return false;
@@ -305,9 +309,18 @@ namespace BelraBex
                         else
                         {
                             // The static hour is applied by adding its difference from the current
-                            // hour. Unlike the dynamic branch below, this path does not handle 12
-                            // AM.
-                            int toAdd = _staticHour - dtp.Value.Hour;
+                            // hour. A PM hour below 12 is raised by 12, and 12 AM or a stored 24
+                            // is taken as hour 0.
+                            int hour = _staticHour;
+                            if (_isHourPM && (_staticHour < 12))
+                            {
+                                hour += 12;
+                            }
+                            if ((!_isHourPM && _staticHour == 12) || _staticHour == 24)
+                            {
+                                hour = 0;
+                            }
+                            int toAdd = hour - dtp.Value.Hour;
                             dtp.Value = dtp.Value.AddHours(toAdd);
                         }
 
@@ -406,9 +419,17 @@ namespace BelraBex
                     else
                     {
                         // This moves to the static hour by adding the difference from the current
-                        // hour, so the date part is kept. A PM hour below 12 is not raised here,
-                        // so the value must already be in 24-hour form.
+                        // hour, so the date part is kept. A PM hour below 12 is raised by 12, and
+                        // a stored 24 is taken as hour 0.
                         int hoursToAdd = _staticHour - newDateTime.Hour;
+                        if (_isHourPM && (_staticHour < 12))
+                        {
+                            hoursToAdd += 12;
+                        }
+                        else if (_staticHour == 24)
+                        {
+                            hoursToAdd -= 24;
+                        }
                         // 12 AM means hour 0, so 12 is taken back off. For example, if the static
                         // hour is 12 AM and the current hour is 15, then 12 - 15 - 12 = -15, which
                         // lands on hour 0 of the same day.
@@ -481,8 +502,8 @@ namespace BelraBex
                 newDt = newDt.AddDays(weekAdj);
                 // If the Nth weekday runs past the end of the month, this steps back one week so
                 // the result is the last such weekday, for example a 5th Monday that does not
-                // exist. The month comparison does not catch a roll from December into January.
-                if (newDt.Month > startMonth)
+                // exist. A roll from December into January is also caught.
+                if ((newDt.Month > startMonth) || (startMonth == 12 && newDt.Month == 1))
                 {
                     newDt = newDt.AddDays(-7);
                 }
