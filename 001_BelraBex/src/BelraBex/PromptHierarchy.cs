@@ -77,6 +77,7 @@ namespace BelraBex
 			for(int index = 0; index < restrictions.Count; index ++)
 			{
 				restriction = restrictions.Item(index);
+				serverRestrictions[index] = new MWSRestriction();
 				serverRestrictions[index].eRestrFlag = restriction.Flag;
 				serverRestrictions[index].RestrValue = restriction.Value;
 			}
