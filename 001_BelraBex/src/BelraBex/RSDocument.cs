@@ -280,7 +280,7 @@ namespace BelraBex
             {
                 _project = projectobj;
                 //Document name will be driven by the objectInfo entered - else RSname is not available without execution.
-                if (documentName.Length == 0)
+                if (string.IsNullOrEmpty(documentName))
                 {
                     _objectName = documentID;
                 }
