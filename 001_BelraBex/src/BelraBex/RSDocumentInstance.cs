@@ -50,8 +50,7 @@ namespace BelraBex
         #region Constructor
 
 		/// <summary>
-		/// Passes null, and the chained constructor reads document.Project and DocumentID without a
-		/// null check, so this constructor throws.
+		/// Passes null, and the chained constructor then leaves the document-related fields unset.
 		/// </summary>
 		public RSDocumentInstance():this(null){}
 
@@ -78,13 +77,16 @@ namespace BelraBex
                 _dataRepresentation = EnumMOIExecutionType.MOIHtml;
             }
 
-            if (document.Project != null)
+            if (document != null && document.Project != null)
             {
                 // Each new instance clears the reconnect flag on the document's project.
                 document.Project.HasBeenReconnected = false;
             }
-            _objectID = _document.DocumentID;
-            _objectName = _document.DocumentName;
+            if (_document != null)
+            {
+                _objectID = _document.DocumentID;
+                _objectName = _document.DocumentName;
+            }
 
             _result = string.Empty;
             _queryString = string.Empty;
@@ -275,7 +277,7 @@ namespace BelraBex
 				}
 
 				//Set execution flags for this document. Some default flags will be set here.
-				SetExecutionFlag(false, toHistoryList, flattenResult, noCache);
+				SetExecutionFlag(true, toHistoryList, flattenResult, noCache);
 
 				//Execute RS Document on server and obtain result if available. If answer prompts are needed
 				//they can be answered and results can be fetched by calling AnswerPrompt  method.
