@@ -139,6 +139,7 @@ namespace BelraBex
                         // set the status to EnumProcessStatus.DISPLAY_COMPLETE.
                         //
                         _rsInstance.Status = EnumProcessStatus.DISPLAY_COMPLETE;
+                        toReturn = true;
                     }
                     else
                     {
