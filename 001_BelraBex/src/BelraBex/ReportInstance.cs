@@ -399,9 +399,8 @@ namespace BelraBex
             Kernel.GetReportResults(this, answerXML);
             if (this.Status == EnumProcessStatus.PROMPT_ANSWER_REQUIRED)
             {
-                // Removes by index while the count shrinks, so only about half the entries are
-                // visited; for example, 4 prompts leave 2.
-                for (int i = 0; i < this.Prompts.Count; i++)
+                // Removes by index from the end so every entry is visited.
+                for (int i = this.Prompts.Count - 1; i >= 0; i--)
                     this.Prompts.Remove(i);
                 this.PromptHandler.ReportPromptXML = this._promptXML;
                 this.PromptHandler.ProcessReportPrompts(false, _rePrompt);
