@@ -587,8 +587,10 @@ namespace BelraBex
                 }
                 catch (System.Exception ex)
                 {
-                    // Only the message is logged, and the display status is left as it was.
+                    // Only the message is logged, and the display is reported as failed.
                     Logger.WriteLogEntry("Execution", "Error", "BelraBex.ReportingElement.RefreshDisplay", ex.Message);
+                    _objectInstance.Status = EnumProcessStatus.ERROR_DURING_DISPLAY;
+                    status = EnumMOIErrorStatus.MOIDisplayError;
                 }
                 finally
                 {
