@@ -65,7 +65,9 @@ namespace BelraBex {
             if (_guid != null && _guid.Length > 0) {
                 string manipulateXML = GenerateManipulateUserAnswerXML("1", false);
                 if (manipulateXML != null) {
-                    if (Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out _answerXML)) {
+                    string retrievedXML;
+                    if (Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out retrievedXML)) {
+                        _answerXML = retrievedXML;
 
                         XmlDocument answerXML = new XmlDocument();
                         // This throws if the server reports success but returns text that is not
