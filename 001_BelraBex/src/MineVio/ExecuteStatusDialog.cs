@@ -1251,13 +1251,13 @@ namespace MineVio
 			// Fetch Progress Bar
 			_fetchProgress.Minimum = (fetchMinValue > 0) ? fetchMinValue-1 : 0;
 			_fetchProgress.Maximum = fetchMaxValue;
-			_fetchProgress.Value = 0;
+			_fetchProgress.Value = _fetchProgress.Minimum;
 			_fetchProgressPercent.Text = "0 %";
 
 			// Page Progress Bar
 			_pageProgress.Minimum = (pageMinValue > 0) ? pageMinValue-1 : 0;
 			_pageProgress.Maximum = pageMaxValue;
-			_pageProgress.Value = 0;
+			_pageProgress.Value = _pageProgress.Minimum;
 			_pageProgressPercent.Text = "0 %";
 
 			// Event
@@ -1437,7 +1437,7 @@ namespace MineVio
 			// Fetch Progress Bar
 			_fetchProgress.Minimum = (fetchMinValue > 0) ? fetchMinValue-1 : 0;
 			_fetchProgress.Maximum = fetchMaxValue;
-			_fetchProgress.Value = 0;
+			_fetchProgress.Value = _fetchProgress.Minimum;
 			_fetchProgressPercent.Text = "0 %";
 			_fetchStatusLabel.Text = string.Empty;
 
@@ -2101,7 +2101,7 @@ namespace MineVio
 			if(!show)
 			{
 				_fetchProgressPercent.Text = "0 %";
-				_fetchProgress.Value = 0;
+				_fetchProgress.Value = _fetchProgress.Minimum;
 				_timeRemainingLabel.Text = string.Empty;
 			}
 		}
@@ -2116,7 +2116,7 @@ namespace MineVio
 			if(!show)
 			{
 				_pageProgressPercent.Text = "0 %";
-				_pageProgress.Value = 0;
+				_pageProgress.Value = _pageProgress.Minimum;
 				_pageStatusText.Text = string.Empty;
 			}
 		}
