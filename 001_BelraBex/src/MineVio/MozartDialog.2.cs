@@ -531,8 +531,8 @@ namespace MineVio
 				return;
 
 			// The three paths below are: create a node with a placeholder when none exists,
-			// replace a node still holding its placeholder with one tied to the folder, or go on
-			// expanding an already loaded node.
+			// replace that new node with one tied to the folder, or go on expanding a node that
+			// already sits in the tree.
 			BelraBex.Folder myReportsFolder = null;
 
 			// first look for My Report Folder anywhere under initial root and Project Name (as visible root, not visibilty in PDF)
@@ -547,23 +547,21 @@ namespace MineVio
 			}
 
             // insure the one place the user asked Mozart to reside does exist in the tree structure
-			if (HasDummyChild(myReportsNode))
+			if (HasDummyChild(myReportsNode) && myReportsNode.TreeView == null)
 			{
                 // Attempt to fetch a My Reports Folder either under the root or as a UNC location in the tree
                 myReportsFolder = _applicationAssistant.ActiveProject.MyReportsFolder;
-                // The folder is dereferenced here, before the null check that follows it.
-                myReportsFolder.DisplayPath = _applicationAssistant.ActiveProject.MyReportsFolder.Path;
-
                 if (myReportsFolder != null)
                 {
+                    myReportsFolder.DisplayPath = _applicationAssistant.ActiveProject.MyReportsFolder.Path;
                     // create the final node in the hierarchy and ensure the top-level My Reports node has a single,
                     // dummy child
                     myReportsNode = new TreeNode(Utils.GetEVRELOROfficeString("MOZ_MY_REPORTS_FOLDER"),
                         (myReportsFolder.IsHidden ? 19 : 18),
                         (myReportsFolder.IsHidden ? 19 : 18));
                     myReportsNode.Tag = myReportsFolder;
-                    // A new node is appended under the root even when a placeholder node already
-                    // sits in the tree.
+                    // A new node is appended under the root only when no node for the folder
+                    // already sits in the tree.
                     _folderTree.Nodes[0].Nodes.Add(myReportsNode);
                     
                     myReportsNode.Nodes.Add(CreateDummyNode());
@@ -619,14 +617,13 @@ namespace MineVio
             }
 
             // insure the one place the user asked Mozart to reside does exist in the tree structure
-            if (HasDummyChild(sharedReportsNode))
+            if (HasDummyChild(sharedReportsNode) && sharedReportsNode.TreeView == null)
             {
                 // Attempt to fetch a Shared Reports Folder either under the root or as a UNC location in the tree
                 sharedReportsFolder = _applicationAssistant.ActiveProject.SharedReportsFolder;
-                sharedReportsFolder.DisplayPath = _applicationAssistant.ActiveProject.SharedReportsFolder.Path;
-
                 if (sharedReportsFolder != null)
                 {
+                    sharedReportsFolder.DisplayPath = _applicationAssistant.ActiveProject.SharedReportsFolder.Path;
                     // create the final node in the hierarchy and ensure the top-level Shared Reports node has a single,
                     // dummy child
                     sharedReportsNode = new TreeNode(Utils.GetEVRELOROfficeString("MOZ_SHARED_REPORTS_FOLDER"),
@@ -690,14 +687,13 @@ namespace MineVio
             }
 
             // insure the one place the user asked Mozart to reside does exist in the tree structure
-            if (HasDummyChild(createReportNode))
+            if (HasDummyChild(createReportNode) && createReportNode.TreeView == null)
             {
                 // Attempt to fetch a Create Report Folder either under the root or as a UNC location in the tree
                 createReportFolder = _applicationAssistant.ActiveProject.ReportObjectTemplatesFolder;
-                createReportFolder.DisplayPath = _applicationAssistant.ActiveProject.ReportObjectTemplatesFolder.Path;
-
                 if (createReportFolder != null)
                 {
+                    createReportFolder.DisplayPath = _applicationAssistant.ActiveProject.ReportObjectTemplatesFolder.Path;
                     // create the final node in the hierarchy and ensure the top-level Create Report node has a single,
                     // dummy child
                     createReportNode = new TreeNode(Utils.GetEVRELOROfficeString("MOZ_CREATE_REPORT_FOLDER"),
@@ -759,14 +755,13 @@ namespace MineVio
             }
 
             // insure the one place the user asked Mozart to reside does exist in the tree structure
-            if (HasDummyChild(createDocNode))
+            if (HasDummyChild(createDocNode) && createDocNode.TreeView == null)
             {
                 // Attempt to fetch a Create Document Folder either under the root or as a UNC location in the tree
                 createDocFolder = _applicationAssistant.ActiveProject.DocumentObjectTemplatesFolder;
-                createDocFolder.DisplayPath = _applicationAssistant.ActiveProject.DocumentObjectTemplatesFolder.Path;
-
                 if (createDocFolder != null)
                 {
+                    createDocFolder.DisplayPath = _applicationAssistant.ActiveProject.DocumentObjectTemplatesFolder.Path;
                     // create the final node in the hierarchy and ensure the top-level Create Document node has a single,
                     // dummy child
                     createDocNode = new TreeNode(Utils.GetEVRELOROfficeString("MOZ_CREATE_DOCUMENT_FOLDER"),
