@@ -310,8 +310,8 @@ namespace MineVio
 			
             // My Reports and Shared Reports are enabled only when the active project has the
             // corresponding folder.
-            _viewMenuMyReports.Enabled = (_applicationAssistant.ActiveProject.MyReportsFolder != null);
-			_viewMenuSharedReports.Enabled = (_applicationAssistant.ActiveProject.SharedReportsFolder != null);
+            _viewMenuMyReports.Enabled = (_applicationAssistant.ActiveProject != null && _applicationAssistant.ActiveProject.MyReportsFolder != null);
+			_viewMenuSharedReports.Enabled = (_applicationAssistant.ActiveProject != null && _applicationAssistant.ActiveProject.SharedReportsFolder != null);
 			_viewMenuCreateReport.Visible = Kernel.ConfigOptions.ShowCreateObjects;
 			_viewMenuCreateDocument.Visible = Kernel.ConfigOptions.ShowCreateObjects;
 			
@@ -319,8 +319,8 @@ namespace MineVio
             // whatever Enabled value they had before.
             if (Kernel.ConfigOptions.ShowCreateObjects)
 			{
-				_viewMenuCreateReport.Enabled = _applicationAssistant.ActiveProject.HasCreateReportFolder();
-				_viewMenuCreateDocument.Enabled = _applicationAssistant.ActiveProject.HasCreateDocumentFolder();
+				_viewMenuCreateReport.Enabled = (_applicationAssistant.ActiveProject != null && _applicationAssistant.ActiveProject.HasCreateReportFolder());
+				_viewMenuCreateDocument.Enabled = (_applicationAssistant.ActiveProject != null && _applicationAssistant.ActiveProject.HasCreateDocumentFolder());
 			}
 			
             _viewMenuHistoryList.Enabled = true;
@@ -400,7 +400,7 @@ namespace MineVio
 			_toolsMenuSearch.Enabled = (_applicationAssistant.ActiveProject != null);
 			// Change Password is enabled only for projects whose source uses standard
 			// authentication.
-			_toolsMenuChangePassword.Enabled = (_applicationAssistant.ActiveProject.ProjectSource.AuthenticationMode == EnumMWSAuthMode.MWSStandard);
+			_toolsMenuChangePassword.Enabled = (_applicationAssistant.ActiveProject != null && _applicationAssistant.ActiveProject.ProjectSource.AuthenticationMode == EnumMWSAuthMode.MWSStandard);
 			_toolsMenuOptions.Enabled = true;
 			// The toolbar button at this index follows the Search menu entry.
 			_mainToolBar.Items[22].Enabled = _toolsMenuSearch.Enabled;
