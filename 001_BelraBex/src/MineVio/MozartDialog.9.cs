@@ -344,7 +344,7 @@ namespace MineVio
                             return false;
                         }
                     }
-                    else if (itm.HistoryItemType == EnumMWSObjectType.MWSDocumentDefinition)
+                    if (itm.HistoryItemType == EnumMWSObjectType.MWSDocumentDefinition)
                     {
                         return false;
                     }
