@@ -310,17 +310,20 @@ namespace MineVio
 		/// </summary>
 		private void _excelMultipleBelowPreviousRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
-			_excelMultipleBelowPreviousSpin.Enabled = _excelMultipleBelowPreviousRadio.Checked;
+			_excelMultipleBelowPreviousSpin.Enabled = BelraBex.ConfigOptions.EnableConfigOption("Excel Rows Below") && _excelMultipleBelowPreviousRadio.Checked;
+			_excelMultipleBelowPreviousLabel.Enabled = _excelMultipleBelowPreviousSpin.Enabled;
 		}
 
 		private void _excelMultipleRightPreviousRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
-			_excelMultipleRightPreviousSpin.Enabled = _excelMultipleRightPreviousRadio.Checked;
+			_excelMultipleRightPreviousSpin.Enabled = BelraBex.ConfigOptions.EnableConfigOption("Excel Columns Right") && _excelMultipleRightPreviousRadio.Checked;
+			_excelMultipleRightPreviousLabel.Enabled = _excelMultipleRightPreviousSpin.Enabled;
 		}
 
 		private void _excelPageVerticalLayoutRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
-			_excelVerticalLayoutSpin.Enabled = _excelPageVerticalLayoutRadio.Checked;
+			_excelVerticalLayoutSpin.Enabled = BelraBex.ConfigOptions.EnableConfigOption("Excel Vertical Layout") && _excelPageVerticalLayoutRadio.Checked;
+			_excelVerticalLayoutLabel.Enabled = _excelVerticalLayoutSpin.Enabled;
 		}
 
 		#region Component Designer generated code
