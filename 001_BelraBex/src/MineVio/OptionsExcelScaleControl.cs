@@ -124,8 +124,8 @@ namespace MineVio
 
 		internal string SaveOptions()
 		{
-			// _graphUnits, not the combo text, is what gets saved. It changes only when
-			// AdjustFixedUnits runs from a combo selection.
+			// _graphUnits, not the combo text, is what gets saved. It is loaded with the stored
+			// unit and changes when AdjustFixedUnits runs from a combo selection.
 			Kernel.ConfigOptions.ExcelChartScaleOption = _graphScaleRelativeRadio.Checked ? EnumScaleDisplayOption.SCALE_PROPORTIONAL : EnumScaleDisplayOption.SCALE_FIXED_SIZE;
 			// The casts truncate. A ratio spin showing 100 saves 100, and the fixed sizes keep
 			// their decimals as float.
@@ -170,21 +170,20 @@ namespace MineVio
 				_graphScaleFixedRadio.Checked = true;
 			}
 
-			Utils.SetSpinValue(_graphRelativeWidthSpin, Kernel.ConfigOptions.ExcelChartWidthRatio);
-			Utils.SetSpinValue(_graphRelativeHeightSpin, Kernel.ConfigOptions.ExcelChartHeightRatio);
-			_graphLockAspectCheck.Checked = Kernel.ConfigOptions.ExcelChartLockAspectRatio;
-			Utils.SetSpinValue(_graphFixedWidthSpin, Kernel.ConfigOptions.ExcelChartWidth);
-			Utils.SetSpinValue(_graphFixedHeightSpin, Kernel.ConfigOptions.ExcelChartHeight);
-			SetFixedUnitsComboText(Kernel.ConfigOptions.ExcelChartFixedSizeUnit, _graphFixedUnitsCombo);
-			_usePersistedSizeCheck.Checked = Kernel.ConfigOptions.ExcelChartRefreshUsingPersistedSize;
-
-			EnableConfigOptions();
-			EnableGraphControls();
-			
 			// The configured ratio limits replace the designer's 10 to 500 range. They are applied
-			// after the stored values have been set.
+			// before the stored values are set.
 			_graphRelativeWidthSpin.Minimum = _graphRelativeHeightSpin.Minimum = Kernel.ConfigOptions.ScaleRatioLimitMinimum;
 			_graphRelativeWidthSpin.Maximum = _graphRelativeHeightSpin.Maximum = Kernel.ConfigOptions.ScaleRatioLimitMaximum;
+			_graphLockAspectCheck.Checked = Kernel.ConfigOptions.ExcelChartLockAspectRatio;
+			Utils.SetSpinValue(_graphRelativeWidthSpin, Kernel.ConfigOptions.ExcelChartWidthRatio);
+			Utils.SetSpinValue(_graphRelativeHeightSpin, Kernel.ConfigOptions.ExcelChartHeightRatio);
+			_graphUnits = Kernel.ConfigOptions.ExcelChartFixedSizeUnit;
+			SetFixedUnitsComboText(Kernel.ConfigOptions.ExcelChartFixedSizeUnit, _graphFixedUnitsCombo);
+			Utils.SetSpinValue(_graphFixedWidthSpin, Kernel.ConfigOptions.ExcelChartWidth);
+			Utils.SetSpinValue(_graphFixedHeightSpin, Kernel.ConfigOptions.ExcelChartHeight);
+			_usePersistedSizeCheck.Checked = Kernel.ConfigOptions.ExcelChartRefreshUsingPersistedSize;
+
+			EnableGraphControls();
 		}
 
 		private void EnableConfigOptions()
@@ -237,16 +236,18 @@ namespace MineVio
 
 		private void EnableGraphControls()
 		{
-			// Each control group is enabled only while its own mode's radio is checked.
-			_graphRelativeWidthSpin.Enabled = _graphScaleRelativeRadio.Checked;
-			_graphRelativeXLabel.Enabled = _graphRelativeWidthSpin.Enabled;
-			_graphRelativeHeightSpin.Enabled = _graphRelativeWidthSpin.Enabled;
-			_graphRelativePercentLabel.Enabled = _graphRelativeWidthSpin.Enabled;
-            _graphLockAspectCheck.Enabled = _graphRelativeWidthSpin.Enabled;
-			_graphFixedWidthSpin.Enabled = _graphScaleFixedRadio.Checked;
-			_graphFixedXLabel.Enabled = _graphFixedWidthSpin.Enabled;
-			_graphFixedHeightSpin.Enabled = _graphFixedWidthSpin.Enabled;
-			_graphFixedUnitsCombo.Enabled = _graphFixedWidthSpin.Enabled;
+			// Each control group is enabled only while its own mode's radio is checked and its
+			// lock allows it.
+			EnableConfigOptions();
+			_graphRelativeWidthSpin.Enabled &= _graphScaleRelativeRadio.Checked;
+			_graphRelativeHeightSpin.Enabled &= _graphScaleRelativeRadio.Checked;
+			_graphRelativeXLabel.Enabled = _graphRelativeWidthSpin.Enabled && _graphRelativeHeightSpin.Enabled;
+			_graphRelativePercentLabel.Enabled = _graphRelativeWidthSpin.Enabled || _graphRelativeHeightSpin.Enabled;
+            _graphLockAspectCheck.Enabled &= _graphScaleRelativeRadio.Checked;
+			_graphFixedWidthSpin.Enabled &= _graphScaleFixedRadio.Checked;
+			_graphFixedHeightSpin.Enabled &= _graphScaleFixedRadio.Checked;
+			_graphFixedXLabel.Enabled = _graphFixedWidthSpin.Enabled && _graphFixedHeightSpin.Enabled;
+			_graphFixedUnitsCombo.Enabled &= _graphScaleFixedRadio.Checked;
 		}
 
 		/// <summary>
