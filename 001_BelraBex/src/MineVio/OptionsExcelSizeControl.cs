@@ -58,13 +58,13 @@ namespace MineVio
 			try
 			{
 				// If a value fails to load, the error is shown rather than thrown and
-				// EnableConfigOptions is skipped, so every control keeps its designer Enabled
-				// state.
+				// EnableConfigOptions still runs, so locked options stay locked.
 				PopulateConfigOptions();
 			}
 			catch(Exception ex)
 			{
 				BelraBex.Utils.DisplayEVRELOROfficeError(ex.Message);
+				EnableConfigOptions();
 			}
 
 		}
