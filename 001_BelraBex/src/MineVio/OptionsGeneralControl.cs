@@ -498,7 +498,7 @@ namespace MineVio
 				// Valid values for the combobox.
 				case EnumPresentAs.PRESENTAS_CHART:
 				case EnumPresentAs.PRESENTAS_CSV_GRID:
-				case EnumPresentAs.PRESENTAS_DEFAULT:
+				case EnumPresentAs.PRESENTAS_GRID:
 				case EnumPresentAs.PRESENTAS_FLATTENED:
 				case EnumPresentAs.PRESENTAS_GRID_CHART:
 				case EnumPresentAs.PRESENTAS_OUTLINE_MODE:
