@@ -96,7 +96,8 @@ namespace MineVio
             }
 
             // This runs after the values are loaded, so the lock from the configuration decides
-            // the final Enabled state of every control.
+            // the final Enabled state of every control, except that version 9 keeps the web
+            // outline radio disabled.
             EnableConfigOptions();
         }
 
@@ -107,6 +108,10 @@ namespace MineVio
             this._outlineWebPicture.Enabled = this._outlineStyleWebRadio.Enabled;
             this._outlineStyleDesktopRadio.Enabled = this._outlineStyleWebRadio.Enabled;
             this._outlineOfficePicture.Enabled = this._outlineStyleWebRadio.Enabled;
+            if (BelraBex.Utils.OfficeAppVersion == 9f)
+            {
+                this._outlineStyleWebRadio.Enabled = false;
+            }
             this._autoOutlineCheck.Enabled = BelraBex.ConfigOptions.EnableConfigOption("AutoGroup");
             // One configuration key gates all four layout radios and their pictures.
             this._layoutOfficeRadio.Enabled = BelraBex.ConfigOptions.EnableConfigOption("Grid Layout Definition");
