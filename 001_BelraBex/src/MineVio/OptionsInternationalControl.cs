@@ -251,8 +251,8 @@ namespace MineVio
 			_serverTimeZoneCheck.Checked = Kernel.ConfigOptions.ServerTimeZone;
 
 			// Must run last: setting the radio buttons above fires the CheckedChanged handlers,
-			// which enable the combos by selection alone, and the policy checks here then override
-			// that.
+			// which enable the combos by selection and option policy, and the policy checks here
+			// then settle the remaining controls.
 			EnableConfigOptions();
 		}
 
@@ -347,7 +347,7 @@ namespace MineVio
 
 		private void _uiExplicitRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
-			_localeCombo.Enabled = _uiExplicitRadio.Checked;
+			_localeCombo.Enabled = (_uiExplicitRadio.Checked && ConfigOptions.EnableConfigOption("Locale"));
 		}
 		
 		/////////////////////////////////////////////////////////////////////////
@@ -358,8 +358,8 @@ namespace MineVio
 		{
 			// The MUI check applies only to automatic mode, and the locale combo only to explicit
 			// mode.
-			_officeMUIInstalledCheck.Enabled = _excelFormatAutomaticRadio.Checked;
-			_excelFormatLocaleCombo.Enabled = _excelFormatExplicitRadio.Checked;
+			_officeMUIInstalledCheck.Enabled = (_excelFormatAutomaticRadio.Checked && ConfigOptions.EnableConfigOption("Office MUI Installed"));
+			_excelFormatLocaleCombo.Enabled = (_excelFormatExplicitRadio.Checked && ConfigOptions.EnableConfigOption("Excel Format Locale"));
 		}
 
 		#region Component Designer generated code
