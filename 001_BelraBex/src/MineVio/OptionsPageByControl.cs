@@ -80,6 +80,7 @@ namespace MineVio
 			// The refresh radios follow this option, not a refresh-specific one.
 			this._refreshCurrentRadio.Enabled = BelraBex.ConfigOptions.EnableConfigOption ( "Office Chart Show Data Table" );
 			this._refreshListRadio.Enabled = this._refreshCurrentRadio.Enabled;
+			this._refreshAllRadio.Enabled = this._refreshCurrentRadio.Enabled;
 
 			this._keepPlaceholderCheck.Enabled = BelraBex.ConfigOptions.EnableConfigOption ( "Keep Placeholder" );
 		}
