@@ -110,13 +110,13 @@ namespace MineVio
 
         private void MacroCheckedChanged(object sender, System.EventArgs e)
         {
-            _powerPointReportPreExecuteMacroText.Enabled = _powerPointReportPreExecuteMacroCheck.Checked;
-            _powerPointReportPreDisplayMacroText.Enabled = _powerPointReportPreDisplayMacroCheck.Checked;
-            _powerPointReportPostDisplayMacroText.Enabled = _powerPointReportPostDisplayMacroCheck.Checked;
+            _powerPointReportPreExecuteMacroText.Enabled = _powerPointReportPreExecuteMacroCheck.Enabled && _powerPointReportPreExecuteMacroCheck.Checked;
+            _powerPointReportPreDisplayMacroText.Enabled = _powerPointReportPreDisplayMacroCheck.Enabled && _powerPointReportPreDisplayMacroCheck.Checked;
+            _powerPointReportPostDisplayMacroText.Enabled = _powerPointReportPostDisplayMacroCheck.Enabled && _powerPointReportPostDisplayMacroCheck.Checked;
 
-            _powerPointDocumentPreExecuteMacroText.Enabled = _powerPointDocumentPreExecuteMacroCheck.Checked;
-            _powerPointDocumentPreDisplayMacroText.Enabled = _powerPointDocumentPreDisplayMacroCheck.Checked;
-            _powerPointDocumentPostDisplayMacroText.Enabled = _powerPointDocumentPostDisplayMacroCheck.Checked;
+            _powerPointDocumentPreExecuteMacroText.Enabled = _powerPointDocumentPreExecuteMacroCheck.Enabled && _powerPointDocumentPreExecuteMacroCheck.Checked;
+            _powerPointDocumentPreDisplayMacroText.Enabled = _powerPointDocumentPreDisplayMacroCheck.Enabled && _powerPointDocumentPreDisplayMacroCheck.Checked;
+            _powerPointDocumentPostDisplayMacroText.Enabled = _powerPointDocumentPostDisplayMacroCheck.Enabled && _powerPointDocumentPostDisplayMacroCheck.Checked;
         }
 
         #region Component Designer generated code
