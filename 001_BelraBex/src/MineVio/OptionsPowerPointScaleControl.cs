@@ -106,8 +106,9 @@ namespace MineVio
 			BelraBex.Kernel.ConfigOptions.PowerPointChartLockAspectRatio = this._graphLockAspectCheck.Checked;
 			BelraBex.Kernel.ConfigOptions.PowerPointChartWidth = (float)this._graphFixedWidthSpin.Value;
 			BelraBex.Kernel.ConfigOptions.PowerPointChartHeight = (float)this._graphFixedHeightSpin.Value;
-			// Saves the tracked unit field, not the combo text. The field changes only through
-			// AdjustFixedUnits, which runs from the combo's SelectedIndexChanged handler.
+			// Saves the tracked unit field, not the combo text. The field is loaded with the stored
+			// unit and changes through AdjustFixedUnits, which runs from the combo's
+			// SelectedIndexChanged handler.
 			BelraBex.Kernel.ConfigOptions.PowerPointChartFixedSizeUnit = this._graphUnits;
 
 			BelraBex.Kernel.ConfigOptions.PowerPointNonChartScaleOption = (BelraBex.EnumScaleDisplayOption)((this._nonGraphScaleRelativeRadio.Checked == true) ? 1 : 0);
@@ -153,24 +154,26 @@ namespace MineVio
 			else
 				this._graphScaleFixedRadio.Checked = true;
 			
+			this._graphLockAspectCheck.Checked = BelraBex.Kernel.ConfigOptions.PowerPointChartLockAspectRatio;
 			BelraBex.Utils.SetSpinValue(this._graphRelativeWidthSpin, BelraBex.Kernel.ConfigOptions.PowerPointChartWidthRatio);
 			BelraBex.Utils.SetSpinValue(this._graphRelativeHeightSpin, BelraBex.Kernel.ConfigOptions.PowerPointChartHeightRatio);
-			this._graphLockAspectCheck.Checked = BelraBex.Kernel.ConfigOptions.PowerPointChartLockAspectRatio;
+			this._graphUnits = BelraBex.Kernel.ConfigOptions.PowerPointChartFixedSizeUnit;
+			this.SetFixedUnitsComboText(BelraBex.Kernel.ConfigOptions.PowerPointChartFixedSizeUnit, this._graphFixedUnitsCombo);
 			BelraBex.Utils.SetSpinValue(this._graphFixedWidthSpin, BelraBex.Kernel.ConfigOptions.PowerPointChartWidth);
 			BelraBex.Utils.SetSpinValue(this._graphFixedHeightSpin, BelraBex.Kernel.ConfigOptions.PowerPointChartHeight);
-			this.SetFixedUnitsComboText(BelraBex.Kernel.ConfigOptions.PowerPointChartFixedSizeUnit, this._graphFixedUnitsCombo);
 
 			if (BelraBex.Kernel.ConfigOptions.PowerPointNonChartScaleOption == BelraBex.EnumScaleDisplayOption.SCALE_PROPORTIONAL)
 				this._nonGraphScaleRelativeRadio.Checked = true;
 			else
 				this._nonGraphScaleFixedRadio.Checked = true;
 
+			this._nonGraphLockAspectCheck.Checked = BelraBex.Kernel.ConfigOptions.PowerPointNonChartLockAspectRatio;
 			BelraBex.Utils.SetSpinValue(this._nonGraphRelativeWidthSpin, BelraBex.Kernel.ConfigOptions.PowerPointNonChartWidthRatio);
 			BelraBex.Utils.SetSpinValue(this._nonGraphRelativeHeightSpin, BelraBex.Kernel.ConfigOptions.PowerPointNonChartHeightRatio);
-			this._nonGraphLockAspectCheck.Checked = BelraBex.Kernel.ConfigOptions.PowerPointNonChartLockAspectRatio;
+			this._nonGraphUnits = BelraBex.Kernel.ConfigOptions.PowerPointNonChartFixedSizeUnit;
+			this.SetFixedUnitsComboText(BelraBex.Kernel.ConfigOptions.PowerPointNonChartFixedSizeUnit, this._nonGraphFixedUnitsCombo);
 			BelraBex.Utils.SetSpinValue(this._nonGraphFixedWidthSpin, BelraBex.Kernel.ConfigOptions.PowerPointNonChartWidth);
 			BelraBex.Utils.SetSpinValue(this._nonGraphFixedHeightSpin, BelraBex.Kernel.ConfigOptions.PowerPointNonChartHeight);
-			this.SetFixedUnitsComboText(BelraBex.Kernel.ConfigOptions.PowerPointNonChartFixedSizeUnit, this._nonGraphFixedUnitsCombo);
 
 			// A single checkbox drives both the chart and non-chart settings. It shows as checked
 			// if either stored flag is on, and SaveOptions then writes the same state to both.
@@ -182,10 +185,9 @@ namespace MineVio
 
 			// Runs after all values are loaded, since the slide percentage's enabled state depends
 			// on the checkbox's Checked value.
-			this.EnableConfigOptions();
-
 			this.EnableGraphControls();
 			this.EnableNonGraphControls();
+			this.EnableConfigOptions();
 			
 			this._graphRelativeWidthSpin.Minimum = this._graphRelativeHeightSpin.Minimum = BelraBex.Kernel.ConfigOptions.ScaleRatioLimitMinimum;
 			this._graphRelativeWidthSpin.Maximum = this._graphRelativeHeightSpin.Maximum = BelraBex.Kernel.ConfigOptions.ScaleRatioLimitMaximum;
@@ -197,31 +199,32 @@ namespace MineVio
 		private void EnableConfigOptions()
 		{
 			// The relative and fixed radios of a group share one lockable setting. Each dependent
-			// control needs both its group's radios enabled and its own setting unlocked.
+			// control needs its group's radios enabled, its mode's radio checked and its own
+			// setting unlocked.
 			this._graphScaleRelativeRadio.Enabled = BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Scale Option");
 			this._graphScaleFixedRadio.Enabled = this._graphScaleRelativeRadio.Enabled;
-			this._graphRelativeWidthSpin.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Width Ratio") == true);
-			this._graphRelativeHeightSpin.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Height Ratio") == true);
+			this._graphRelativeWidthSpin.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (this._graphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Width Ratio") == true);
+			this._graphRelativeHeightSpin.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (this._graphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Height Ratio") == true);
 			// The "x" label needs both spins enabled. The percent label needs either one.
 			this._graphRelativeXLabel.Enabled = (this._graphRelativeWidthSpin.Enabled == true) && (this._graphRelativeHeightSpin.Enabled == true);
 			this._graphRelativePercentLabel.Enabled = (this._graphRelativeWidthSpin.Enabled == true) || (this._graphRelativeHeightSpin.Enabled == true);
-			this._graphLockAspectCheck.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Lock Aspect Ratio") == true);
-			this._graphFixedWidthSpin.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Width") == true);
-			this._graphFixedHeightSpin.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Height") == true);
+			this._graphLockAspectCheck.Enabled = (this._graphScaleRelativeRadio.Enabled == true) && (this._graphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Lock Aspect Ratio") == true);
+			this._graphFixedWidthSpin.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (this._graphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Width") == true);
+			this._graphFixedHeightSpin.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (this._graphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Height") == true);
 			this._graphFixedXLabel.Enabled = (this._graphFixedWidthSpin.Enabled == true) && (this._graphFixedHeightSpin.Enabled == true);
-			this._graphFixedUnitsCombo.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Fixed Size Unit") == true);
+			this._graphFixedUnitsCombo.Enabled = (this._graphScaleFixedRadio.Enabled == true) && (this._graphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Chart Fixed Size Unit") == true);
 
 			this._nonGraphScaleRelativeRadio.Enabled = BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Scale Option");
 			this._nonGraphScaleFixedRadio.Enabled = this._nonGraphScaleRelativeRadio.Enabled;
-			this._nonGraphRelativeWidthSpin.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Width Ratio") == true);
-			this._nonGraphRelativeHeightSpin.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Height Ratio") == true);
+			this._nonGraphRelativeWidthSpin.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (this._nonGraphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Width Ratio") == true);
+			this._nonGraphRelativeHeightSpin.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (this._nonGraphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Height Ratio") == true);
 			this._nonGraphRelativeXLabel.Enabled = (this._nonGraphRelativeWidthSpin.Enabled == true) && (this._nonGraphRelativeHeightSpin.Enabled == true);
 			this._nonGraphRelativePercentLabel.Enabled = (this._nonGraphRelativeWidthSpin.Enabled == true) || (this._nonGraphRelativeHeightSpin.Enabled == true);
-			this._nonGraphLockAspectCheck.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Lock Aspect Ratio") == true);
-			this._nonGraphFixedWidthSpin.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Width") == true);
-			this._nonGraphFixedHeightSpin.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Graph Height") == true);
+			this._nonGraphLockAspectCheck.Enabled = (this._nonGraphScaleRelativeRadio.Enabled == true) && (this._nonGraphScaleRelativeRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Lock Aspect Ratio") == true);
+			this._nonGraphFixedWidthSpin.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (this._nonGraphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Width") == true);
+			this._nonGraphFixedHeightSpin.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (this._nonGraphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Graph Height") == true);
 			this._nonGraphFixedXLabel.Enabled = (this._nonGraphFixedWidthSpin.Enabled == true) && (this._nonGraphFixedHeightSpin.Enabled == true);
-			this._nonGraphFixedUnitsCombo.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Fixed Size Unit") == true);
+			this._nonGraphFixedUnitsCombo.Enabled = (this._nonGraphScaleFixedRadio.Enabled == true) && (this._nonGraphScaleFixedRadio.Checked == true) && (BelraBex.ConfigOptions.EnableConfigOption("PowerPoint Non-Chart Fixed Size Unit") == true);
 
 			// The shared controls are enabled when either the chart or the non-chart setting is
 			// unlocked.
@@ -430,17 +433,20 @@ namespace MineVio
         private void _graphScaleRelativeRadio_CheckedChanged(object sender, EventArgs e)
         {
 			this.EnableGraphControls();
+			this.EnableConfigOptions();
 		}
 
         private void _nonGraphScaleRelativeRadio_CheckedChanged(object sender, EventArgs e)
         {
 			this.EnableNonGraphControls();
+			this.EnableConfigOptions();
 		}
 
         private void _dontExceedSlideCheck_CheckedChanged(object sender, EventArgs e)
         {
 			this._dontExceedSlideSpin.Enabled = this._dontExceedSlideCheck.Checked;
 			this._dontExceedSlideLabel.Enabled = this._dontExceedSlideSpin.Enabled;
+			this.EnableConfigOptions();
 		}
 
         private void _graphFixedUnitsCombo_SelectedIndexChanged(object sender, EventArgs e)
