@@ -156,7 +156,7 @@ namespace MineVio
 		private void _reusePromptCheck_CheckedChanged(object sender, EventArgs e)
 		{
 			// Keeps share locked whenever reuse is checked.
-			_sharePromptCheck.Enabled = !_reusePromptCheck.Checked;
+			_sharePromptCheck.Enabled = !_reusePromptCheck.Checked && BelraBex.ConfigOptions.EnableConfigOption("Share Prompt Answers");
 		}
 
 		private void InitializeComponent()
