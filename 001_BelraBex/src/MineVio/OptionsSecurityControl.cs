@@ -144,8 +144,8 @@ namespace MineVio
 		{
 			// Only Enabled changes here, so unchecking Persist Layout leaves the dependants'
 			// Checked values as they were. SaveOptions still writes them.
-			_persistLoginIDCheck.Enabled = _persistLayoutCheck.Checked;
-			_lockPersistenceCheck.Enabled = _persistLayoutCheck.Checked;
+			_persistLoginIDCheck.Enabled = _persistLayoutCheck.Checked && BelraBex.ConfigOptions.EnableConfigOption("Persist Login ID");
+			_lockPersistenceCheck.Enabled = _persistLayoutCheck.Checked && BelraBex.ConfigOptions.EnableConfigOption("Lock Persistence");
 		}
 		#endregion
 
