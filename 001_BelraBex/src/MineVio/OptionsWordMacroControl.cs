@@ -120,9 +120,9 @@ namespace MineVio
             
             _wordMacroCancelOnErrorCheck.Checked = Kernel.ConfigOptions.WordMacroCancelOnError;
 
-            // Setting Checked above raises MacroCheckedChanged, which enables text boxes from
-            // Checked alone. This call must come last so the administrator locks are applied
-            // again.
+            // Setting Checked above raises MacroCheckedChanged, which may run before the locks
+            // are set on the check boxes. This call must come last so the administrator locks
+            // are applied again.
             EnableConfigOptions();
         }
 
@@ -155,17 +155,18 @@ namespace MineVio
 
         /// <summary>
         /// All six macro check boxes share this handler, and it refreshes every text box, not only
-        /// the sender's. It looks at Checked only, and the cancel-on-error box is not wired to it.
+        /// the sender's. It looks at Enabled and Checked, and the cancel-on-error box is not wired
+        /// to it.
         /// </summary>
         private void MacroCheckedChanged(object sender, EventArgs e)
         {
-            _wordReportPreExecuteMacroText.Enabled = _wordReportPreExecuteMacroCheck.Checked;
-            _wordReportPreDisplayMacroText.Enabled = _wordReportPreDisplayMacroCheck.Checked;
-            _wordReportPostDisplayMacroText.Enabled = _wordReportPostDisplayMacroCheck.Checked;
+            _wordReportPreExecuteMacroText.Enabled = _wordReportPreExecuteMacroCheck.Enabled && _wordReportPreExecuteMacroCheck.Checked;
+            _wordReportPreDisplayMacroText.Enabled = _wordReportPreDisplayMacroCheck.Enabled && _wordReportPreDisplayMacroCheck.Checked;
+            _wordReportPostDisplayMacroText.Enabled = _wordReportPostDisplayMacroCheck.Enabled && _wordReportPostDisplayMacroCheck.Checked;
 
-            _wordDocumentPreExecuteMacroText.Enabled = _wordDocumentPreExecuteMacroCheck.Checked;
-            _wordDocumentPreDisplayMacroText.Enabled = _wordDocumentPreDisplayMacroCheck.Checked;
-            _wordDocumentPostDisplayMacroText.Enabled = _wordDocumentPostDisplayMacroCheck.Checked;
+            _wordDocumentPreExecuteMacroText.Enabled = _wordDocumentPreExecuteMacroCheck.Enabled && _wordDocumentPreExecuteMacroCheck.Checked;
+            _wordDocumentPreDisplayMacroText.Enabled = _wordDocumentPreDisplayMacroCheck.Enabled && _wordDocumentPreDisplayMacroCheck.Checked;
+            _wordDocumentPostDisplayMacroText.Enabled = _wordDocumentPostDisplayMacroCheck.Enabled && _wordDocumentPostDisplayMacroCheck.Checked;
         }
 
         #endregion
