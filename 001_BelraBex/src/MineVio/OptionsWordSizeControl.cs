@@ -122,7 +122,7 @@ namespace MineVio
 			this._wordDisplayRowsSpin.Minimum = BelraBex.Kernel.ConfigOptions.WordDisplayRowMinimum;
 			this._wordDisplayRowsSpin.Maximum = BelraBex.Kernel.ConfigOptions.WordDisplayRowMaximum;
 			this._wordDisplayColumnsSpin.Minimum = BelraBex.Kernel.ConfigOptions.WordDisplayColumnMinimum;
-			this._wordDisplayColumnsSpin.Maximum = BelraBex.Kernel.ConfigOptions.WordResultColumnLimitMaximum;
+			this._wordDisplayColumnsSpin.Maximum = BelraBex.Kernel.ConfigOptions.WordDisplayColumnMaximum;
 			this._wordFlashHeightSpin.Minimum = BelraBex.Kernel.ConfigOptions.WordFlashSizeLimitMinimum;
 			this._wordFlashHeightSpin.Maximum = BelraBex.Kernel.ConfigOptions.WordFlashSizeLimitMaximum;
 			this._wordFlashWidthSpin.Minimum = BelraBex.Kernel.ConfigOptions.WordFlashSizeLimitMinimum;
