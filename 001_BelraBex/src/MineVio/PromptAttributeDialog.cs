@@ -387,7 +387,21 @@ namespace MineVio
 			catch (System.Exception ex)
 			{
 				Utils.DisplayEVRELOROfficeError(ex.Message);
+				if (this.Visible)
+				{
+					this.Invoke(new MethodInvoker(RestoreControlsAfterFailedLoad));
+				}
 			}
+		}
+
+		/// <summary>
+		/// Runs on the UI thread when a background load fails. It re-enables Cancel and restores
+		/// the cursor without initializing the expression controls.
+		/// </summary>
+		private void RestoreControlsAfterFailedLoad()
+		{
+			EnableControls(true);
+			this.Cursor = _cursor;
 		}
 
 		private void LoadFormAsyncFromHierarchy(Object param)
@@ -411,6 +425,10 @@ namespace MineVio
 			catch (System.Exception ex)
 			{
 				Utils.DisplayEVRELOROfficeError(ex.Message);
+				if (this.Visible)
+				{
+					this.Invoke(new MethodInvoker(RestoreControlsAfterFailedLoad));
+				}
 			}
 
 		}
