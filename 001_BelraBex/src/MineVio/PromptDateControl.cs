@@ -153,14 +153,19 @@ namespace MineVio
 
 		public bool ValidateAnswer()
 		{
-			// The time is added only when it is shown and fixed. This always returns true, after
-			// the answer XML has been built from the new text.
-			_prompt.DateTimePrompt.Answer = _dateTimePicker.Text;
-			if (_prompt.DateTimePrompt.ShowTime
+			// The picker text is used only in static mode, and the time is added only when it is
+			// shown and fixed. This always returns true, after the answer XML has been built.
+			if (_prompt.DateTimePrompt.IsStaticDate
 				&& !_prompt.DateTimePrompt.IsDynamicHour
 				&& !_prompt.DateTimePrompt.IsDynamicMinute)
 			{
-				_prompt.DateTimePrompt.Answer += " " + _timePicker.Value.ToLongTimeString();
+				_prompt.DateTimePrompt.Answer = _dateTimePicker.Text;
+				if (_prompt.DateTimePrompt.ShowTime
+					&& !_prompt.DateTimePrompt.IsDynamicHour
+					&& !_prompt.DateTimePrompt.IsDynamicMinute)
+				{
+					_prompt.DateTimePrompt.Answer += " " + _timePicker.Value.ToLongTimeString();
+				}
 			}
 
             _prompt.DateTimePrompt.FormulateAnswerXML();
