@@ -324,6 +324,7 @@ namespace MineVio
 				if(defaultHour > 11)
 				{
 					_amPmComboBox.SelectedIndex = 1;
+					_prompt.DateTimePrompt.IsHourPM = true;
 					if(defaultHour > 12)
 					{
 						defaultHour = defaultHour - 12;
