@@ -53,6 +53,7 @@ namespace MineVio
 		private DelegateUploadElements _uploadInitialElementsDelegate;
 		private DelegateUploadElements _uploadElementsDelegate;
 		private DelegateUploadElements _uploadSearchElementsDelegate;
+		private delegate void DelegateFetchError(string message);
 
 		internal PromptElementBrowseDialog()
 		{
@@ -222,10 +223,8 @@ namespace MineVio
 
 		private void OKButton_Click(object sender, System.EventArgs e)
 		{
-			// The stored answer is cleared before the single-select check, so rejecting several
-			// selections still leaves the prompt answer empty.
-			_attributeAnswer.SelectedElements.Clear();
-
+			// The stored answer is cleared only after the single-select check, so rejecting several
+			// selections keeps the earlier prompt answer.
 			if (!MultiSelect)
 			{
 				if (_selectedListBox.Items.Count > 1) 
@@ -236,6 +235,8 @@ namespace MineVio
 				}
 			}
 				
+			_attributeAnswer.SelectedElements.Clear();
+
 			//Get the selected listbox items and build the answer data structures
 			for (int i = 0; i < _selectedListBox.Items.Count; i++)
 			{
@@ -549,7 +550,7 @@ namespace MineVio
 
 			// Previous is only turned on when a page before the current one exists, but it is
 			// always turned off on disable.
-			if (_fetchCount > 0)
+			if (_fetchCount > 0 || !enable)
 				_previousButton.Enabled = enable;
 		}
 
@@ -1126,8 +1127,18 @@ namespace MineVio
 			}
 			catch (Exception error)
 			{
-				Utils.DisplayEVRELOROfficeError(error.Message);
+				if(Visible)
+				{
+					Invoke(new DelegateFetchError(RestoreAfterFetchError), new object[] { error.Message });
+				}
 			}
+		}
+
+		private void RestoreAfterFetchError(string message)
+		{
+			EnableControls(true);
+			Cursor = _cursor;
+			Utils.DisplayEVRELOROfficeError(message);
 		}
 	
 		internal void SearchElementsAsync(object param)
@@ -1157,7 +1168,10 @@ namespace MineVio
 			}
 			catch (Exception error)
 			{
-				Utils.DisplayEVRELOROfficeError(error.Message);
+				if(Visible)
+				{
+					Invoke(new DelegateFetchError(RestoreAfterFetchError), new object[] { error.Message });
+				}
 			}
 		}
 
