@@ -127,6 +127,9 @@ namespace MineVio
          _fixedControls = Controls.Count;
          _lastLabel = null;
          _promptNumber = 1;
+         _selectedPromptControl = -1;
+         _summaryControl = -1;
+         _numberOfPrompts = 0;
       }
       
       internal void AddSummary()
@@ -527,7 +530,7 @@ namespace MineVio
                {
                   /* Are you kidding me?  I have to call System.Windows.Form.Control::set_Top
                    * manually rather than getting it for  free by anchoring? */
-                  topValue = this.Top + this.AutoScrollPosition.Y + _top;
+                  topValue = this.AutoScrollPosition.Y + _top;
                }
       
                // Both controls of a pair share the same top.
