@@ -539,8 +539,7 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
         // recomputes the enum using the new function's mapping.
         SetDefaultOperator(functionType, _opFunctionType);
 
-        // This handler checks MetricAnswer for null before writing to it, but the other handlers
-        // write to it without checking.
+        // MetricAnswer may be null, so every handler checks it before writing to it.
         if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
         {
             switch (_functionCombo.SelectedIndex)
@@ -578,7 +577,8 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
             _value2.Visible = true;
             // NodeCount is 3 when both value boxes are shown and 2 otherwise, including for the
             // null and not-null operators.
-            _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 3;
+            if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+                _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 3;
         }
         else if (selectedItem.StartsWith(BelraBex.Utils.GetEVRELOROfficeString("MOZ_PROMPT_OPERATION_NULL")) ||
             selectedItem.StartsWith(BelraBex.Utils.GetEVRELOROfficeString("MOZ_PROMPT_OPERATION_NOT_NULL")))
@@ -588,7 +588,8 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
             _value1.Visible = false;
             _valueLabel2.Visible = false;
             _value2.Visible = false;
-            _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 2;
+            if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+                _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 2;
         }
         else
         {
@@ -599,13 +600,15 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
             _value1.Visible = true;
             _valueLabel2.Visible = false;
             _value2.Visible = false;
-            _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 2;
+            if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+                _prompt.MetricExpressionPrompt.MetricAnswer.NodeCount = 2;
         }
 
         // The enum depends on both combos, so it is stored here and reapplied if the function
         // changes later.
         _opFunctionType = GetFunctionCode();
-        _prompt.MetricExpressionPrompt.MetricAnswer.Operator = GetFunctionCode();
+        if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+            _prompt.MetricExpressionPrompt.MetricAnswer.Operator = GetFunctionCode();
 
         EnableOkButton();
     }
@@ -613,21 +616,24 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
     private void _metricCombo_SelectedIndexChanged(object sender, System.EventArgs e)
     {
         BelraBex.PromptObjectInfo objMetricExpression = (BelraBex.PromptObjectInfo)_metricCombo.SelectedItem;
-        _prompt.MetricExpressionPrompt.MetricAnswer.Metric = objMetricExpression;
+        if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+            _prompt.MetricExpressionPrompt.MetricAnswer.Metric = objMetricExpression;
 
         EnableOkButton();
     }
 
     private void _value1_TextChanged(object sender, System.EventArgs e)
     {
-        _prompt.MetricExpressionPrompt.MetricAnswer.AnswerValue1 = _value1.Text;
+        if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+            _prompt.MetricExpressionPrompt.MetricAnswer.AnswerValue1 = _value1.Text;
 
         EnableOkButton();
     }
 
     private void _value2_TextChanged(object sender, System.EventArgs e)
     {
-        _prompt.MetricExpressionPrompt.MetricAnswer.AnswerValue2 = _value2.Text;
+        if (_prompt.MetricExpressionPrompt.MetricAnswer != null)
+            _prompt.MetricExpressionPrompt.MetricAnswer.AnswerValue2 = _value2.Text;
 
         EnableOkButton();
     }
@@ -688,7 +694,7 @@ internal class PromptMetricExpressionControl : System.Windows.Forms.UserControl
         DialogResult result = dialog.ShowDialog();
         // Only the output level and its attributes are copied back. If the user cancels, the
         // answer is left unchanged.
-        if (result == DialogResult.OK)
+        if (result == DialogResult.OK && _prompt.MetricExpressionPrompt.MetricAnswer != null)
         {
             _prompt.MetricExpressionPrompt.MetricAnswer.OutputLevel = dialog.MetricAnswer.OutputLevel;
             _prompt.MetricExpressionPrompt.MetricAnswer.Attributes = dialog.MetricAnswer.Attributes;
