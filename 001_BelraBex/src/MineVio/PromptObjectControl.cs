@@ -1520,8 +1520,8 @@ namespace MineVio
             _unselectedButton.Enabled = enable;
             _moveUpButton.Enabled = enable;
             _moveDownButton.Enabled = enable;
-            _selectedAllButton.Enabled = enable;
-            _unselectedAllButton.Enabled = enable;
+            _selectedAllButton.Enabled = enable && _availableListBox.MultiSelect;
+            _unselectedAllButton.Enabled = enable && _availableListBox.MultiSelect;
             _availableListBox.Enabled = enable;
             _selectedListBox.Enabled = enable;
             if (enable)
@@ -1558,6 +1558,10 @@ namespace MineVio
             catch (System.Exception e)
             {
                 Utils.DisplayEVRELOROfficeError(e.Message);
+                if (Visible)
+                {
+                    Invoke(_uploadInitialElementsDelegate, new object[1]);
+                }
             }
         }
 
@@ -1615,6 +1619,14 @@ namespace MineVio
             catch (System.Exception e)
             {
                 Utils.DisplayEVRELOROfficeError(ParentForm, e.Message);
+                if (Visible)
+                {
+                    Invoke(new MethodInvoker(delegate
+                    {
+                        EnableControls(true);
+                        ParentForm.Cursor = _cursor;
+                    }));
+                }
             }
         }
 
@@ -1652,6 +1664,14 @@ namespace MineVio
             catch (System.Exception e)
             {
                 Utils.DisplayEVRELOROfficeError(e.Message);
+                if (Visible)
+                {
+                    Invoke(new MethodInvoker(delegate
+                    {
+                        EnableControls(true);
+                        ParentForm.Cursor = _cursor;
+                    }));
+                }
             }
         }
 
