@@ -289,7 +289,7 @@ namespace MineVio
 					answer.SelectedElements = _selectedElements;
 				}
 
-				if ( answer.Operator == BelraBex.EnumMOIOperatorType.MOIOperatorTypeBetween )
+				if ( answer.Operator == BelraBex.EnumMOIOperatorType.MOIOperatorTypeBetween  ||  answer.Operator == BelraBex.EnumMOIOperatorType.MOIOperatorTypeNotBetween )
 				{
 					answer.AnswerValue2 = _valueTextBox2.Text;
 				}
@@ -311,7 +311,7 @@ namespace MineVio
 			{
 				opCode = BelraBex.EnumMOIOperatorType.MOIOperatorTypeEqual;
 			}
-			else if ( _operatorLabel.Text == BelraBex.Utils.GetEVRELOROfficeString( "MOZ_PROMPT_OPERATION_NOT_EXACTLY" ) )
+			else if ( _operatorLabel.Text == BelraBex.Utils.GetEVRELOROfficeString( "MOZ_PROMPT_OPERATION_NOT_EXACTLY" )  ||  _operatorLabel.Text == BelraBex.Utils.GetEVRELOROfficeString( "MOZ_PROMPT_OPERATION_DIFFERENT" ) )
 			{
 				opCode = BelraBex.EnumMOIOperatorType.MOIOperatorTypeNotEqual;
 			}
