@@ -376,7 +376,7 @@ namespace MineVio
 			// Height 24 fits inside the 30-pixel row pitch used for all vertical shifts.
 			lineControl.Size = new System.Drawing.Size(Size.Width - 2, 24);
 			// The prefix in this name is what the popup uses to pick the group.
-			lineControl.Name = "_includingControl" + (_includingControls.Count + 1);
+			lineControl.Name = "_includingControl" + System.Guid.NewGuid().ToString("N");
 			Controls.Add(lineControl);
 			lineControl.SAPExpressionPromptControl = this;
 			lineControl.ContextMenu = _popupLine;
@@ -411,7 +411,7 @@ namespace MineVio
 			lineControl.Location = new System.Drawing.Point(labelPoint.X, labelPoint.Y);
 
 			lineControl.Size = new System.Drawing.Size(Size.Width - 2, 24);
-			lineControl.Name = "_excludingControl" + (_excludingControls.Count + 1);
+			lineControl.Name = "_excludingControl" + System.Guid.NewGuid().ToString("N");
 			Controls.Add(lineControl);
 			lineControl.SAPExpressionPromptControl = this;
 			lineControl.Prompt = _prompt;
@@ -516,7 +516,7 @@ namespace MineVio
 				if (attrAnswer != null)
 				{
 					count = _prompt.SAPExpressionPrompt.IncludingAttributeAnswers.Count;
-					if (count < i)
+					if (i < count)
 					{
 						_prompt.SAPExpressionPrompt.IncludingAttributeAnswers.Item(i).Attribute = attrAnswer.Attribute;
 						_prompt.SAPExpressionPrompt.IncludingAttributeAnswers.Item(i).Operator = attrAnswer.Operator;
@@ -542,7 +542,7 @@ namespace MineVio
 				if (attrAnswer != null)
 				{
 					count = _prompt.SAPExpressionPrompt.ExcludingAttributeAnswers.Count;
-					if (count < i)
+					if (i < count)
 					{
 						_prompt.SAPExpressionPrompt.ExcludingAttributeAnswers.Item(i).Attribute = attrAnswer.Attribute;
 						_prompt.SAPExpressionPrompt.ExcludingAttributeAnswers.Item(i).Operator = attrAnswer.Operator;
