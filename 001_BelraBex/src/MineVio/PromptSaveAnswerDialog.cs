@@ -83,12 +83,24 @@ namespace MineVio
 		internal void DeleteAnswerAsync(Object param) 
 		{
 			SavedPromptAnswer answer = null;
+			bool success = false;
 			try
 			{
 				ThreadParameters threadParams = (ThreadParameters)param;
 				answer = (SavedPromptAnswer)threadParams.Parameters[0];
 
-				bool success = answer.Delete();
+				success = answer.Delete();
+			}
+			catch (Exception e)
+			{
+				String message = e.Message;
+				if (this.Visible)
+				{
+					this.Invoke(new MethodInvoker(delegate { Utils.DisplayEVRELOROfficeError(this, message); }));
+				}
+			}
+			finally
+			{
 				Object[] invokeParams = {answer, success, true};
 
 				if (this.Visible)
@@ -97,10 +109,6 @@ namespace MineVio
 					// thread. Nothing is invoked once the dialog is hidden.
 					this.Invoke(_updateAnswerListDelegate, invokeParams);
 				}
-			}
-			catch (Exception e)
-			{
-				Utils.DisplayEVRELOROfficeError(this, e.Message);
 			}
 		}
 
@@ -163,7 +171,11 @@ namespace MineVio
 			}
 			catch (Exception e)
 			{
-				Utils.DisplayEVRELOROfficeError(this, e.Message);
+				String message = e.Message;
+				if (this.Visible)
+				{
+					this.Invoke(new MethodInvoker(delegate { Utils.DisplayEVRELOROfficeError(this, message); }));
+				}
 			}
 			finally
 			{
