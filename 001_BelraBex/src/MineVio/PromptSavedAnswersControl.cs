@@ -237,11 +237,29 @@ namespace MineVio
                 {
                     Invoke(_uploadNewPromptAnswerDelegate);
                 }
+                else
+                {
+                    Invoke(new DelegateVoid(FinishAnswerLoad));
+                }
             }
             catch(Exception exception)
             {
-                BelraBex.Utils.DisplayEVRELOROfficeError(ParentForm, exception.Message);
+                string message = exception.Message;
+                if (IsHandleCreated)
+                {
+                    Invoke((MethodInvoker)delegate
+                    {
+                        BelraBex.Utils.DisplayEVRELOROfficeError(ParentForm, message);
+                        FinishAnswerLoad();
+                    });
+                }
             }
+		}
+
+		private void FinishAnswerLoad()
+		{
+			_answerLoaded = true;
+			EnableAndResetCursor();
 		}
 
 		private void EnableAndResetCursor()
