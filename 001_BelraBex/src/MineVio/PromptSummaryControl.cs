@@ -18,6 +18,7 @@ namespace MineVio
         private System.Windows.Forms.PictureBox _headerpictureBox;
         private System.Windows.Forms.Panel _summaryPanel;
         private System.Windows.Forms.Label _summaryLabel;
+        private Font _summaryBaseFont = null;
 
         internal PromptSummaryControl()
         {
@@ -36,7 +37,9 @@ namespace MineVio
                     _summaryLabel.ForeColor = SystemColors.ControlText;
                     // Web style enlarges the header text by 2 points, keeping its font name and
                     // style.
-                    _summaryLabel.Font =  new Font(_summaryLabel.Font.Name, (_summaryLabel.Font.Size + 2), _summaryLabel.Font.Style);
+                    if ( _summaryBaseFont == null )
+                        _summaryBaseFont = _summaryLabel.Font;
+                    _summaryLabel.Font =  new Font(_summaryBaseFont.Name, (_summaryBaseFont.Size + 2), _summaryBaseFont.Style);
                     _summaryPanel.BorderStyle = System.Windows.Forms.BorderStyle.None;
                 }
 
