@@ -50,7 +50,9 @@ namespace MineVio
         /// </summary>
         void _propertyGrid_PropertyValueChanged(object sender, PropertyValueChangedEventArgs e)
         {
-            ReportProperties reportProperties = (ReportProperties)_propertyGrid.SelectedObject;
+            ReportProperties reportProperties = _propertyGrid.SelectedObject as ReportProperties;
+            if (reportProperties == null)
+                return;
 
             // Check if user has selected any invalid categories
             // If any invalid category has been selected then the categories are changed to empty 
