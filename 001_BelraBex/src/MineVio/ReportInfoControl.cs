@@ -645,7 +645,7 @@ namespace MineVio
 							applicationAssistant.DeleteLocations(reports, false);
 						}
 					}
-					else
+					else if ( ok )
 					{
 						// When no clear is needed, only the persisted info is removed, and the
 						// report is saved again below.
