@@ -57,7 +57,7 @@ namespace MineVio
 			int x = BelraBex.ConfigOptions.ReportListDialogX;
 			int y = BelraBex.ConfigOptions.ReportListDialogY;
 			int width = BelraBex.ConfigOptions.ReportListDialogWidth;
-			int height = BelraBex.ConfigOptions.ReportListDialogHeight - 20;
+			int height = BelraBex.ConfigOptions.ReportListDialogHeight;
 			this.Location = new System.Drawing.Point(x >= 0 ? x : 0, y >= 0 ? y : 0);
 			this.Size = new System.Drawing.Size(width <= this.MinimumSize.Width ? this.MinimumSize.Width : width, height <= this.MinimumSize.Height ? this.MinimumSize.Height : height);
 			this.TopMost = BelraBex.ConfigOptions.AlwaysOnTop;
