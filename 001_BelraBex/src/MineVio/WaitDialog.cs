@@ -119,10 +119,10 @@ namespace MineVio
 			{
 				_percentDoneLabel.Visible = true;
 				_percentDoneProgress.Visible = true;
-				// The minimum sits one below minValue so that minValue itself already counts as
-				// progress. For example, minValue 1 and maxValue 4 give a range of 0 to 4, so a
-				// value of 2 shows 50%.
-				_percentDoneProgress.Minimum = minValue - 1;
+				// The minimum sits one below minValue, but never below zero, so that minValue itself
+				// already counts as progress. For example, minValue 1 and maxValue 4 give a range of
+				// 0 to 4, so a value of 2 shows 50%.
+				_percentDoneProgress.Minimum = Math.Max(minValue - 1, 0);
 				_percentDoneProgress.Maximum = maxValue;
 				_percentDoneLabel.Text = "0%";
 			}
