@@ -214,17 +214,19 @@ namespace MineVio {
         }
         /// <summary>
         /// Each combo is set by its text, which selects the matching item and fires its
-        /// SelectedIndexChanged handler. For the units combos, this is what sets the unit fields
-        /// and the spin limits. A unit or reference value outside the known set leaves the combo's
-        /// text unchanged.
+        /// SelectedIndexChanged handler. For the units combos, this is what sets the spin limits,
+        /// so each unit field is loaded first and each offset after its unit. A unit or reference
+        /// value outside the known set leaves the combo's text unchanged.
         /// </summary>
         internal void PopulateConfigOptions()
         {
-            Utils.SetSpinValue(_horizontalPositionSpin, Kernel.ConfigOptions.PowerPointPositionHorizontalOffset);
+            _horizontalUnits = Kernel.ConfigOptions.PowerPointPositionHorizontalOffsetSizeUnit;
             SetFixedUnitsComboText(Kernel.ConfigOptions.PowerPointPositionHorizontalOffsetSizeUnit, _horizontalPositionUnitsCombo);
+            Utils.SetSpinValue(_horizontalPositionSpin, Kernel.ConfigOptions.PowerPointPositionHorizontalOffset);
             SetReferencePositionComboText(Kernel.ConfigOptions.PowerPointPositionHorizontalFrom, _horizontalPositionReferencePointCombo);
-            Utils.SetSpinValue(_verticalPositionSpin, Kernel.ConfigOptions.PowerPointPositionVerticalOffset);
+            _verticalUnits = Kernel.ConfigOptions.PowerPointPositionVerticalOffsetSizeUnit;
             SetFixedUnitsComboText(Kernel.ConfigOptions.PowerPointPositionVerticalOffsetSizeUnit, _verticalPositionUnitsCombo);
+            Utils.SetSpinValue(_verticalPositionSpin, Kernel.ConfigOptions.PowerPointPositionVerticalOffset);
             SetReferencePositionComboText(Kernel.ConfigOptions.PowerPointPositionVerticalFrom, _verticalPositionReferencePointCombo);
             _centerOnSlideCheck.Checked = Kernel.ConfigOptions.PowerPointPositionCenterOnSlide;
             _usePersistedPositionCheck.Checked = Kernel.ConfigOptions.PowerPointPositionRefreshUsingPersistedLocation;
@@ -295,9 +297,9 @@ namespace MineVio {
             _verticalPositionReferencePointCombo.Enabled = _horizontalPositionSpin.Enabled;
         }
         /// <summary>
-        /// Runs whenever a units combo's selection changes. It is the only place that assigns
-        /// _horizontalUnits and _verticalUnits, so SaveOptions writes whatever unit this last
-        /// recorded.
+        /// Runs whenever a units combo's selection changes. Apart from loading, it is the only
+        /// place that assigns _horizontalUnits and _verticalUnits, so SaveOptions writes whatever
+        /// unit this last recorded.
         /// </summary>
         private void AdjustFixedUnits(ref EnumScaleFixedSizeUnit fixedUnits, ComboBox unitsCombo, ref NumericUpDown positionSpin)
         {
@@ -374,6 +376,7 @@ namespace MineVio {
         private void _centerOnSlideCheck_CheckedChanged(object sender, System.EventArgs e)
         {
             EnablePositionControls();
+            EnableConfigOptions();
         }
         /// <summary>
         /// Keeps the two reference points on the same corner. When neither combo shows the center,
