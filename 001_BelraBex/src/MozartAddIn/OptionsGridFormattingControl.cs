@@ -113,9 +113,9 @@ namespace MozartAddIn
 			_applyFormatAlignmentCheck.Checked = Kernel.ConfigOptions.GridFormatAlignment;
 			_applyDateSemanticsCheck.Checked = Kernel.ConfigOptions.ApplyDateTimeFormatting;
 			_defaultDateFormatText.Text = Kernel.ConfigOptions.DefaultDateFormat;
-			// This runs last because it reads the Checked values set above. Setting Checked also
-			// fires the CheckedChanged handlers, which set Enabled without the EnableConfigOption
-			// restrictions, so this call reapplies them.
+			// This runs last because it reads the Checked values set above. The refresh check's
+			// Enabled value set above ignores the EnableConfigOption restrictions, so this call
+			// reapplies them.
 			EnableConfigOptions();
 		}
 
@@ -163,14 +163,18 @@ namespace MozartAddIn
 			// The date check's Enabled value must be set first, because the label reads it here.
 			_defaultDateFormatLabel.Enabled = _applyDateSemanticsCheck.Checked	&& _applyDateSemanticsCheck.Enabled;
 			_defaultDateFormatText.Enabled = _defaultDateFormatLabel.Enabled;
+			// Reapply the EnableConfigOption restrictions to the states set above.
+			EnableConfigOptions();
 		}
 
 		/// <summary>
-		/// The date format fields stay disabled whenever the date check is unticked or disabled.
+		/// The date format fields stay disabled whenever the date check is unticked or disabled, or
+		/// the Default Date Format option is not allowed.
 		/// </summary>
 		private void _applyDateSemanticsCheck_CheckedChanged(object sender, System.EventArgs e)
 		{
-			_defaultDateFormatLabel.Enabled = _applyDateSemanticsCheck.Checked && _applyDateSemanticsCheck.Enabled;
+			_defaultDateFormatLabel.Enabled = _applyDateSemanticsCheck.Checked && _applyDateSemanticsCheck.Enabled &&
+				ConfigOptions.EnableConfigOption("Default Date Format");
 			_defaultDateFormatText.Enabled = _defaultDateFormatLabel.Enabled;
 		}
 
