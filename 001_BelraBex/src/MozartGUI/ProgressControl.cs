@@ -65,7 +65,7 @@ namespace MozartGUI
 
 		private void UpdatePoint()
 		{
-			if (_pictures.Length < 1)
+			if (_pictures == null || _pictures.Length < 1)
 				return;
 
 			// If the pointIndex is too large or small, reset it
@@ -81,6 +81,12 @@ namespace MozartGUI
 		{
 			// Clear the PictureBox array
 			this.Controls.Clear();
+			if (_pictures != null)
+			{
+				foreach (PictureBox picture in _pictures)
+					picture.Dispose();
+				_pictures = null;
+			}
 			
 			// Exit if we have no pictures to use
 			if (numPictures < 1 || _ticks < _waitTicks)
