@@ -313,8 +313,14 @@ namespace OfficeAdapters.AdapterDisplay
 							// Alerts are switched off so Excel does not ask the user to confirm
 							// each sheet deletion; they are switched back on after each sheet.
 							_workbook.Application.DisplayAlerts = false;
-							worksheet.Delete();
-							_workbook.Application.DisplayAlerts = true;
+							try
+							{
+								worksheet.Delete();
+							}
+							finally
+							{
+								_workbook.Application.DisplayAlerts = true;
+							}
 						}
 
 						if(!ClearShapes(_peToProcess, rsLoc))	
@@ -567,10 +573,10 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				int count = _workbook.Charts.Count;
 				chart = null;
-				for( int i = 0; i < count; i++ )
+				for( int i = 1; i <= count; i++ )
 				{
-                    // Workbook.Charts holds only chart sheets; if the loop ends without a match,
-                    // chart still holds the last sheet read and that one is deleted.
+                    // Workbook.Charts holds only chart sheets and is 1-based; if the loop ends
+                    // without a match, chart is left null and nothing is deleted.
                     chart = (Microsoft.Office.Interop.Excel.Chart)_workbook.Charts[i];
 					string chartName = chart.Name;
 					// Uses Contains, so a saved name that is part of a longer chart name also
@@ -579,6 +585,7 @@ namespace OfficeAdapters.AdapterDisplay
 					{
 						break; // found it!
 					}
+					chart = null;
 				}
 				if( _embedded && chart != null )
 				{
@@ -604,8 +611,8 @@ namespace OfficeAdapters.AdapterDisplay
 
                 Microsoft.Office.Interop.Excel.ChartObjects chartObjects = (Microsoft.Office.Interop.Excel.ChartObjects)worksheet.ChartObjects(missing);
                 int count = chartObjects.Count;
-                // ChartObjects is 1-based here. If no name matches, chartObject keeps the last
-                // item read, and its position is copied and it is deleted.
+                // ChartObjects is 1-based here. If no name matches, chartObject is left null
+                // and nothing is copied or deleted.
                 for (int i = 1; i <= count; i++)
                 {
                     chartObject = (Microsoft.Office.Interop.Excel.ChartObject)chartObjects.Item(i);
@@ -614,6 +621,7 @@ namespace OfficeAdapters.AdapterDisplay
                     {
                         break; // found it!
                     } // end if
+                    chartObject = null;
                 } // end for
 
                 if (presentExcel != null && chartObject != null) // incorporate starting position and dimensions.
@@ -1042,12 +1050,14 @@ namespace OfficeAdapters.AdapterDisplay
                     } //if
                     char[] delimChart = { ':' };
                     string[] chartSplitName = chartName.Split(delimChart);
-                    // Expects the chart name to hold at least one ':'; a name without one,
-                    // including the fallback text set when the name can't be read, throws here and
-                    // the catch stops the whole loop.
-                    string datasheet = chartSplitName[1];
-                    if (!chartDataNames.Contains(datasheet))
-                        chartDataNames.Add(datasheet);
+                    // Only a chart name holding at least one ':' gives a data sheet name; others,
+                    // including the fallback text set when the name can't be read, are skipped.
+                    if (chartSplitName.Length > 1)
+                    {
+                        string datasheet = chartSplitName[1];
+                        if (!chartDataNames.Contains(datasheet))
+                            chartDataNames.Add(datasheet);
+                    }
                 } // end for
             } // end try
             catch (Exception e)
