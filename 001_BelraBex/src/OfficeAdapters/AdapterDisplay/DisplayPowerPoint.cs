@@ -656,12 +656,12 @@ namespace OfficeAdapters.AdapterDisplay
                 {
                     tooHigh = true;
                 }
-                // When both sides exceed their limits, the longer side in points decides the
-                // ratio. For 800 x 600, width wins, the ratio is 576/800 = 0.72, and the result is
+                // When both sides exceed their limits, the side that needs the smaller ratio decides
+                // it. For 800 x 600, width wins, the ratio is 576/800 = 0.72, and the result is
                 // 576 x 432. The other side is not checked again after scaling.
                 if (tooWide && tooHigh)
                 {
-                    if (widthPoints > heightPoints)
+                    if (maxWidth / widthPoints <= maxHeight / heightPoints)
                     {
                         tooHigh = false;
                     }
@@ -2332,7 +2332,7 @@ namespace OfficeAdapters.AdapterDisplay
                     return;
                 }
 
-                // If Apply throws, the exception is logged and the code falls through to the
+                // If Apply throws, the exception is logged and the method returns without the
                 // field-by-field copy. Those fields were never filled on this version.
                 if (Utils.OfficeAppVersion > 11.0)
                 {
@@ -2343,6 +2343,7 @@ namespace OfficeAdapters.AdapterDisplay
             catch (Exception exc)
             {
                 Logger.WriteLogEntry("Miscellaneous", "Error", "OfficeAdapters.AdapterDisplay.DisplayPowerPoint.SetShapeInfo", exc.Message);
+                return;
             }
 
             try
