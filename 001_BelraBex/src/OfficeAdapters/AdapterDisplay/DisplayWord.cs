@@ -995,6 +995,10 @@ namespace OfficeAdapters.AdapterDisplay
 						RenderDetailsToGrid renderDetails = new RenderDetailsToGrid();
 						if ((grid.ReuseWorkbook)&&(displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT))
 						{
+							renderDetails.Application = grid.Application;
+							renderDetails.InputReportingElement = grid.ReportLoc;
+							renderDetails.InputXMLFile = grid.LastXMLFile;
+							renderDetails.Workbook = grid.Workbook;
 							renderDetails.Refresh = true;
 							renderDetails.SheetName = presentWord.PresentationExcel.DisplaySheetName;
 							renderDetails.CellName = presentWord.PresentationExcel.DisplayCellName;
@@ -1398,7 +1402,7 @@ namespace OfficeAdapters.AdapterDisplay
                 //When both width and height are bigger than page, resize based by comparing them to page width/height.
                 if (width && height)
                 {
-                    if (widthPoints > heightPoints)
+                    if (widthPoints / pageWidth > heightPoints / pageHeight)
                     {
                         height = false;
                     }
