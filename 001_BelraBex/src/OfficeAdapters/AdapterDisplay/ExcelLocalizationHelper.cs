@@ -230,8 +230,7 @@ namespace OfficeAdapters.AdapterDisplay
 			#endregion
 			string[] separateColorCode = toBeLocalized.Split(']');
 			// Only the text before the first ']' is read as the color and condition prefix.
-			// numberFormat is taken from the piece after that first ']', so text after any later
-			// ']' is not passed on.
+			// numberFormat is all the text after that first ']', later bracket groups included.
 			if (separateColorCode.Length > 1)
 			{
 				//tobe: [Number Colorndescription]
@@ -266,7 +265,7 @@ namespace OfficeAdapters.AdapterDisplay
 					}
 				}
 
-				numberFormat = separateColorCode[1];
+				numberFormat = toBeLocalized.Substring(colorIdx + 1);
 			}
 			else
 			{
@@ -353,9 +352,10 @@ namespace OfficeAdapters.AdapterDisplay
 						//Replace and localized $ into “¤”, and put that char into double quotes "¤". It will be presented after the localization.
 						string currencySym = _cultureInfoNumeric.NumberFormat.CurrencySymbol;
 						// The currency symbol is wrapped in quotes so Excel shows it as literal
-						// text. The quote check below then sees the closing quote at i, which
+						// text. The quote check below is skipped for this pair, which
 						// leaves inquote unchanged.
 						numberFormat = numberFormat.Substring(0, i) + "\"" + currencySym + "\"" + numberFormat.Substring(i + 1);
+						continue;
 					}
 					// Reads the character now at i after any splice. Because the walk runs
 					// backward, the closing quote of a pair is seen first and sets inquote.
@@ -376,9 +376,10 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				BelraBex.Logger.WriteLogEntry("Office", "International", "OfficeAdapters.AdapterDisplay.ExcelLocalizationHelper.LocalizeSingleFormat", "Original string: " + toBeLocalized + ", localized string: " + retString);
 			}
-			// Add throws on a duplicate key. The only return without an Add is the cache hit, and
-			// "General" returns before here.
-			_translatedDictionary.Add(toBeLocalized, retString);
+			// Add throws on a duplicate key, and the cleaned text may already be cached, so it is
+			// checked first.
+			if (!_translatedDictionary.ContainsKey(toBeLocalized))
+				_translatedDictionary.Add(toBeLocalized, retString);
 			return retString;
 		}
 
@@ -632,11 +633,13 @@ namespace OfficeAdapters.AdapterDisplay
 				{
 					//This case is for ARABIC date format processing
 					//...m...d...y...h...:nn...:ss...
+					// ":mm" is held aside so the month pass does not take its letters.
+					tobe = tobe.Replace(dateTimeCode[4], "\u0001");
 					for (int j = 0; j < 6; j++)
 					{
 						//Get the second case & third case with forloop 0-5
 						ExcelColorCodes.DateTimeCode code = (ExcelColorCodes.DateTimeCode)((int)(j + 1)); // +1 to skip the first "AM_PM" property
-						localeCode = dateTimeCode[j];
+						localeCode = (j == 4) ? "\u0001" : dateTimeCode[j];
 						// Switch from DotNet4: First case,Second case
 						string translatedCode = ExcelColorCodes.GetDateTimeCode(_localeNameNumeric, code);
 						// Startswith defined in the class ExcelColorCodes:
