@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Globalization;
 using Microsoft.Office.Interop.PowerPoint;
 using BelraBex;
 using OfficeAdapters.AdapterDisplay;
@@ -218,6 +219,14 @@ namespace OfficeAdapters.AdapterDisplay
             set { _oldPersistTextBox = value; }
         }
 
+        private static float ParseStoredFloat(string text)
+        {
+            float value;
+            if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                return value;
+            return float.Parse(text);
+        }
+
         /// <summary>
         /// Writes &lt;pp&gt; with &lt;ppo&gt; for the primary shape, &lt;psdo&gt; for the secondary
         /// shape, and then the nested &lt;excel&gt; block. The secondary element is always written,
@@ -249,21 +258,21 @@ namespace OfficeAdapters.AdapterDisplay
             powerNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("pph");
-            // Floats are written with the current culture and read back with float.Parse under the
-            // current culture, so both sides must run under the same culture.
-            newAttribute.Value = this.PrimaryHeight.ToString();
+            // Floats are written with the invariant culture; reading also accepts values written
+            // under the current culture.
+            newAttribute.Value = this.PrimaryHeight.ToString(CultureInfo.InvariantCulture);
             powerNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("ppw");
-            newAttribute.Value = this.PrimaryWidth.ToString();
+            newAttribute.Value = this.PrimaryWidth.ToString(CultureInfo.InvariantCulture);
             powerNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("ppleft");
-            newAttribute.Value = this.PrimaryLeft.ToString();
+            newAttribute.Value = this.PrimaryLeft.ToString(CultureInfo.InvariantCulture);
             powerNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("pptop");
-            newAttribute.Value = this.PrimaryTop.ToString();
+            newAttribute.Value = this.PrimaryTop.ToString(CultureInfo.InvariantCulture);
             powerNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("rows");
@@ -298,19 +307,19 @@ namespace OfficeAdapters.AdapterDisplay
             powerDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("pph");
-            newAttribute.Value = SecondaryHeight.ToString();
+            newAttribute.Value = SecondaryHeight.ToString(CultureInfo.InvariantCulture);
             powerDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("ppw");
-            newAttribute.Value = SecondaryWidth.ToString();
+            newAttribute.Value = SecondaryWidth.ToString(CultureInfo.InvariantCulture);
             powerDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("ppleft");
-            newAttribute.Value = SecondaryLeft.ToString();
+            newAttribute.Value = SecondaryLeft.ToString(CultureInfo.InvariantCulture);
             powerDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("pptop");
-            newAttribute.Value = SecondaryTop.ToString();
+            newAttribute.Value = SecondaryTop.ToString(CultureInfo.InvariantCulture);
             powerDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("sph_name");
@@ -401,18 +410,18 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("pptop");
 
                     if (newAttribute != null)
-                        _primaryTop = float.Parse(newAttribute.InnerText);
+                        _primaryTop = ParseStoredFloat(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ppleft");
 
                     if (newAttribute != null)
-                        _primaryLeft = float.Parse(newAttribute.InnerText);
+                        _primaryLeft = ParseStoredFloat(newAttribute.InnerText);
 
                     // Check Height
                     newAttribute = newAttributeList.GetNamedItem("pph");
 
                     if (newAttribute != null)
-                        _primaryHeight = float.Parse(newAttribute.InnerText);
+                        _primaryHeight = ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -420,7 +429,7 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("ppw");
 
                     if (newAttribute != null)
-                        _primaryWidth = float.Parse(newAttribute.InnerText);
+                        _primaryWidth = ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryWidth = ConfigOptions.OfficeChartWidth;
 
@@ -465,18 +474,18 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("pptop");
 
                         if (newAttribute != null)
-                            this._secondaryTop = float.Parse(newAttribute.InnerText);
+                            this._secondaryTop = ParseStoredFloat(newAttribute.InnerText);
 
                         newAttribute = newAttributeList.GetNamedItem("ppleft");
 
                         if (newAttribute != null)
-                            this._secondaryLeft = float.Parse(newAttribute.InnerText);
+                            this._secondaryLeft = ParseStoredFloat(newAttribute.InnerText);
 
                         // Check Height
                         newAttribute = newAttributeList.GetNamedItem("pph");
 
                         if (newAttribute != null)
-                            _secondaryHeight = float.Parse(newAttribute.InnerText);
+                            _secondaryHeight = ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -484,7 +493,7 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("ppw");
 
                         if (newAttribute != null)
-                            _secondaryWidth = float.Parse(newAttribute.InnerText);
+                            _secondaryWidth = ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryWidth = ConfigOptions.OfficeChartWidth;
 
