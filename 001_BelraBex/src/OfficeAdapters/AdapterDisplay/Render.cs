@@ -398,7 +398,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 					header = phnav.SelectSingleNode(
 						XMLHelper.GetSearchAttribute("h", "cet", "1"));
-					displayText = header.Value;
+					displayText = (header == null) ? "" : header.Value;
 					rng = cellPosition.get_Item(extraRows, firstColumn + 1);
 					rng.NumberFormat = "@";
 					rng.Value2 = displayText;
