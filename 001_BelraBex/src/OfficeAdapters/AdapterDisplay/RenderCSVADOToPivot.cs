@@ -88,6 +88,9 @@ namespace OfficeAdapters.AdapterDisplay
                 // Clear out the list of unique field names and original field names
                 _uniqueFieldNames.Clear();
                 _uniqueOriginalNames.Clear();
+                _rowHeaders.Clear();
+                _colHeaders.Clear();
+                _pageHeaders.Clear();
 
                 SetupExcelObjects();
 
@@ -434,16 +437,25 @@ namespace OfficeAdapters.AdapterDisplay
                     _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART)
                 {
                     PExcel.Chart chart = null; ;
-                    if (_isEmbedded)
+                    try
                     {
-                        GetChart(ref chart);
-                        chart.Delete();
+                        if (_isEmbedded)
+                        {
+                            GetChart(ref chart);
+                            if (chart != null)
+                                chart.Delete();
+                        }
+                        else
+                        {
+                            PExcel.ChartObject chartObject = null;
+                            GetChartObject(ref chartObject);
+                            if (chartObject != null)
+                                chartObject.Delete();
+                        }
                     }
-                    else
+                    catch
                     {
-                        PExcel.ChartObject chartObject = null;
-                        GetChartObject(ref chartObject);
-                        chartObject.Delete();
+                        // A chart the user removed is not found by its name; there is nothing to delete.
                     }
                 }
                 // After clearing, the caller goes down the create path instead of refreshing.
@@ -708,7 +720,7 @@ namespace OfficeAdapters.AdapterDisplay
 
                 PExcel.PivotFields cols = _pivotTable.PivotFields();
 
-                for (int c = 0; c < cols.Count; c++)
+                for (int c = 1; c <= cols.Count; c++)
                 {
                     pivotField = cols.Item(c);
                     string fieldName = pivotField.Name;
@@ -1496,7 +1508,7 @@ namespace OfficeAdapters.AdapterDisplay
                     }
 
                     // Character data maps to Memo, date and time types to DateTime, fractional
-                    // types to Double, and integral types to Single. With no match, the default
+                    // types to Double, and integral types also to Double. With no match, the default
                     // Char type gives Memo.
                     switch (columnDataType)
                     {
@@ -1521,7 +1533,7 @@ namespace OfficeAdapters.AdapterDisplay
                         case EnumMWSDataType.MWSDataTypeNumeric:
                         case EnumMWSDataType.MWSDataTypeShort:
                         case EnumMWSDataType.MWSDataTypeLong:
-                            dataType = "Single";
+                            dataType = "Double";
                             break;
 
                         default:
@@ -1844,15 +1856,22 @@ namespace OfficeAdapters.AdapterDisplay
                     PExcel.PivotField pivotField = pivotFields.Item(i);
                     PExcel.PivotItems pivotItems = pivotField.PivotItems(Missing.Value);
                     bool visibleItemFound = false;
-                    for (int j = 1; j <= pivotItems.Count && !visibleItemFound; j++)
+                    bool hiddenItemFound = false;
+                    for (int j = 1; j <= pivotItems.Count && !(visibleItemFound && hiddenItemFound); j++)
                     {
                         PExcel.PivotItem pivotItem = pivotItems.Item(j);
                         if (pivotItem.Visible)
                         {
+                            if (!visibleItemFound)
+                                pivotRowValues[i - 1] = pivotItem.Value;
                             visibleItemFound = true;
-                            pivotRowValues[i - 1] = pivotItem.Value;
                         }
+                        else
+                            hiddenItemFound = true;
                     }
+                    // A field with every item visible shows all items, so nothing is restored.
+                    if (!hiddenItemFound)
+                        pivotRowValues[i - 1] = null;
                 }
 
                 if (_buildFromADO)
@@ -1921,7 +1940,8 @@ namespace OfficeAdapters.AdapterDisplay
                     try
                     {
                         PExcel.PivotField field = pivotFields.Item(i);
-                        field.CurrentPage = pivotRowValues[i - 1];
+                        if (pivotRowValues[i - 1] != null)
+                            field.CurrentPage = pivotRowValues[i - 1];
                     }
                     catch
                     { }
