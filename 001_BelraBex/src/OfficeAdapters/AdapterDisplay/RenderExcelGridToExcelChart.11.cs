@@ -511,7 +511,7 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				Microsoft.Office.Interop.Excel.Shape aShape = _chart.Shapes.AddTextbox(Microsoft.Office.Core.MsoTextOrientation.msoTextOrientationHorizontal, left, top, width, height);
 
-				Microsoft.Office.Interop.Excel.Characters charac = _chart.Shapes.Item(1).TextFrame.Characters(missing, missing);
+				Microsoft.Office.Interop.Excel.Characters charac = aShape.TextFrame.Characters(missing, missing);
 
 				//Set the size of charac.Text to max 255
 				if (text.Length > 255)
