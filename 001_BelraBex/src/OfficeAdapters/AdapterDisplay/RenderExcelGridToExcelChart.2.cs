@@ -479,8 +479,8 @@ namespace OfficeAdapters.AdapterDisplay
                     }
                 }
             }
-            // Series[index] is read here without the bounds check used elsewhere.
-            if (_chartInfo.Chart.HasDualAxis && _chartInfo.Chart.Series[index].IsOnSecondaryAxis && !_chartInfo.Chart.HasSecondaryAxisInformation)
+            // Series[index] is read here with the bounds check used elsewhere.
+            if (_chartInfo.Chart.HasDualAxis && index < _chartInfo.Chart.Series.Count && _chartInfo.Chart.Series[index].IsOnSecondaryAxis && !_chartInfo.Chart.HasSecondaryAxisInformation)
             {
                 if (!SetSecondaryAxis(ref series))
                 {
