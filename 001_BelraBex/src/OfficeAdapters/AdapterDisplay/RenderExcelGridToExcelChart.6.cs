@@ -216,11 +216,10 @@ namespace OfficeAdapters.AdapterDisplay
 									column++;
 								}
 
-								// The condition tests i, not column, so each pass only advances
-								// column. If column reaches TotalColumnsInData, the series just
-								// added is deleted and the method returns true, which ends all
-								// further series.
-								while (!_chartInfo.Chart.DisplaySubtotal && _chartInfo.Chart.SubtotalColumns != null && _chartInfo.Chart.SubtotalColumns.Count > 0 && _chartInfo.Chart.SubtotalColumns.Contains(i+_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1))
+								// Each pass advances column past a subtotal column. If column
+								// reaches TotalColumnsInData, the series just added is deleted
+								// and the method returns true, which ends all further series.
+								while (!_chartInfo.Chart.DisplaySubtotal && _chartInfo.Chart.SubtotalColumns != null && _chartInfo.Chart.SubtotalColumns.Count > 0 && _chartInfo.Chart.SubtotalColumns.Contains(column+_chartInfo.StartColumnOf(EnumLayoutType.METRICS)))
 								{
 									//No need to continue - this is subtotal column!
 									column++;
@@ -362,19 +361,19 @@ namespace OfficeAdapters.AdapterDisplay
 									sc.NewSeries();
 									if(d != null)
 									{
-										d.Invoke(d.ExcelSetSeriesXValuesDelegate, new object[]{this,sc.Item(sc.Count),_dataSheetName,_dataCellName,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column,_grid.TotalColumns,true});
+										d.Invoke(d.ExcelSetSeriesXValuesDelegate, new object[]{this,sc.Item(sc.Count),_dataSheetName,_dataCellName,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_grid.TotalColumns,true});
 									}
 									else
 									{
-										SetSeriesXValues(sc.Item(sc.Count),_dataSheetName,_dataCellName,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column,_grid.TotalColumns,true);
+										SetSeriesXValues(sc.Item(sc.Count),_dataSheetName,_dataCellName,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1,_chartInfo.StartRowOf(EnumLayoutType.METRICS)+column+_grid.NumberOfRowsForPageHeader,_grid.TotalColumns,true);
 									}
 									column++;
 								}
 
-								// Same as the column case: the condition tests i, and the bound
-								// here is TotalRowsInData. Reaching it deletes the newest series
+								// Same as the column case, but the bound here is
+								// TotalRowsInData. Reaching it deletes the newest series
 								// and returns true.
-								while (!_chartInfo.Chart.DisplaySubtotal && _chartInfo.Chart.SubtotalColumns != null && _chartInfo.Chart.SubtotalColumns.Count > 0 && _chartInfo.Chart.SubtotalColumns.Contains(i+_chartInfo.StartColumnOf(EnumLayoutType.METRICS)+1))
+								while (!_chartInfo.Chart.DisplaySubtotal && _chartInfo.Chart.SubtotalColumns != null && _chartInfo.Chart.SubtotalColumns.Count > 0 && _chartInfo.Chart.SubtotalColumns.Contains(column+_chartInfo.StartColumnOf(EnumLayoutType.METRICS)))
 								{
 									//No need to continue - this is subtotal column!
 									column++;
