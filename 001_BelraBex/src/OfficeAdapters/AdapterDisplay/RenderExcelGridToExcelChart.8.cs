@@ -226,11 +226,11 @@ namespace OfficeAdapters.AdapterDisplay
                             }
                             newRange = (Excel.Range)cell1.Resize[rTemp, cTemp];
                             newRange.Copy(c);
-                            Excel.Range ptr = (Excel.Range)copyRange.Offset[j, 0];
+                            Excel.Range ptr = (Excel.Range)copyRange.Offset[0, j];
                             _tempSheet.Activate();
                             ptr.Select();
                             _tempSheet.Paste(c, true);
-                            j = j + rTemp;
+                            j = j + cTemp;
 
                             while (_chartInfo.Chart.SubtotalColumns.Contains(i - r.Column + 1))
                             {
@@ -241,7 +241,7 @@ namespace OfficeAdapters.AdapterDisplay
                             }
                         }
                     }
-                    Excel.Range rt = (Excel.Range)copyRange.Resize[rTemp, cTemp];
+                    Excel.Range rt = (Excel.Range)copyRange.Resize[rTemp, j == 0 ? 1 : j];
                     s = "=(";
                     sVal = rt.get_Address(Type.Missing, Type.Missing, Excel.XlReferenceStyle.xlR1C1, Type.Missing, Type.Missing);
                     s += "'" + sTempName + "'";
