@@ -230,7 +230,6 @@ namespace OfficeAdapters.AdapterDisplay
 								// Skips the rows already filled by this block.
 								j = j + num - 1;
 							}
-							i = i + num2 - 1;
 						}
 					}
 				}
