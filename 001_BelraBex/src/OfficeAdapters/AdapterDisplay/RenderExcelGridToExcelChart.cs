@@ -63,9 +63,12 @@ namespace OfficeAdapters.AdapterDisplay
         internal bool Render(RenderReportXMLToExcelGrid theGrid)
         {
             bool retval = true;
+            bool alertsSaved = false;
 
             try
             {
+                _grid = theGrid;
+
                 //abort if the display has been canceled
                 if (theGrid.ReportLoc.ReportInstance.HasDisplayBeenCanceled())
                 {
@@ -77,8 +80,7 @@ namespace OfficeAdapters.AdapterDisplay
                     _workbook = theGrid.Workbook;
                 if (_workbook == null)
                 {
-                    // _grid is assigned only further down, so on a first render it can still be
-                    // null when this log line reads it.
+                    // _grid is assigned at the start of the try block, so this log line can read it.
                     Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.RenderExcelGridToExcelChart.Render", _grid.ReportLoc.ReportInstance.Guid, "Unable to locate valid workbook");
                     return false;
                 }
@@ -89,6 +91,7 @@ namespace OfficeAdapters.AdapterDisplay
                 {
                     //control excel alerts
                     _excelDisplayAlerts = _workbook.Application.DisplayAlerts;
+                    alertsSaved = true;
                     try
                     {
                         _workbook.Application.DisplayAlerts = false;
@@ -211,16 +214,18 @@ namespace OfficeAdapters.AdapterDisplay
                 {
                     try
                     {
-                        _workbook.Application.DisplayAlerts = _excelDisplayAlerts;
+                        if (alertsSaved)
+                            _workbook.Application.DisplayAlerts = _excelDisplayAlerts;
                     }
                     catch { }
 
-                    if (Kernel.ConfigOptions.WordGridPasteType != BelraBex.EnumPasteType.PASTE_BITMAP)
+                    if (_workbook != null && Kernel.ConfigOptions.WordGridPasteType != BelraBex.EnumPasteType.PASTE_BITMAP)
                         _workbook.Application.ScreenUpdating = true;
 
-                    // _chart is not checked for null here, so an early return before a chart
-                    // exists makes this line throw from inside the finally block.
-                    _chart.Activate();
+                    // _chart is checked for null here, since an early return can happen before a
+                    // chart exists.
+                    if (_chart != null)
+                        _chart.Activate();
                 }
                 else
                 {
