@@ -83,6 +83,7 @@ namespace OfficeAdapters.AdapterDisplay
                     // If the saved sheet or pivot name no longer resolves, the pivot is rebuilt
                     // from scratch instead of failing the refresh.
                     this._refresh = false;
+                    this._pivotTable = null;
                 }
             }
             if (this._refresh && this._pivotTable != null)
