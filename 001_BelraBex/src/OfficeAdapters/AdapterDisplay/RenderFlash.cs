@@ -380,12 +380,15 @@ namespace OfficeAdapters.AdapterDisplay
 					XmlNode localNode = null; // locale node
 					// 1033 is used when the root element has no localeID attribute.
 					string strLocalID = "1033"; // default to English
-					domLocal.LoadXml(_flashInformation.FlashLocalization);
-					localNode = domLocal.DocumentElement;
-					XmlNode localAttr = localNode.Attributes.GetNamedItem("localeID");
-					if (localAttr != null)
+					if ((_flashInformation.FlashLocalization != null) && (_flashInformation.FlashLocalization.Length > 0))
 					{
-						strLocalID = localAttr.InnerText;
+						domLocal.LoadXml(_flashInformation.FlashLocalization);
+						localNode = domLocal.DocumentElement;
+						XmlNode localAttr = localNode.Attributes.GetNamedItem("localeID");
+						if (localAttr != null)
+						{
+							strLocalID = localAttr.InnerText;
+						}
 					}
 
 					// Unlike the data files, this name uses the locale and dashboard version
