@@ -386,9 +386,10 @@ namespace OfficeAdapters.AdapterDisplay
                     
                     // Name the dest sheet
                     string decisionPageName = String.Empty;
-                    // A forced sheet name takes priority over both the generated name and the
-                    // matched name. A matched page keeps the name its sheet already has.
-                    if (_startPosition != null && _startPosition.ForceUseSheetName)
+                    // A forced sheet name is given to the first sheet and takes priority over both
+                    // the generated name and the matched name. A matched page keeps the name its
+                    // sheet already has.
+                    if (_startPosition != null && _startPosition.ForceUseSheetName && referenceSheetName == null)
                     {
                         destSheet.Name = _sheetName;
                     }
