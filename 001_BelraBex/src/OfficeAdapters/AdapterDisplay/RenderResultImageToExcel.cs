@@ -94,12 +94,13 @@ namespace OfficeAdapters.AdapterDisplay
                     }
                 }
 
-				this._top = top;
-				this._left = left;
+				if(_sizeDefinition != EnumSizeSetting.ABSOLUTE)
+				{
+					this._top = top;
+					this._left = left;
+				}
 
-				// ABSOLUTE takes the position and size given to SetDimensions; note that top and
-				// left were just overwritten with the cell position, so the cell position is what
-				// gets used.
+				// ABSOLUTE takes the position and size given to SetDimensions.
 				if(_sizeDefinition == EnumSizeSetting.ABSOLUTE)
 				{
 					top = _top;
@@ -107,7 +108,7 @@ namespace OfficeAdapters.AdapterDisplay
 					height = _height;
 					width = _width;
 
-					_sizeInRows += Utils.PixelsToRows(Utils.PointsToPixels(height));
+					_sizeInRows = (rows > 0 ? rows - 1 : 0) + Utils.PixelsToRows(Utils.PointsToPixels(height));
 					_sizeInColumns = Utils.PixelsToColumns(Utils.PointsToPixels(width));
 				}
 				else if(_sizeDefinition == EnumSizeSetting.RELATIVECELL)
