@@ -179,6 +179,7 @@ namespace OfficeAdapters.AdapterDisplay
 			bool success = true;
 			pagesRetrieved = new Pages();
 			RSFile rsHtmlFile = null;
+			Microsoft.Office.Interop.Excel.Workbook excelWorkbook = null;
 
 			try
 			{
@@ -239,7 +240,6 @@ namespace OfficeAdapters.AdapterDisplay
 					return true;
 				}
 
-				Microsoft.Office.Interop.Excel.Workbook excelWorkbook;
 				if (!OpenExcelFile(_documentInstance, layoutInfo, out excelWorkbook, out rsHtmlFile))
 				{
 					return false;
@@ -369,10 +369,6 @@ namespace OfficeAdapters.AdapterDisplay
                     Microsoft.Office.Interop.Word.Application wordApp = (Microsoft.Office.Interop.Word.Application)_displayHelper.AppAssistant.Application;
 
 				    DisplayWord.MoveCursorToNextPosition(wordApp, placePW);
-                    
-					// Only the Word path closes the workbook here, after the cursor has been moved
-					// past the last result.
-					Utils.CloseWorkbook(excelWorkbook);
 				}
 				return success;
 			}
@@ -386,6 +382,12 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				try
 				{
+					if (excelWorkbook != null)
+					{
+						Utils.CloseWorkbook(excelWorkbook);
+						excelWorkbook = null;
+					}
+
 					// Runs on every exit, including failures, once the temporary file object
 					// exists.
 					if ((rsHtmlFile != null) && !Kernel.ConfigOptions.SaveReportXML)
