@@ -55,6 +55,7 @@ namespace OfficeAdapters.AdapterDisplay
         protected override bool RefreshSingleLayout(LayoutInfo layoutInfo, ref bool canceled)
         {
             RSFile rsFile = null;
+            Microsoft.Office.Interop.Excel.Workbook workbook = null;
             bool retVal = true;
             try
             {
@@ -112,7 +113,6 @@ namespace OfficeAdapters.AdapterDisplay
                     return true;
                 }
 
-                Microsoft.Office.Interop.Excel.Workbook workbook;
                 if (!OpenExcelFile(_rsLocation, layoutInfo, out workbook, out rsFile))
                 {
                     return false;
@@ -256,12 +256,7 @@ namespace OfficeAdapters.AdapterDisplay
                         break;
                     }
                 }
-                // The workbook is closed only for Word; for other hosts it stays open after this
-                // method.
-                if (_displayHelper is DisplayWord)
-                {
-                    Utils.CloseWorkbook(workbook);
-                }
+                // The workbook is closed in finally for every host.
                 return retVal;
             }
             catch (Exception ex)
@@ -275,6 +270,10 @@ namespace OfficeAdapters.AdapterDisplay
                 // does not change the result.
                 try
                 {
+                    if (workbook != null)
+                    {
+                        Utils.CloseWorkbook(workbook);
+                    }
                     if (rsFile != null && !Kernel.ConfigOptions.SaveReportXML)
                     {
                         rsFile.DeleteFile();
