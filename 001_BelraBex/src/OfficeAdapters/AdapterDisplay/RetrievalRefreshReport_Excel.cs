@@ -76,7 +76,7 @@ namespace OfficeAdapters.AdapterDisplay
             MWSExecuteInfo execInfo = null;
             PageSpecification pageSpec = null;
             PresentationExcel placement = null;
-            string cellName;
+            string cellName = null;
             bool success = false;
             int tempBlock = 1;
             int pageX = 0;
@@ -654,6 +654,11 @@ namespace OfficeAdapters.AdapterDisplay
             }
             finally
             {
+                if (placement != null && cellName != null)
+                {
+                    placement.DisplayCellName = cellName;
+                }
+
                 // Screen updating is always turned back on for non-chart displays. For charts it
                 // stays off after a success and is turned back on only after a failure or a
                 // cancel.
@@ -1014,7 +1019,8 @@ namespace OfficeAdapters.AdapterDisplay
             {
                 // While Rendering the data does not need to be visible, use this as an opportunity to hide 
                 // the source worksheet
-                if (_reportLocation.DisplaySettings.PresentAs == EnumPresentAs.PRESENTAS_PIVOTCHART)
+                if (_reportLocation.DisplaySettings.PresentAs == EnumPresentAs.PRESENTAS_PIVOTCHART &&
+                    _pivot != null)
                 {
                     _pivot.TableWorksheet.Visible = XlSheetVisibility.xlSheetVeryHidden;
                 }
