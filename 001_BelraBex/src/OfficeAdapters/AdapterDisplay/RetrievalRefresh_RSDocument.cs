@@ -61,12 +61,11 @@ namespace OfficeAdapters.AdapterDisplay
                 executeStatusDlg = instance.ExecuteStatusDialog;
 
                 // Without layout options the whole document is refreshed once with a null layout,
-                // and the result is ignored, so this path always returns true.
+                // and the result of that refresh is returned.
                 if (instance.LayoutOptions == null)
                 {
                     // Early version of Report Services displayed grid directly, this is retained for backward compatibility
-                    this.RefreshSingleLayout(null, ref canceled);
-                    return true;
+                    return this.RefreshSingleLayout(null, ref canceled);
                 }
 
                 // Decide which layouts to refresh
@@ -176,7 +175,10 @@ namespace OfficeAdapters.AdapterDisplay
                     this._initialRetrievalMgr.InputLayouts = layoutsToExecute;
 
                     // This retrieval manager is responsible for determining to where the result set is placed
-                    this._initialRetrievalMgr.Retrieve();
+                    if (!this._initialRetrievalMgr.Retrieve())
+                    {
+                        return false;
+                    }
                     RSLocation newLocation = this._initialRetrievalMgr.OutputRSLocation;
 
                     // Merge the contents of these two locations
