@@ -104,13 +104,13 @@ namespace OfficeAdapters.AdapterDisplay
 				bool displayAsReportObject = !displayAsMart && DisplayResultAsCube(_reportInstance, _displaySettings.PresentAs);
 				// Missing ResultsInfo is fatal only for a non-CSV report that is shown neither as
 				// a data mart nor as a cube.
-				if (execInfo.ResultsInfo == null && (_reportInstance.ResultFlags & EnumMWSResultFlags.MWSReturnAsCSV) != EnumMWSResultFlags.MWSReturnAsCSV && ! (displayAsMart || displayAsReportObject))
+				if ((execInfo == null || execInfo.ResultsInfo == null) && (_reportInstance.ResultFlags & EnumMWSResultFlags.MWSReturnAsCSV) != EnumMWSResultFlags.MWSReturnAsCSV && ! (displayAsMart || displayAsReportObject))
 				{
 					Logger.WriteLogEntry("Display", "Error", "OfficeAdapters.AdapterDisplay.RetrievalReport.Retrieve", _reportInstance.Guid,
 						"Retrieve single page failed - execInfo.ResultsInfo is null");
 					return false;
 				}
-				if (execInfo.ResultsInfo != null && execInfo.ResultsInfo.PageByInfo != null)
+				if (execInfo != null && execInfo.ResultsInfo != null && execInfo.ResultsInfo.PageByInfo != null)
 				{
 					hasPageByInfo = true;
 				}
@@ -284,9 +284,11 @@ namespace OfficeAdapters.AdapterDisplay
 				// above, which is handled as a cancel.
 				if (pageSpecs != null)
 				{
-					// The result is ignored, so a failure inside page retrieval still returns true
-					// from here. Its error status is recorded on the report instead.
-					RetrieveSelectedPages(pageSpecs);
+					// A failure inside page retrieval is passed on to the caller.
+					if (!RetrieveSelectedPages(pageSpecs))
+					{
+						return false;
+					}
 				}
 				else
 				{
@@ -395,6 +397,7 @@ namespace OfficeAdapters.AdapterDisplay
 					{
 						// Retrieve single page failed
 						_outputReportLocation.ReportInstance.Status = EnumProcessStatus.ERROR_DURING_DISPLAY;
+						retval = false;
 						break;
 					}
 					
