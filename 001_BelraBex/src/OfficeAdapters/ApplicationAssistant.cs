@@ -1304,11 +1304,10 @@ namespace OfficeAdapters
 
 			// The server subtype overrides an implicit choice. For a refresh, an existing display
 			// of a different kind is cleared first so the new one does not overlap it. That clear
-			// uses reportLoc, so a refresh with a mismatched previous type needs a non-null
-			// reportLoc.
+			// uses reportLoc, so it is skipped when reportLoc is null.
 			if (reportInstance.Report.SubType == MozartAddIn.EVRELORWebServices.EnumMWSObjSubType.MWSSubTypeReportGraph)
 			{
-				if (refreshing)
+				if (refreshing && reportLoc != null)
 				{
 					if (displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_GRID_IMPLICIT
 						|| displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_GRID_CHART_IMPLICIT)
@@ -1323,7 +1322,7 @@ namespace OfficeAdapters
 			}
 			else if (reportInstance.Report.SubType == MozartAddIn.EVRELORWebServices.EnumMWSObjSubType.MWSSubTypeReportGridAndGraph)
 			{
-				if (refreshing)
+				if (refreshing && reportLoc != null)
 				{
 					if (displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_GRID_IMPLICIT
 						|| displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_CHART_IMPLICIT)
@@ -1338,7 +1337,7 @@ namespace OfficeAdapters
 			}
 			else
 			{
-				if (refreshing)
+				if (refreshing && reportLoc != null)
 				{
 					if (displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_CHART_IMPLICIT
 						|| displaySettings.PresentAs == BelraBex.EnumPresentAs.PRESENTAS_GRID_CHART_IMPLICIT)
@@ -2563,6 +2562,23 @@ namespace OfficeAdapters
                         return;
                     }
                     BelraBex.Kernel.Initialize();
+                    if (!BelraBex.Kernel.IsInitialized || !BelraBex.Kernel.GetWebServicesProperties())
+                    {
+                        return;
+                    }
+                    LoadServerSettings();
+                    if (BelraBex.Kernel.ConfigOptions.FlashTrustFlashPath)
+                    {
+                        BelraBex.Utils.FlashPlayerAddTrustedPath(BelraBex.Kernel.ConfigOptions.FlashControlPath);
+                    }
+                    if (BelraBex.Kernel.ConfigOptions.FlashTrustImagePath)
+                    {
+                        BelraBex.Utils.FlashPlayerAddTrustedPath(BelraBex.Kernel.ConfigOptions.FlashImagePath);
+                    }
+                    if (BelraBex.Kernel.ConfigOptions.FlashTrustDataPath)
+                    {
+                        BelraBex.Utils.FlashPlayerAddTrustedPath(BelraBex.Kernel.ConfigOptions.FlashDataPath);
+                    }
                     // PreloadGUI runs through the delegate's BeginInvoke, and this thread blocks
                     // until it finishes. The splash is then closed in the finally block whether
                     // the preload succeeded or not.
