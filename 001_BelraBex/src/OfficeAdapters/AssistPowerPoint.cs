@@ -345,9 +345,12 @@ namespace OfficeAdapters
 									sfd.Filter = Utils.GetEVRELOROfficeString("MOZ_POWERPOINT_2007_FILTER");
 								}
 								sfd.FilterIndex = 1;
-								// The dialog result is not checked, so on cancel SaveAs gets the
-								// file name the dialog started with.
-								sfd.ShowDialog();
+								// If the dialog is canceled, nothing is saved or closed and false
+								// is returned.
+								if (sfd.ShowDialog() != DialogResult.OK)
+								{
+									return false;
+								}
 
 								// cast needed to reach SaveAs
 								Microsoft.Office.Interop.PowerPoint._Presentation pres = _thePowerPointApp.ActivePresentation as Microsoft.Office.Interop.PowerPoint._Presentation;
@@ -364,7 +367,7 @@ namespace OfficeAdapters
 					}
 					else if (result == DialogResult.Cancel)
 					{
-						// Only Cancel returns false; an exception is logged and the method still
+						// Cancel returns false; an exception is logged and the method still
 						// returns true.
 						returnValue = false;
 					}
@@ -1372,10 +1375,10 @@ namespace OfficeAdapters
 				if (returnValue)
 				{
 					Persist(rsLocation);
+					// Once the retrieval or render has succeeded, the result is true even if
+					// Persist fails.
+					returnValue = true;
 				}
-				// Once the flash-render check has passed, the result is true even if Persist
-				// fails.
-				returnValue = true;
 			}
 			catch(Exception ex)
 			{
