@@ -1549,7 +1549,6 @@ namespace OfficeAdapters
                     newRR.DecisionMaker = new OfficeAdapters.LogicClasses.DecisionPagePlacement_Word();
                     if (newRR.Retrieve() == false)
                     {
-                        rsLocation = null;
                         retVal = false;
                     }
                     else
@@ -1588,13 +1587,12 @@ namespace OfficeAdapters
                 }
 
                 // The details flag is reset whether or not the retrieval succeeded. Only a
-                // successful one is persisted.
+                // successful one is persisted, and a failed one is returned as false.
                 rsLocation.DisplaySettings.ReportDetailsChanged = false;
                 if (retVal)
                 {
                     Persist(rsLocation);
                 }
-                retVal = true;
             }
             catch (Exception exc)
             {
