@@ -146,7 +146,7 @@ namespace OfficeAdapters
 			if ( _startColumn < 0 || _startColumn > theFetch.StartColumn)
 				_startColumn =  theFetch.StartColumn;
 
-			if ( _currEndRow < 0 || theFetch.EndRow > _currEndRow) 
+			if ( _currEndRow < 0 || theFetch.EndRow - 1 > _currEndRow) 
 			{	
 				// Fetch.EndRow is one past the last row (start plus count), so one is taken off to
 				// store the last row itself. For example, a fetch at row 5 with 3 rows gives
@@ -156,9 +156,9 @@ namespace OfficeAdapters
 				// fetch lying inside the current extent adds to _listFetch but not to the counts.
 				_totalFetchSize.Rows += theFetch.NumberOfRows;
 			}
-			if ( _currEndColumn < 0 || theFetch.EndColumn > _currEndColumn )
+			if ( _currEndColumn < 0 || theFetch.EndColumn - 1 > _currEndColumn )
 			{
-				_currEndColumn = theFetch.EndColumn;
+				_currEndColumn = theFetch.EndColumn - 1;
 				_totalFetchSize.Columns += theFetch.NumberOfColumns;
 			}
 		
@@ -1273,7 +1273,7 @@ namespace OfficeAdapters
 		}
 
 		/// <summary>
-		/// Adds each block's fetched rows and columns onto the stored counts.
+		/// Sets the stored counts to the sum of each block's fetched rows and columns, when the page has blocks.
 		/// </summary>
 		private bool CalculateRetrieved()
 		{
@@ -1281,6 +1281,11 @@ namespace OfficeAdapters
 			// now that we are bring back something randomly, or chunking back a bit from the requested result
 			// doesn't work.
 
+			if ( _listBlocks.Count > 0 )
+			{
+				_numRowsRetrieved = 0;
+				_numColumnsRetrieved = 0;
+			}
 			for ( int i = 0; i < _listBlocks.Count; i++)
 			{
 				_numRowsRetrieved += _listBlocks.Item(i).TotalFetchSize.Rows;
