@@ -86,7 +86,7 @@ namespace OfficeAdapters
             else
             {
                 _excelLastModifiedGUID = modifiedGUID;
-                _excelLastModifiedWorkbook = excelWorkbook.Name;
+                _excelLastModifiedWorkbook = excelWorkbook == null ? String.Empty : excelWorkbook.Name;
             }
 
             // The workbook is adjusted before the persistence sheet is read.
@@ -390,6 +390,13 @@ namespace OfficeAdapters
 				{
 					excelRange.Offset[rowOffset, columnOffset].Value2 = persistXML;
 				}
+				// Cells left over from a longer earlier version are cleared so readers stop here.
+				int nextColumn = columnOffset + (persistXMLLength > EXCEL_PERSISTENCE_CELL_MAX ? persistXMLLength / EXCEL_PERSISTENCE_CELL_MAX + 1 : 1);
+				while (excelRange.Offset[rowOffset, nextColumn].Value2 != null)
+				{
+					excelRange.Offset[rowOffset, nextColumn].Value2 = null;
+					nextColumn++;
+				}
 				return true;
 			}
 			catch (Exception e)
@@ -533,6 +540,14 @@ namespace OfficeAdapters
                             if (recordToDelete != -1)
                             {
                                 _reportToRowList.RemoveAt(recordToDelete);
+                            }
+                            for (int j = 0; j < _reportToRowList.Count; j++)
+                            {
+                                int jRow = (int)_reportToRowList.GetByIndex(j);
+                                if (jRow > i + 1)
+                                {
+                                    _reportToRowList.SetByIndex(j, jRow - 1);
+                                }
                             }
                             _reportingElements.Remove(reportingElement.Guid);
                             break;
