@@ -463,9 +463,10 @@ namespace OfficeAdapters
                                 {
                                     place.ResultsShape.AlternativeText = CreatePersistenceXML(reportLocation);
                                     // Deleting a shape while looping upward by index makes the
-                                    // next shape move into this index, so it is skipped in this
-                                    // pass.
+                                    // next shape move into this index, so the index is stepped
+                                    // back to visit it.
                                     shp.Delete();
+                                    iShapeNum--;
                                 }
                                 else
                                     place.OldPersistTextBox = shp; 
