@@ -97,8 +97,8 @@ namespace OfficeAdapters
             }
             else if (blockLocation.Page != null)
             {
-                // Block is null on this branch, so Delete receives null here.
-                _persistenceManager.Delete(blockLocation.Block);
+                // Delete the page and its persistence entry
+                _persistenceManager.Delete(blockLocation.Page);
 
                 blockLocation.DeletePage();
             }
