@@ -240,7 +240,18 @@ namespace PackageUtility
 			catch(Exception exc)
 			{
 				MessageBox.Show(exc.Message, Utils.GetEVRELOROfficeString("MOZ_PU_APP_NAME"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				Invoke(new MethodInvoker(ResetAfterFailure));
 			}
+		}
+
+		private void ResetAfterFailure()
+		{
+			// restore the summary page so it can be closed or run again
+			_closeButton.Text = Utils.GetEVRELOROfficeString("MOZ_BUTTON_CANCEL");
+			_backButton.Enabled = true;
+			_finishButton.Enabled = true;
+			_summaryControl.UpdateProgressBar(0);
+			_evrelorPackage = null;
 		}
 
 		internal void UpdateProgress()
