@@ -164,7 +164,7 @@ namespace StyleManagementTools
 				case 1:		pattern = XlPattern.xlPatternSolid;										break;
 				case 2:		pattern = XlPattern.xlPatternGray25;									break;
 				case 3:		pattern = XlPattern.xlPatternGray16;									break;
-				case 4:		pattern = XlPattern.xlPatternGray75;									break;
+				case 4:		pattern = XlPattern.xlPatternGray50;									break;
 				case 5:		pattern = XlPattern.xlPatternLightHorizontal;							break;
 				case 6:		pattern = XlPattern.xlPatternLightVertical;								break;
 				case 7:		pattern = XlPattern.xlPatternLightDown;									break;
@@ -177,8 +177,8 @@ namespace StyleManagementTools
 				case 14:	pattern = XlPattern.xlPatternUp;										break;
 				case 15:	pattern = XlPattern.xlPatternGrid;										break;
 				case 16:	pattern = XlPattern.xlPatternCrissCross;								break;
-				// Codes 4 and 17 both map to Gray75. The reverse translation returns 4, so code 17
-				// does not survive a round trip.
+				// Code 4 maps to Gray50 and code 17 to Gray75; the reverse translation returns
+				// each code again.
 				case 17:	pattern = XlPattern.xlPatternGray75;									break;
 				case 18:	pattern = XlPattern.xlPatternSemiGray75;								break;
 				// Unknown pattern codes become solid rather than failing.
@@ -200,7 +200,8 @@ namespace StyleManagementTools
 			{
 				case XlPattern.xlPatternSolid:				patternCode = 1; break;
 				case XlPattern.xlPatternGray25:				patternCode = 2; break;
-				case XlPattern.xlPatternGray75:				patternCode = 4; break;
+				case XlPattern.xlPatternGray50:				patternCode = 4; break;
+				case XlPattern.xlPatternGray75:				patternCode = 17; break;
 				case XlPattern.xlPatternHorizontal:			patternCode = 11; break;
 				case XlPattern.xlPatternGray16:				patternCode = 3; break;
 				case XlPattern.xlPatternLightHorizontal:	patternCode = 5; break;
