@@ -837,7 +837,7 @@ namespace TalriVo
             // it's not loaded
             _horizontal = (int)Excel.XlHAlign.xlHAlignGeneral;
             // This value is kept whenever the loaded XML has no Vertical property.
-            _vertical = 1;
+            _vertical = (int)Excel.XlVAlign.xlVAlignBottom;
             _textWrap = false;
             _textDirectionInDegrees = 0;
 
