@@ -408,9 +408,8 @@ namespace XmlProcessing
 
 		/// <summary>
 		/// Sends the work to the flattened or the regular row builder. The page header rows are
-		/// taken off the fetch row offset before the regular builder runs. The result of either
-		/// builder is dropped and the method always returns true, so failures are visible only in
-		/// the log and in out sections that may be null.
+		/// taken off the fetch row offset before the regular builder runs. The result of the
+		/// builder that ran is returned to the caller.
 		/// </summary>
 		internal bool EvaluateRowHeaders(int fetchOffsetRow, int fetchOffsetColumn, int rowsForPageHeader, 
 			bool seperateFetches,
@@ -445,7 +444,7 @@ namespace XmlProcessing
 					ref root, ref mixed);
 			}
 
-			return true;
+			return retVal;
 		}
 
 		/// <summary>
@@ -699,7 +698,7 @@ namespace XmlProcessing
 								// With merging on, one cell keeps its RowSpan. Without it, the
 								// header is repeated on each row it spans, each copy one row high,
 								// so every row can be read or grouped on its own.
-								if (_mergeCells)
+								if (mergeCells)
 								{
 									rowHeaderSection.SetElement(posRowP2, posColP2, cellRange, true);
 								}
@@ -711,7 +710,7 @@ namespace XmlProcessing
 									{
 										currentPos = posRowP2 + r;
 										cellRange = new CellRangeInfo(currentPos, posColP2, element);
-										cellRange.Merge = _mergeCells;
+										cellRange.Merge = mergeCells;
 										cellRange.RowSpan = 1;
 
 										if (_displaySettings.TrimWhitespace)
@@ -917,7 +916,7 @@ namespace XmlProcessing
 					}
 					
 					// if you don't want to merge cells but still see banding reposition properly - banding occurs for all cells [gridwidth]
-					if (_gridXMLHelper.BandingOption && !mergeCells)
+					if (_gridXMLHelper.BandingOption && !mergeCells && rowHeaderSection != null)
 					{
 						CellRangeInfo bandingCell = new CellRangeInfo(posRowP2, 0, element);
 						bandingCell.Merge = false;
@@ -1102,7 +1101,7 @@ namespace XmlProcessing
 
 					}
 					// if you don't want to merge cells but still see banding reposition properly
-					if (_gridXMLHelper.BandingOption && !_mergeCells)
+					if (_gridXMLHelper.BandingOption && !_mergeCells && rowHeaderSection != null)
 					{
 						CellRangeInfo bandingCell = new CellRangeInfo(posRowP2, 0, element);
 						bandingCell.Merge = false;
@@ -1496,9 +1495,9 @@ namespace XmlProcessing
 				int numColView = columnTitles.Length;
 				// With no overlap resolution, the last column title would sit where the row titles
 				// are. Unless the last row title is a metric, it is left out, and only a style
-				// cell marks that area. This branch reads the last column title, so it throws when
-				// row titles exist but column titles do not.
-				if (this._gridXMLHelper.LayoutOptions.OverlapResolution == GridLayoutOptions.EnumOverlapResolution.NONE && rowTitles.Length > 0)
+				// cell marks that area. This branch reads the last column title, so it runs only
+				// when column titles exist.
+				if (this._gridXMLHelper.LayoutOptions.OverlapResolution == GridLayoutOptions.EnumOverlapResolution.NONE && rowTitles.Length > 0 && columnTitles.Length > 0)
 				{
 					//check to see if the last column header is a metric
 					if (!lastColTitleIsMetric)
@@ -1739,9 +1738,8 @@ namespace XmlProcessing
 			}
 			
 			// A row banding style as wide as the row title area is added for every row above the
-			// row title start. Each row takes its style from a column title. incr is increased
-			// twice per row and checked only against NumberOfSubtitles, so titleIndex can move
-			// past the array, and that throws.
+			// row title start. Each row takes its style from a column title. incr counts the rows
+			// taken from the current title, and titleIndex moves on after NumberOfSubtitles rows.
 			int titleIndex = 0;
 			int incr = 1;
 			if (tableBandingOn && columnTitles.Length > 0)
@@ -1764,7 +1762,6 @@ namespace XmlProcessing
 						incr++;
 
 					titleSection.StylesInformation.Add(tempInfo);
-					incr++;
 				}
 			}
 
