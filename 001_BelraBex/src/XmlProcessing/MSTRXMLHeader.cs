@@ -43,29 +43,32 @@ namespace XmlProcessing
 				//fv is child node of h
 				XPathNavigator fvNavigator = elementNav.CreateNavigator();
 				// Only the first child is checked; without an "fv" the header counts as blank and
-				// evaluation ends early, so span, subtotal and reference attributes are not read.
+				// its value is left empty, while the attributes on h are still read.
 				fvNavigator.MoveToFirstChild(); //fv is the only child of h
-				if(fvNavigator.Name != "fv")  //blank header, no fv
+				bool blankHeader = (fvNavigator.Name != "fv");  //blank header, no fv
+				if(blankHeader)
 				{
 					_value = "";
-					return true;
 				}
-				_value = fvNavigator.Value;
-				if(_value == null)
+				else
 				{
-					_value = ""; //otherwise, it's COM exception, which affects the loop that translate itemby item, thus missing columns.
+					_value = fvNavigator.Value;
+					if(_value == null)
+					{
+						_value = ""; //otherwise, it's COM exception, which affects the loop that translate itemby item, thus missing columns.
+					}
+					tempString = fvNavigator.GetAttribute("class", "");
+					if(!string.IsNullOrEmpty(tempString))
+					{
+						_styleName = tempString;
+					}  
+				
+					tempString = fvNavigator.GetAttribute("sm", "");
+					if(!string.IsNullOrEmpty(tempString))
+					{
+						_dataType = int.Parse(tempString);
+					}  
 				}
-				tempString = fvNavigator.GetAttribute("class", "");
-				if(!string.IsNullOrEmpty(tempString))
-				{
-					_styleName = tempString;
-				}  
-			
-				tempString = fvNavigator.GetAttribute("sm", "");
-				if(!string.IsNullOrEmpty(tempString))
-				{
-					_dataType = int.Parse(tempString);
-				}  
 
 				//read span information directly since it's in h
 				tempString = elementNav.GetAttribute("rs", "");
@@ -108,6 +111,11 @@ namespace XmlProcessing
 					_refID = int.Parse(tempString);
 				}
 													
+				if(blankHeader)
+				{
+					return true;
+				}
+
 				//evaluate if the value is a hyperlink 
 				if(!EvaluateForHyperlink())
 				{
