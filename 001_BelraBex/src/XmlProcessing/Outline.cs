@@ -247,7 +247,7 @@ namespace XmlProcessing
         {
             try
             {
-                if (_streamWriterOD != null) _streamWriterOD.Close();
+                if (_streamWriterOD != null) { _streamWriterOD.Close(); _streamWriterOD = null; }
                 if (deleteFile) { Utils.DeleteFile(_fileNameOD); _fileNameOD = string.Empty; _countOD = 0; }
             }
             catch (Exception ex)
