@@ -26,7 +26,7 @@ namespace XmlProcessing
 		internal OutlineDef()
 		{
 			// -1 marks no insert row; the mixed, original and web-style filters test _insertRow >=
-			// 0. The depth-only constructor leaves it at 0, which passes those tests.
+			// 0. The depth-only constructor sets it the same way.
 			_insertRow = -1;
 			_depth = 0;
 		}
@@ -38,6 +38,7 @@ namespace XmlProcessing
 		internal OutlineDef(int depth)
 		{
 			//this is used for autogroup case
+			_insertRow = -1;
 			_depth = depth; 
 		}
 		
