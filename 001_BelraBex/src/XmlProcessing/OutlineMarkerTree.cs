@@ -490,11 +490,11 @@ namespace XmlProcessing
         endOfRowSpan.MoveNext();
 
         rowBeingPrinted = subtotalRows.Current;
-        firstSpanForThisLevel = subtotalSpans.Current;
-        firstEndOfThisLevel = endOfRowSpan.Current;
         // Running row on which the next subtotal must start to count as contiguous. With spans of
         // 1, subtotals on rows 10, 11, 12 pass, while 10, 11, 13 breaks at 13.
         firstRowForThisLevel += firstSpanForThisLevel;
+        firstSpanForThisLevel = subtotalSpans.Current;
+        firstEndOfThisLevel = endOfRowSpan.Current;
 
         // if there is a gap, this node is mixed.
         if (rowBeingPrinted != firstRowForThisLevel)
@@ -898,7 +898,7 @@ namespace XmlProcessing
         // With TOP the group starts one row below this node's row and spans one row less, so row
         // 10 with span 5 groups rows 11 to 14.
         def.StartOfRange = _ogRowID + 1;
-        def.SpanOfTotalRange = _ogRowID + 1;
+        def.StartOfTotalRange = _ogRowID + 1;
         def.SpanOfGroupRange = _ogRowSpan - 1;
         def.SpanOfTotalRange = _ogRowSpan - 1;
       }
