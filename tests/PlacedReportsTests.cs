@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelraBex;
 using MineVio;
@@ -135,6 +137,37 @@ namespace Tests
 				Assert.Contains(dialogs.Messages, m => m.Contains("'" + Path.GetFileName(book) + "' contains 1 report"));
 				Assert.Equal(ChangedRevenue, ((Excel.Worksheet)opened.Worksheets["Regional Sales"]).Range["C3"].Value2);
 				Assert.Equal(1, host.Excel.Workbooks[1].Worksheets.Count);
+			}
+		}
+
+		[Fact]
+		public void AChartSizeSavedUnderADecimalCommaIsReadBackUnderADecimalPoint()
+		{
+			string book = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + ".xlsx");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (StandInServer server = StandInServer.Start())
+				using (var dialogs = new Dialogs())
+				using (AddInHost host = Load(server, Names.EXCEL_CHART_WIDTH, "150.5"))
+				{
+					Place(host, dialogs);
+					host.Excel.ActiveWorkbook.SaveAs(book);
+				}
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(server))
+			{
+				host.Excel.Workbooks.Open(book);
+				Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+				Assert.Equal(150.5f, placed.Item(0).DisplaySettings.ExcelDisplaySettings.GraphFixedWidth);
 			}
 		}
 
