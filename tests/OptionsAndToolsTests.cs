@@ -367,7 +367,8 @@ namespace Tests
 					});
 					RunReport(dialogs, host, "Regional Sales", d => Dialogs.Find<ToolStripMenuItem>(d, "_contextMenuShowLogFile").PerformClick());
 				}
-				Assert.EndsWith(Path.GetFileName(Directory.GetFiles(logs).Single()), caption);
+				// The entries logged after the add-in closed its log at shutdown went to a second, later file.
+				Assert.EndsWith(Path.GetFileName(Directory.GetFiles(logs).Min()), caption);
 				Assert.Contains("MozartAddIn.MozartAddIn.OnConnection", methods);
 				Assert.Contains("BelraBex.Kernel.ConnectToProject", methods);
 			}
