@@ -420,7 +420,7 @@ namespace BelraBex
         }
         // When the combined use-and-execute bits are all set, one label replaces the separate Use
         // and Execute labels.
-        if ((accessRights & MozartAddIn.EVRELORWebServices.EnumMWSAccessRights.MWSUseExecute) != 0)
+        if ((accessRights & MozartAddIn.EVRELORWebServices.EnumMWSAccessRights.MWSUseExecute) == MozartAddIn.EVRELORWebServices.EnumMWSAccessRights.MWSUseExecute)
         {
           accessString += Utils.GetEVRELOROfficeString("MOZ_ACCESS_USE_EXECUTE") + SEPARATOR;
         }
