@@ -219,5 +219,27 @@ namespace Tests
 				Assert.Equal(EnumMOIErrorStatus.MOIErrorExecutingReport, status);
 			}
 		}
+
+		[Fact]
+		public void AReportServicesDocumentInitializedWithoutANameTakesItsIdAndEachRunHasItsOwnFlags()
+		{
+			using (var server = StandInServer.Start())
+			using (new Dialogs())
+			{
+				MOIOffice office = NewOffice(server, out Excel.Application excel);
+				office.Initialize(excel, out EnumMOIErrorStatus status);
+				var document = new RSDocument();
+				document.Initialize("bi-server-1", EnumMWSAuthMode.MWSStandard, "Sales Analysis", "jsmith", "Sales2024", "346162AEAF96AFDE9F12E0DAFD3CBA95", null, out status);
+				Assert.Equal(EnumMOIErrorStatus.MOISuccess, status);
+				Assert.Equal("346162AEAF96AFDE9F12E0DAFD3CBA95", document.DocumentName);
+
+				// A placed document runs the same instance again on refresh: a no-cache run leaves no flag to the next one.
+				var instance = new RSDocumentInstance(document);
+				instance.Execute(false, false, false, null, true, false);
+				Assert.NotEqual((EnumMWSRSExecutionFlags)0, instance.ExecutionFlags & EnumMWSRSExecutionFlags.MWSRSNoCache);
+				instance.Execute(false, false, false, null, false, false);
+				Assert.Equal((EnumMWSRSExecutionFlags)0, instance.ExecutionFlags & EnumMWSRSExecutionFlags.MWSRSNoCache);
+			}
+		}
 	}
 }
