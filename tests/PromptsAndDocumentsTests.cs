@@ -302,5 +302,30 @@ namespace Tests
 			Assert.Equal("M2", answers.SelectSingleNode("/mi/in/oi[@did=\"P3\"]/mi/pif/pa[@ia=\"1\"]/mi/in/oi/@did").Value);
 			Assert.Equal("A1:East", answers.SelectSingleNode("/mi/in/oi[@did=\"P4\"]/mi/pif/pa[@ia=\"1\"]/mi/es/e/@ei").Value);
 		}
+
+		[Fact]
+		public void ADynamicDatePromptResolvesToTheHourItsAnswerNames()
+		{
+			TestSettings.NewFolder();
+			const string xml = "<mi mxri=\"1\" lcl=\"1033\"><in>"
+				+ "<oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Yesterday\"><mi><in><oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Yesterday\"/></in>"
+				+ "<pif pt=\"5\" ttl=\"Day\" rq=\"0\" pk=\"K1\" pin=\"0\" cl=\"0\"><prs><pr n=\"ShowTime\" v=\"-1\"/></prs>"
+				+ "<pa ia=\"1\"><tp><dt dyt=\"3\" dd=\"-1\" dh=\"24\" dmi=\"0\"/></tp></pa></pif></mi></oi></in></mi>";
+			var handler = new PromptHandler { ObjectInstance = new ReportInstance(new Report()), ReportPromptXML = xml };
+			KernelState.Reset();
+			Kernel.OfflineInitialize();
+			Assert.True(handler.ProcessReportPrompts(false, false));
+			PromptDateTime day = handler.Prompts.Item(0).DateTimePrompt;
+
+			// 12 AM, which an answer stores as hour 24, stays on the day the answer names.
+			DateTime midnight = day.ResolveDynamicDate();
+			Assert.Equal(DateTime.Today.AddDays(-1), midnight.Date);
+			Assert.Equal(0, midnight.Hour);
+
+			// 3 PM as the date dialog sets it: hour 3 and PM.
+			day.StaticHour = 3;
+			day.IsHourPM = true;
+			Assert.Equal(15, day.ResolveDynamicDate().Hour);
+		}
 	}
 }
