@@ -78,12 +78,11 @@ namespace MineVio
 		internal MozartDialog()
 		{
 			// Saved bounds are read before InitializeComponent so the designer layout can be
-			// overridden once the controls exist; 20 is taken off the saved height before it is
-			// applied.
+			// overridden once the controls exist.
 			System.Int32 dialogPositionX = ConfigOptions.MainDialogX;
 			System.Int32 dialogPositionY = ConfigOptions.MainDialogY;
 			System.Int32 dialogWidth = ConfigOptions.MainDialogWidth;
-			System.Int32 dialogHeight = ConfigOptions.MainDialogHeight - 20;
+			System.Int32 dialogHeight = ConfigOptions.MainDialogHeight;
 			System.Int32 shortcutListWidth = ConfigOptions.MainDialogShortcutBarWidth;
 			System.Int32 folderTreeWidth = ConfigOptions.MainDialogFolderTreeWidth;
 
