@@ -199,10 +199,12 @@ namespace Tests
 		{
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
-			using (AddInHost host = Load(server))
+			using (AddInHost host = Load(server, Names.REPORT_LIST_DIALOG_HEIGHT, "400"))
 			{
 				Excel.Worksheet sheet = Place(host, dialogs);
 				ReportListDialog reports = Reports(host, out ListView list);
+				// The dialog opens at the height it saved last.
+				Assert.Equal(400, reports.Height);
 				ListViewItem item = list.Items.Cast<ListViewItem>().Single();
 				Assert.Equal(new[] { "Regional Sales", "", "Regional Sales", "A1", "18", "4" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text));
 
