@@ -350,6 +350,27 @@ namespace Tests
 				Assert.Equal(new[] { "West and East" }, tags.Items.Cast<ListViewItem>().Select(i => i.Text));
 				Assert.DoesNotContain("alias=\"Regions\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
 				Assert.Contains("alias=\"West and East\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
+
+				// The alias is edited in the Properties dialog's grid.
+				tags.Items[0].Selected = true;
+				Exception error = null;
+				dialogs.On<PropertiesDialog>(d =>
+				{
+					((SmartTag)d._propertyGrid.SelectedObjects.Single()).AliasName = "West";
+					try
+					{
+						typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+							.Invoke(d._propertyGrid, new object[] { new PropertyValueChangedEventArgs(d._propertyGrid.SelectedGridItem, "West and East") });
+					}
+					catch (TargetInvocationException e)
+					{
+						error = e.InnerException;
+					}
+					Dialogs.Click(d, "_OKButton");
+				});
+				Menu(main, "_editMenuProperties");
+				Assert.Null(error);
+				Assert.Contains("alias=\"West\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
 			}
 		}
 
