@@ -1529,9 +1529,13 @@ namespace MineVio
                 if (_fetchCount > 0)
                 {
                     // Previous is enabled here only when past the first page. On disable it is
-                    // left as it was.
+                    // always turned off.
                     _previousButton.Enabled = enable;
                 }
+            }
+            else
+            {
+                _previousButton.Enabled = false;
             }
         }
 
