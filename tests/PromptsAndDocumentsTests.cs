@@ -136,6 +136,51 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnElementPromptPagesItsElementsAndTakesNoSecondPreviousWhileAPageLoads()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				// Two regions a page: Central and East, then North and West.
+				MozartDialog main = Connect(server, dialogs, out AddInHost host, Names.PROMPT_ELEMENT_FETCH_SIZE, "2");
+				using (host)
+				{
+					string[] shown = null;
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Click(d, "_nextButton");
+						ListView available = Dialogs.Find<ListView>(d, "_availableListBox");
+						Button next = Dialogs.Find<Button>(available.Parent, "_nextButton");
+						Button previous = Dialogs.Find<Button>(available.Parent, "_previousButton");
+						Dialogs.When(() => next.Enabled, () =>
+						{
+							// Regions an earlier run chose are listed as selected and left out of the pages.
+							Dialogs.Click(available.Parent, "_unselectedAllButton");
+							next.PerformClick();
+							Dialogs.When(() => previous.Enabled, () =>
+							{
+								previous.PerformClick();
+								previous.PerformClick();
+								Dialogs.When(() => next.Enabled, () =>
+								{
+									next.PerformClick();
+									Dialogs.When(() => available.Enabled && available.Items.Count > 0, () =>
+									{
+										shown = Texts(available);
+										Dialogs.Click(d, "_cancelButton");
+									});
+								});
+							});
+						});
+					});
+					dialogs.CloseStatusWhenDone();
+					Run(main, PromptedReport);
+					Assert.Equal(new[] { "North", "West" }, shown);
+				}
+			}
+		}
+
+		[Fact]
 		public void ARequiredPromptLeftEmptyIsRefusedAndCancellingThePromptsCancelsTheRun()
 		{
 			// Without its default, the required Minimum Revenue prompt must be answered.
