@@ -231,8 +231,19 @@ namespace PackageUtility
                 // Any exception from the package work ends the worker here, and the message box is
                 // shown from the worker thread.
                 MessageBox.Show(ee.Message, BelraBex.Utils.GetEVRELOROfficeString("MOZ_PU_APP_NAME"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                Invoke(new MethodInvoker(ResetAfterFailure));
             }
 
+        }
+
+        private void ResetAfterFailure()
+        {
+            // restore the form so it can be closed or run again
+            _closeButton.Text = BelraBex.Utils.GetEVRELOROfficeString("MOZ_BUTTON_CANCEL");
+            _okButton.Enabled = true;
+            _statusProgressBar.Value = 0;
+            _progressFileLabel.Text = String.Empty;
+            _evrelorPackage = null;
         }
 
         private void _closeButton_Click(object sender, System.EventArgs e)
