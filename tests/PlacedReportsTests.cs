@@ -179,10 +179,17 @@ namespace Tests
 			using (AddInHost host = Load(server))
 			{
 				Excel.Worksheet sheet = Place(host, dialogs);
+				// The report stored across two cells of its row, as a longer earlier version of it was kept: the shorter
+				// one the refresh stores leaves no piece of it behind.
+				Excel.Range stored = host.Excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().Single(s => s.Name == "Mozart Reports").Range["A2"];
+				string xml = (string)stored.Value2;
+				stored.Value2 = xml.Substring(0, 100);
+				stored.Offset[0, 1].Value2 = xml.Substring(100);
 				sheet.Range["C3"].Value2 = 0;
 				sheet.Range["B3"].Select();
 				host.ContextClick("moiRefreshReport");
 				Assert.Equal(Revenue, C3(host));
+				Assert.Equal(1, Placed());
 				sheet.Range["C3"].Value2 = 0;
 				host.ContextClick("moiReexecuteReport");
 				Assert.Equal(Revenue, C3(host));
