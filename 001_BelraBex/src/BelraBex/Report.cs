@@ -188,9 +188,8 @@ namespace BelraBex
                 // The deep-copy flag is set only when the project was found.
                 _deepCopy = true;
 				_project = project;
-				// An empty report name falls back to the report ID so the name is never blank. A
-				// null reportName throws here.
-				if (reportName.Length == 0)
+				// An empty or null report name falls back to the report ID so the name is never blank.
+				if (reportName == null || reportName.Length == 0)
 				{
 					_objectName = reportID;
 				}
