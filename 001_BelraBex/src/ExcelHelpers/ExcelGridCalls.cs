@@ -647,7 +647,7 @@ namespace ExcelHelpers
         }
 
         /// <summary>
-        /// Maps numeric pattern codes to Excel patterns. Codes "4" and "17" both give Gray75, and
+        /// Maps numeric pattern codes to Excel patterns. Code "4" gives Gray50 and "17" Gray75, and
         /// unknown codes fall back to solid.
         /// </summary>
         private void TranslateExcelPattern(string patternCode, ref XlPattern pattern)
@@ -664,7 +664,7 @@ namespace ExcelHelpers
                     pattern = XlPattern.xlPatternGray16;
                     break;
                 case "4":
-                    pattern = XlPattern.xlPatternGray75;
+                    pattern = XlPattern.xlPatternGray50;
                     break;
                 case "5":
                     pattern = XlPattern.xlPatternLightHorizontal;

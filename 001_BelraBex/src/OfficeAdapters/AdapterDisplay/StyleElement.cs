@@ -489,7 +489,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 
         /// <summary>
-        /// Unknown codes fall back to solid. Codes "4" and "17" both give Gray75.
+        /// Unknown codes fall back to solid. Code "4" gives Gray50 and "17" Gray75.
         /// </summary>
         private void TranslateExcelPattern(String patternCode, out Excel.XlPattern pattern)
         {
@@ -498,7 +498,7 @@ namespace OfficeAdapters.AdapterDisplay
                 case "1": pattern = Excel.XlPattern.xlPatternSolid; break;
                 case "2": pattern = Excel.XlPattern.xlPatternGray25; break;
                 case "3": pattern = Excel.XlPattern.xlPatternGray16; break;
-                case "4": pattern = Excel.XlPattern.xlPatternGray75; break;
+                case "4": pattern = Excel.XlPattern.xlPatternGray50; break;
                 case "5": pattern = Excel.XlPattern.xlPatternLightHorizontal; break;
                 case "6": pattern = Excel.XlPattern.xlPatternLightVertical; break;
                 case "7": pattern = Excel.XlPattern.xlPatternLightDown; break;
