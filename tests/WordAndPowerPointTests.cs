@@ -197,6 +197,24 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void RefreshReportReplacesAPivotTableEmbeddedWithItsReportDetails()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load("word", server, Names.REPORT_DETAILS_DISPLAY, "True", Names.WORD_GRID_PASTE_TYPE, EnumPasteType.PASTE_OLE_OBJECT.ToString()))
+			{
+				MozartDialog main = Connect(host, dialogs);
+				Run(main, "_runButtonPivotTable");
+				main.Hide();
+				dynamic before = Assert.Single(Shapes(host));
+				Select(before);
+				host.ContextClick("moiRefreshReport");
+				Assert.NotEqual((string)before.Name, (string)Assert.Single(Shapes(host)).Name);
+				Assert.Equal(1, Placed());
+			}
+		}
+
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
