@@ -315,6 +315,22 @@ namespace Tests
 			}
 		}
 
+		[Fact]
+		public void APivotTableTooWideAndTooHighIsScaledDownByTheTighterSide()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load("powerpoint", server, Names.POWERPOINT_NON_CHART_NOT_EXCEED_SLIDE_PERCENT, "10"))
+			{
+				MozartDialog main = Connect(host, dialogs);
+				Run(main, "_runButtonPivotTable");
+				main.Hide();
+				PowerPoint.Shape shape = Assert.Single(Shapes(host));
+				Assert.Equal(540f * 0.1f, shape.Height, 2);
+				Assert.Equal(144f * 0.4f, shape.Width, 2);
+			}
+		}
+
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
