@@ -130,19 +130,30 @@ namespace Tests
 			{
 				Settings(server);
 				var file = System.Xml.Linq.XDocument.Load(TestSettings.FilePath);
-				file.Root.Add(System.Xml.Linq.XElement.Parse("<restrictions><restriction id=\"Excel Fetch Initial Rows\" enable=\"0\"/></restrictions>"));
+				file.Root.Add(System.Xml.Linq.XElement.Parse("<restrictions><restriction id=\"Excel Fetch Initial Rows\" enable=\"0\"/><restriction id=\"Excel Rows Below\" enable=\"0\"/></restrictions>"));
 				file.Save(TestSettings.FilePath);
-				bool locked = true, free = false;
+				bool locked = true, free = false, lockedAfterChoice = true;
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
+				{
 					InOptions(dialogs, host, "General\\Data Fetch", (d, page) =>
 					{
 						locked = Dialogs.Find<NumericUpDown>(page, "_previewRowsSpin").Enabled;
 						free = Dialogs.Find<RadioButton>(page, "_smartFetchRadio").Enabled;
 						Dialogs.Click(d, "_cancelButton");
 					});
+					// Choosing the placement that the locked row count belongs to leaves the count locked.
+					InOptions(dialogs, host, "Excel\\Placement", (d, page) =>
+					{
+						Dialogs.Find<RadioButton>(page, "_excelMultipleRightPreviousRadio").Checked = true;
+						Dialogs.Find<RadioButton>(page, "_excelMultipleBelowPreviousRadio").Checked = true;
+						lockedAfterChoice = Dialogs.Find<NumericUpDown>(page, "_excelMultipleBelowPreviousSpin").Enabled;
+						Dialogs.Click(d, "_cancelButton");
+					});
+				}
 				Assert.False(locked);
 				Assert.True(free);
+				Assert.False(lockedAfterChoice);
 			}
 		}
 
