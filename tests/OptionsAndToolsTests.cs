@@ -158,6 +158,36 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ReopenedOptionsSaveTheSettingsAsStored()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server, "Default Presentation", "PRESENTAS_GRID", "Excel Chart Lock Aspect Ratio", "False", "Excel Chart Width Ratio", "150", "Excel Chart Height Ratio", "120");
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					// Saved as loaded, ratios stored without the aspect lock keep their own values.
+					InOptions(dialogs, host, "Excel\\Scale", (d, page) => Dialogs.Click(d, "_okButton"));
+					// A unit chosen and then cancelled leaves the stored chart size in its own unit when the dialog opens again.
+					InOptions(dialogs, host, "Excel\\Scale", (d, page) =>
+					{
+						Dialogs.Find<ComboBox>(page, "_graphFixedUnitsCombo").Text = BelraBex.Utils.GetEVRELOROfficeString("MOZ_FIXED_SIZE_INCHES");
+						Dialogs.Click(d, "_cancelButton");
+					});
+					InOptions(dialogs, host, "General", (d, page) => Dialogs.Click(d, "_okButton"));
+					Assert.Empty(dialogs.Messages);
+				}
+				Assert.Equal("FIXED_SIZE_PIXEL", TestSettings.Read("Excel Chart Fixed Size Unit"));
+				Assert.Equal("400", TestSettings.Read("Excel Chart Width"));
+				Assert.Equal("300", TestSettings.Read("Excel Chart Height"));
+				Assert.Equal("150", TestSettings.Read("Excel Chart Width Ratio"));
+				Assert.Equal("120", TestSettings.Read("Excel Chart Height Ratio"));
+				// The grid presentation is shown, and saved, as the grid.
+				Assert.Equal(BelraBex.EnumPresentAs.PRESENTAS_GRID, Enum.Parse(typeof(BelraBex.EnumPresentAs), TestSettings.Read("Default Presentation")));
+			}
+		}
+
+		[Fact]
 		public void AnInvalidWebServicesUrlIsRefused()
 		{
 			using (var server = StandInServer.Start())
