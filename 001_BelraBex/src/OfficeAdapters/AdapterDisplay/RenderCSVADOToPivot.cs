@@ -144,6 +144,7 @@ namespace OfficeAdapters.AdapterDisplay
                         // If the sheet or table named for the refresh no longer exists, a new
                         // table is built instead.
                         _refresh = false;
+                        _pivotTable = null;
                     }
                 }
 
