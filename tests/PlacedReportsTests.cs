@@ -471,6 +471,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void DeletingAChartReportWhoseChartWasRemovedLeavesTheUsersOwnChart()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs, "_runButtonChart");
+				Excel.ChartObjects charts = (Excel.ChartObjects)sheet.ChartObjects();
+				charts.Item(1).Delete();
+				charts.Add(300, 20, 200, 150).Name = "Sales by year";
+				ReportListDialog reports = Reports(host, out ListView list);
+				list.Items[0].Selected = true;
+				Menu(reports, "_editMenuDelete");
+				Assert.Equal(0, Placed());
+				Assert.Equal(1, charts.Count);
+			}
+		}
+
+		[Fact]
 		public void AWorkbookWithoutPlacedReportsHasNothingToRefreshListOrClear()
 		{
 			using (StandInServer server = StandInServer.Start())
