@@ -18,8 +18,8 @@ namespace MineVio
 		private ApplicationAssistant	_applicationAssistant;
 		private string					_restartOptions;
 		/// <summary>
-		/// This is the unit the graph fixed spins currently hold. It is assigned only by
-		/// AdjustFixedUnits and saved unchanged by SaveOptions.
+		/// This is the unit the graph fixed spins currently hold. It is loaded with the stored
+		/// unit, changed by AdjustFixedUnits and saved unchanged by SaveOptions.
 		/// </summary>
 		private EnumScaleFixedSizeUnit	_graphUnits;
 		private EnumScaleFixedSizeUnit	_nonGraphUnits;
@@ -182,27 +182,29 @@ namespace MineVio
 			else
 				_graphScaleFixedRadio.Checked = true;
 
+			_graphLockAspectCheck.Checked = Kernel.ConfigOptions.WordChartLockAspectRatio;
 			Utils.SetSpinValue(_graphRelativeWidthSpin, Kernel.ConfigOptions.WordChartWidthRatio);
 			Utils.SetSpinValue(_graphRelativeHeightSpin, Kernel.ConfigOptions.WordChartHeightRatio);
-			_graphLockAspectCheck.Checked = Kernel.ConfigOptions.WordChartLockAspectRatio;
-			Utils.SetSpinValue(_graphFixedWidthSpin, Kernel.ConfigOptions.WordChartWidth);
-			Utils.SetSpinValue(_graphFixedHeightSpin, Kernel.ConfigOptions.WordChartHeight);
-			// This comes after the fixed width and height are loaded. Setting Text to a listed
+			// This comes before the fixed width and height are loaded. Setting Text to a listed
 			// string selects that item, which runs AdjustFixedUnits, and that method reads and
 			// rewrites those spins.
+			_graphUnits = Kernel.ConfigOptions.WordChartFixedSizeUnit;
 			SetFixedUnitsComboText(Kernel.ConfigOptions.WordChartFixedSizeUnit, _graphFixedUnitsCombo);
+			Utils.SetSpinValue(_graphFixedWidthSpin, Kernel.ConfigOptions.WordChartWidth);
+			Utils.SetSpinValue(_graphFixedHeightSpin, Kernel.ConfigOptions.WordChartHeight);
 
 			if (Kernel.ConfigOptions.WordNonChartScaleOption == EnumScaleDisplayOption.SCALE_PROPORTIONAL)
 				_nonGraphScaleRelativeRadio.Checked = true;
 			else
 				_nonGraphScaleFixedRadio.Checked = true;
 
+			_nonGraphLockAspectCheck.Checked = Kernel.ConfigOptions.WordNonChartLockAspectRatio;
 			Utils.SetSpinValue(_nonGraphRelativeWidthSpin, Kernel.ConfigOptions.WordNonChartWidthRatio);
 			Utils.SetSpinValue(_nonGraphRelativeHeightSpin, Kernel.ConfigOptions.WordNonChartHeightRatio);
-			_nonGraphLockAspectCheck.Checked = Kernel.ConfigOptions.WordNonChartLockAspectRatio;
+			_nonGraphUnits = Kernel.ConfigOptions.WordNonChartFixedSizeUnit;
+			SetFixedUnitsComboText(Kernel.ConfigOptions.WordNonChartFixedSizeUnit, _nonGraphFixedUnitsCombo);
 			Utils.SetSpinValue(_nonGraphFixedWidthSpin, Kernel.ConfigOptions.WordNonChartWidth);
 			Utils.SetSpinValue(_nonGraphFixedHeightSpin, Kernel.ConfigOptions.WordNonChartHeight);
-			SetFixedUnitsComboText(Kernel.ConfigOptions.WordNonChartFixedSizeUnit, _nonGraphFixedUnitsCombo);
 
 			// This one check stands for both the chart and non-chart settings and is ticked if
 			// either is on. Saving then turns both on.
@@ -221,12 +223,10 @@ namespace MineVio
 				Kernel.ConfigOptions.WordChartRefreshUsingPersistedSize || 
 				Kernel.ConfigOptions.WordNonChartRefreshUsingPersistedSize;
 
-			EnableConfigOptions();
-
-			// These run after EnableConfigOptions and set the relative and fixed controls' Enabled
-			// state from the radio selection alone.
+			// EnableConfigOptions runs last so the locks apply on top of the radio selection.
 			EnableGraphControls();
 			EnableNonGraphControls();
+			EnableConfigOptions();
 
 			// The limits are applied after the stored ratios are loaded. A NumericUpDown moves its
 			// Value when Minimum or Maximum crosses it, so a stored ratio outside the configured
@@ -240,7 +240,7 @@ namespace MineVio
 
 		/// <summary>
 		/// Each control is enabled only where its config option permits. Controls under a mode also
-		/// need that mode's radio to be enabled.
+		/// need that mode's radio to be enabled and checked.
 		/// </summary>
 		private void	EnableConfigOptions()
 		{
@@ -249,47 +249,47 @@ namespace MineVio
 			// is locked.
 			_graphScaleFixedRadio.Enabled		= _graphScaleRelativeRadio.Enabled;
 
-			_graphRelativeWidthSpin.Enabled		= _graphScaleRelativeRadio.Enabled && 
+			_graphRelativeWidthSpin.Enabled		= _graphScaleRelativeRadio.Enabled && _graphScaleRelativeRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Width Ratio");
-			_graphRelativeHeightSpin.Enabled	= _graphScaleRelativeRadio.Enabled && 
+			_graphRelativeHeightSpin.Enabled	= _graphScaleRelativeRadio.Enabled && _graphScaleRelativeRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Height Ratio");
 
 			// The X separator needs both spins enabled; the percent sign needs only one.
 			_graphRelativeXLabel.Enabled		= _graphRelativeWidthSpin.Enabled && _graphRelativeHeightSpin.Enabled;
 			_graphRelativePercentLabel.Enabled	= _graphRelativeWidthSpin.Enabled || _graphRelativeHeightSpin.Enabled;
-			_graphLockAspectCheck.Enabled		= _graphScaleRelativeRadio.Enabled && 
+			_graphLockAspectCheck.Enabled		= _graphScaleRelativeRadio.Enabled && _graphScaleRelativeRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Lock Aspect Ratio");
 
-			_graphFixedWidthSpin.Enabled		= _graphScaleFixedRadio.Enabled && 
+			_graphFixedWidthSpin.Enabled		= _graphScaleFixedRadio.Enabled && _graphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Width");
-			_graphFixedHeightSpin.Enabled		= _graphScaleFixedRadio.Enabled && 
+			_graphFixedHeightSpin.Enabled		= _graphScaleFixedRadio.Enabled && _graphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Height");
 
 			_graphFixedXLabel.Enabled			= _graphFixedWidthSpin.Enabled && _graphFixedHeightSpin.Enabled;
-			_graphFixedUnitsCombo.Enabled		= _graphScaleFixedRadio.Enabled && 
+			_graphFixedUnitsCombo.Enabled		= _graphScaleFixedRadio.Enabled && _graphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Chart Fixed Size Unit");
 
 			
 			_nonGraphScaleRelativeRadio.Enabled	= ConfigOptions.EnableConfigOption("Word Non-Chart Scale Option");
 			_nonGraphScaleFixedRadio.Enabled	= _nonGraphScaleRelativeRadio.Enabled;
 
-			_nonGraphRelativeWidthSpin.Enabled	= _nonGraphScaleRelativeRadio.Enabled && 
+			_nonGraphRelativeWidthSpin.Enabled	= _nonGraphScaleRelativeRadio.Enabled && _nonGraphScaleRelativeRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Non-Chart Width Ratio");
-			_nonGraphRelativeHeightSpin.Enabled	= _nonGraphScaleRelativeRadio.Enabled && 
+			_nonGraphRelativeHeightSpin.Enabled	= _nonGraphScaleRelativeRadio.Enabled && _nonGraphScaleRelativeRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Non-Chart Height Ratio");
 
 			_nonGraphRelativeXLabel.Enabled			= _nonGraphRelativeWidthSpin.Enabled && _nonGraphRelativeHeightSpin.Enabled;
 			_nonGraphRelativePercentLabel.Enabled	= _nonGraphRelativeWidthSpin.Enabled || _nonGraphRelativeHeightSpin.Enabled;
-			_nonGraphLockAspectCheck.Enabled		= _nonGraphScaleRelativeRadio.Enabled && 
+			_nonGraphLockAspectCheck.Enabled		= _nonGraphScaleRelativeRadio.Enabled && _nonGraphScaleRelativeRadio.Checked && 
 													  ConfigOptions.EnableConfigOption("Word Non-Chart Lock Aspect Ratio");
 
-			_nonGraphFixedWidthSpin.Enabled		= _nonGraphScaleFixedRadio.Enabled && 
+			_nonGraphFixedWidthSpin.Enabled		= _nonGraphScaleFixedRadio.Enabled && _nonGraphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Non-Chart Width");
-			_nonGraphFixedHeightSpin.Enabled	= _nonGraphScaleFixedRadio.Enabled && 
+			_nonGraphFixedHeightSpin.Enabled	= _nonGraphScaleFixedRadio.Enabled && _nonGraphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Non-Chart Height");
 
 			_nonGraphFixedXLabel.Enabled		= _nonGraphFixedWidthSpin.Enabled && _nonGraphFixedHeightSpin.Enabled;
-			_nonGraphFixedUnitsCombo.Enabled	= _nonGraphScaleFixedRadio.Enabled && 
+			_nonGraphFixedUnitsCombo.Enabled	= _nonGraphScaleFixedRadio.Enabled && _nonGraphScaleFixedRadio.Checked && 
 												  ConfigOptions.EnableConfigOption("Word Non-Chart Fixed Size Unit");
 
 			_dontExceedPageCheck.Enabled		= ConfigOptions.EnableConfigOption("Word Chart Not Exceed Page") || 
@@ -503,19 +503,20 @@ namespace MineVio
 		private void _graphScaleRelativeRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
 			EnableGraphControls();
+			EnableConfigOptions();
 		}
 
 		private void _nonGraphScaleRelativeRadio_CheckedChanged(object sender, System.EventArgs e)
 		{
 			EnableNonGraphControls();
+			EnableConfigOptions();
 		}
 
 		private void _dontExceedPageCheck_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// The spin is enabled from the check state alone, without consulting the Not Exceed
-			// Page Percent options.
 			_dontExceedPageSpin.Enabled		= _dontExceedPageCheck.Checked;
 			_dontExceedPageLabel.Enabled	= _dontExceedPageSpin.Enabled;
+			EnableConfigOptions();
 		}
 
 		private void _graphFixedUnitsCombo_SelectedIndexChanged(object sender, System.EventArgs e)
