@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Globalization;
 using Microsoft.Office.Interop.Word;
 using BelraBex;
 
@@ -165,6 +166,14 @@ namespace OfficeAdapters.AdapterDisplay
             set { _presentationExcel = value; }
         }
 
+        private static float ParseStoredFloat(string text)
+        {
+            float value;
+            if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                return value;
+            return float.Parse(text);
+        }
+
         //report persistant (properties, handles) , Persistance - (only properties)
         internal override void BuildXML(XmlNode parentXMLNode)
         {
@@ -183,21 +192,21 @@ namespace OfficeAdapters.AdapterDisplay
             wordNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wph");
-            // Floats are written with the current culture, so LoadFromXML must run under the same
-            // culture to parse them.
-            newAttribute.Value = this._primaryHeight.ToString();
+            // Floats are written with the invariant culture; reading also accepts values written
+            // under the current culture.
+            newAttribute.Value = this._primaryHeight.ToString(CultureInfo.InvariantCulture);
             wordNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wpw");
-            newAttribute.Value = this._primaryWidth.ToString();
+            newAttribute.Value = this._primaryWidth.ToString(CultureInfo.InvariantCulture);
             wordNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wleft");
-            newAttribute.Value = this._primaryLeft.ToString();
+            newAttribute.Value = this._primaryLeft.ToString(CultureInfo.InvariantCulture);
             wordNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wtop");
-            newAttribute.Value = this._primaryTop.ToString();
+            newAttribute.Value = this._primaryTop.ToString(CultureInfo.InvariantCulture);
             wordNewNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("rows");
@@ -222,19 +231,19 @@ namespace OfficeAdapters.AdapterDisplay
             wordDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wph");
-            newAttribute.Value = this._secondaryHeight.ToString();
+            newAttribute.Value = this._secondaryHeight.ToString(CultureInfo.InvariantCulture);
             wordDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wpw");
-            newAttribute.Value = this._secondaryWidth.ToString();
+            newAttribute.Value = this._secondaryWidth.ToString(CultureInfo.InvariantCulture);
             wordDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wleft");
-            newAttribute.Value = this._secondaryLeft.ToString();
+            newAttribute.Value = this._secondaryLeft.ToString(CultureInfo.InvariantCulture);
             wordDataOutPutNode.Attributes.Append(newAttribute);
 
             newAttribute = xmlDoc.CreateAttribute("wtop");
-            newAttribute.Value = this._secondaryTop.ToString();
+            newAttribute.Value = this._secondaryTop.ToString(CultureInfo.InvariantCulture);
             wordDataOutPutNode.Attributes.Append(newAttribute);
 
             // Check Name Holder
@@ -294,18 +303,18 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("wtop");
 
                     if (newAttribute != null)
-                        _primaryTop = float.Parse(newAttribute.InnerText);
+                        _primaryTop = ParseStoredFloat(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("wleft");
 
                     if (newAttribute != null)
-                        _primaryLeft = float.Parse(newAttribute.InnerText);
+                        _primaryLeft = ParseStoredFloat(newAttribute.InnerText);
 
                     // Check Height
                     newAttribute = newAttributeList.GetNamedItem("wph");
 
                     if (newAttribute != null)
-                        _primaryHeight = float.Parse(newAttribute.InnerText);
+                        _primaryHeight = ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -314,7 +323,7 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("wpw");
 
                     if (newAttribute != null)
-                        _primaryWidth = float.Parse(newAttribute.InnerText);
+                        _primaryWidth = ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryWidth = ConfigOptions.OfficeChartWidth;
 
@@ -364,17 +373,17 @@ namespace OfficeAdapters.AdapterDisplay
                         // Check Coordinates
                         newAttribute = newAttributeList.GetNamedItem("wtop");
                         if (newAttribute != null)
-                            this._secondaryTop = float.Parse(newAttribute.InnerText);
+                            this._secondaryTop = ParseStoredFloat(newAttribute.InnerText);
 
                         newAttribute = newAttributeList.GetNamedItem("wleft");
                         if (newAttribute != null)
-                            this._secondaryLeft = float.Parse(newAttribute.InnerText);
+                            this._secondaryLeft = ParseStoredFloat(newAttribute.InnerText);
 
                         // Check Height
                         newAttribute = newAttributeList.GetNamedItem("wph");
 
                         if (newAttribute != null)
-                            _secondaryHeight = float.Parse(newAttribute.InnerText);
+                            _secondaryHeight = ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryHeight = BelraBex.Kernel.ConfigOptions.OfficeChartHeight;
 
@@ -383,7 +392,7 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("wpw");
 
                         if (newAttribute != null)
-                            _secondaryWidth = float.Parse(newAttribute.InnerText);
+                            _secondaryWidth = ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryWidth = ConfigOptions.OfficeChartWidth;
 
