@@ -1,4 +1,5 @@
 using System.Xml;
+using System.Globalization;
 using Microsoft.Office.Interop.Excel;
 using BelraBex;
 using static BelraBex.Kernel;
@@ -156,6 +157,14 @@ namespace OfficeAdapters.AdapterDisplay
             }
         }
 
+        private static double ParseStoredDouble(string text)
+        {
+            double value;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+                return value;
+            return double.Parse(text);
+        }
+
         /// <summary>
         /// Writes &lt;excel&gt; under parentXMLNode with three children in this order: &lt;epo&gt;
         /// (where the results are displayed), an optional &lt;chart&gt;, and &lt;esdo&gt; (where
@@ -219,21 +228,21 @@ namespace OfficeAdapters.AdapterDisplay
                 chartNode.Attributes.Append(newAttribute);
 
                 newAttribute = xmlDoc.CreateAttribute("ect");
-                // Doubles are written with the current culture; for example 12.5 may be written as
-                // "12,5", so the text has to be read back under the same culture.
-                newAttribute.Value = this.ChartTop.ToString();
+                // Doubles are written with the invariant culture; reading also accepts values
+                // written under the current culture.
+                newAttribute.Value = this.ChartTop.ToString(CultureInfo.InvariantCulture);
                 chartNode.Attributes.Append(newAttribute);
 
                 newAttribute = xmlDoc.CreateAttribute("ecl");
-                newAttribute.Value = this.ChartLeft.ToString();
+                newAttribute.Value = this.ChartLeft.ToString(CultureInfo.InvariantCulture);
                 chartNode.Attributes.Append(newAttribute);
 
                 newAttribute = xmlDoc.CreateAttribute("ech");
-                newAttribute.Value = this.ChartHeight.ToString();
+                newAttribute.Value = this.ChartHeight.ToString(CultureInfo.InvariantCulture);
                 chartNode.Attributes.Append(newAttribute);
 
                 newAttribute = xmlDoc.CreateAttribute("ecw");
-                newAttribute.Value = this.ChartWidth.ToString();
+                newAttribute.Value = this.ChartWidth.ToString(CultureInfo.InvariantCulture);
                 chartNode.Attributes.Append(newAttribute);
 
                 excelXMLNode.AppendChild(chartNode);
@@ -326,22 +335,22 @@ namespace OfficeAdapters.AdapterDisplay
                     if (newAttribute != null)
                         this._chartName = newAttribute.InnerText;
 
-                    // Read under the current culture, as BuildXML wrote them.
+                    // Read with the invariant culture first, then the current culture.
                     newAttribute = newAttributeList.GetNamedItem("ect");
                     if (newAttribute != null)
-                        this._chartTop = double.Parse(newAttribute.InnerText);
+                        this._chartTop = ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ecl");
                     if (newAttribute != null)
-                        this._chartLeft = double.Parse(newAttribute.InnerText);
+                        this._chartLeft = ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ech");
                     if (newAttribute != null)
-                        this._chartHeight = double.Parse(newAttribute.InnerText);
+                        this._chartHeight = ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ecw");
                     if (newAttribute != null)
-                        this._chartWidth = double.Parse(newAttribute.InnerText);
+                        this._chartWidth = ParseStoredDouble(newAttribute.InnerText);
                 }
 
                 //              Excel Shape Detail Output <esdo>
