@@ -469,7 +469,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // A missing ResultsInfo is accepted for CSV results and for implicit data mart or
                 // cube display, since those paths do not read it; any other report cannot
                 // continue.
-                if (execInfo.ResultsInfo == null && (_reportLocation.ReportInstance.ResultFlags &
+                if ((execInfo == null || execInfo.ResultsInfo == null) && (_reportLocation.ReportInstance.ResultFlags &
                     EnumMWSResultFlags.MWSReturnAsCSV) != EnumMWSResultFlags.MWSReturnAsCSV && !bInMemoryCube)
                 {
                     BelraBex.Logger.WriteLogEntry("Display",
@@ -487,7 +487,7 @@ namespace OfficeAdapters.AdapterDisplay
                 {
 
                     //determine if the report we are retrieving has a pageby or not
-                    if (execInfo.ResultsInfo != null && execInfo.ResultsInfo.PageByInfo != null)
+                    if (execInfo != null && execInfo.ResultsInfo != null && execInfo.ResultsInfo.PageByInfo != null)
                     {
                         _hasPageBy = true;
                     }
