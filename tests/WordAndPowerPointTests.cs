@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelraBex;
 using Microsoft.Office.Core;
@@ -173,6 +175,43 @@ namespace Tests
 				Assert.Contains("2021\tCentral\t" + ChangedRevenue + "\t4745", saved);
 				Assert.DoesNotContain(Revenue, saved);
 				Assert.Equal(1, Placed());
+			}
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
+		public void AShapeSizeSavedUnderADecimalCommaIsReadBackUnderADecimalPoint(string app)
+		{
+			string file;
+			float width;
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (StandInServer server = StandInServer.Start())
+				using (var dialogs = new Dialogs())
+				using (AddInHost host = Load(app, server))
+				{
+					Place(host, dialogs);
+					width = (float)Assert.Single(Shapes(host)).Width;
+					file = Save(host);
+				}
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(app, server))
+			{
+				Open(host, file);
+				Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+				var location = ((ReportLocation)placed.Item(0)).StartLocation;
+				Assert.NotEqual(Math.Round(width), width);
+				Assert.Equal(width, location is OfficeAdapters.AdapterDisplay.PresentationWord word ? word.PrimaryWidth : ((OfficeAdapters.AdapterDisplay.PresentationPowerPoint)location).PrimaryWidth);
 			}
 		}
 
