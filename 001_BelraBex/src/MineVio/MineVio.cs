@@ -193,16 +193,16 @@ namespace MineVio
 					Font font = ((!imageComboItem.Mark) ? e.Font : new Font(e.Font, FontStyle.Bold));
 					if (imageComboItem.ImageIndex != -1)
 					{
-						int num = e.Bounds.Left;
+						int imageLeft = e.Bounds.Left;
 						if (_indent)
 						{
 							// Indent steps each row 4 pixels per index, so index 3 starts 12
 							// pixels in.
-							int num2 = e.Index * 4;
-							num += num2;
+							int indentWidth = e.Index * 4;
+							imageLeft += indentWidth;
 						}
-						ImageList.Draw(e.Graphics, num, e.Bounds.Top, imageComboItem.ImageIndex);
-						e.Graphics.DrawString(imageComboItem.Text, font, new SolidBrush(color), num + _imgs.ImageSize.Width, e.Bounds.Top);
+						ImageList.Draw(e.Graphics, imageLeft, e.Bounds.Top, imageComboItem.ImageIndex);
+						e.Graphics.DrawString(imageComboItem.Text, font, new SolidBrush(color), imageLeft + _imgs.ImageSize.Width, e.Bounds.Top);
 					}
 					else
 					{
@@ -407,12 +407,12 @@ namespace MineVio
 				_availableLayoutsList.BeginUpdate();
 				// The sorter is cleared so the reinserted item keeps its new position.
 				_availableLayoutsList.ListViewItemSorter = null;
-				int num = _availableLayoutsList.SelectedIndices[0];
-				ListViewItem value = _availableLayoutsList.Items[num];
-				_availableLayoutsList.Items.RemoveAt(num);
+				int selectedIndex = _availableLayoutsList.SelectedIndices[0];
+				ListViewItem selectedItem = _availableLayoutsList.Items[selectedIndex];
+				_availableLayoutsList.Items.RemoveAt(selectedIndex);
 				// Remove then insert at the shifted index: index 2 moving -1 ends at 1. The button
 				// rules keep the target in range.
-				_availableLayoutsList.Items.Insert(num + move, value);
+				_availableLayoutsList.Items.Insert(selectedIndex + move, selectedItem);
 				_availableLayoutsList.Select();
 			}
 			catch

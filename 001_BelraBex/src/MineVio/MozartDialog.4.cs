@@ -191,8 +191,8 @@ namespace MineVio
             // Both collaboration entries depend only on whether the packaging executable exists in
             // the installation folder. The check runs again every time the menus are populated, so
             // installing or removing the tool takes effect on the next refresh.
-            string text = Path.Combine(Utils.GetInstallationPath(), "moipkg.exe");
-			if (File.Exists(text))
+            string packagerPath = Path.Combine(Utils.GetInstallationPath(), "moipkg.exe");
+			if (File.Exists(packagerPath))
 			{
 				_packageMenuCollaboration.Enabled = true;
 				_extractMenuCollaboration.Enabled = true;

@@ -1047,8 +1047,8 @@ namespace MineVio
 					bool inList = false;
 					for (int i = 0; i < _searchCombo.Items.Count && !inList; i++)
 					{
-						string text = (string)_searchCombo.Items[i];
-						if (text == _searchCombo.Text)
+						string itemText = (string)_searchCombo.Items[i];
+						if (itemText == _searchCombo.Text)
 						{
 							inList = true;
 						}

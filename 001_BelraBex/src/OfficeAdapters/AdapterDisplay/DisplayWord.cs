@@ -2337,8 +2337,8 @@ namespace OfficeAdapters.AdapterDisplay
             float xx = presentWord.ResultsShape.Height;
             // The shape height is converted to lines. Convert.ToInt32 rounds halves to even, so
             // 2.5 lines move the cursor 2 lines and 3.5 lines move it 4.
-            float num = wordApp.PointsToLines(presentWord.ResultsShape.Height); //an appriximation for the number of lines it contains
-            int intNumLines = System.Convert.ToInt32(num);
+            float approxLineCount = wordApp.PointsToLines(presentWord.ResultsShape.Height); //an appriximation for the number of lines it contains
+            int intNumLines = System.Convert.ToInt32(approxLineCount);
             AssistWord.Spacing(wordApp, 1, Microsoft.Office.Interop.Word.WdUnits.wdLine, intNumLines, false);//get down after the paragraph
         }
 

@@ -20,11 +20,11 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				int rowCount = rangeOfData.Rows.Count;
 				int columnCount = rangeOfData.Columns.Count;
-				object[,] array = new object[rowCount, columnCount];
-				object[,] array2 = new object[rowCount, columnCount];
+				object[,] cellValues = new object[rowCount, columnCount];
+				object[,] reorderedValues = new object[rowCount, columnCount];
 				this._originalValues = new object[this._grid.TotalRows, columnCount];
 				this._columnSeriesCount = columnCount / 3;
-				int num = 0;
+				int targetColumn = 0;
 				for (int i = 0; i < rowCount; i++)
 				{
 					for (int j = 0; j < columnCount; j++)
@@ -32,9 +32,9 @@ namespace OfficeAdapters.AdapterDisplay
 						Microsoft.Office.Interop.Excel.Range range = rangeOfData[(object)(i + 1), (object)(j + 1)];
 						// A cell already holds a value when an earlier merged cell has spread into
 						// it. Such cells are not read again.
-						if (array[i, j] == null)
+						if (cellValues[i, j] == null)
 						{
-							array[i, j] = range.Value2;
+							cellValues[i, j] = range.Value2;
 							// Copies the merged value across and down the merge area so every cell
 							// in it carries the value. The fill stops at the range edge or at a
 							// cell that is already set.
@@ -46,11 +46,11 @@ namespace OfficeAdapters.AdapterDisplay
 									{
 										break;
 									}
-									if (array[i, j + k] != null)
+									if (cellValues[i, j + k] != null)
 									{
 										break;
 									}
-									array[i, j + k] = range.Value2;
+									cellValues[i, j + k] = range.Value2;
 								}
 								for (int l = 1; l < range.MergeArea.Rows.Count; l++)
 								{
@@ -58,11 +58,11 @@ namespace OfficeAdapters.AdapterDisplay
 									{
 										break;
 									}
-									if (array[i + l, j] != null)
+									if (cellValues[i + l, j] != null)
 									{
 										break;
 									}
-									array[i + l, j] = range.Value2;
+									cellValues[i + l, j] = range.Value2;
 								}
 							}
 						}
@@ -86,34 +86,34 @@ namespace OfficeAdapters.AdapterDisplay
 						// data.
 						if (m >= this._grid.TotalRows)
 						{
-							array2[m, n] = 1;
+							reorderedValues[m, n] = 1;
 						}
 						else
 						{
 							// For S = 2 series, columns 0..5 move to 0, 2, 4, 1, 3, 5, so the
 							// first members of each triple end up side by side.
-							int num2 = n + 1;
-							int num3 = num2 / 3;
-							int num4 = num2 % 3;
-							if (num4 == 1)
+							int columnNumber = n + 1;
+							int tripleIndex = columnNumber / 3;
+							int memberOfTriple = columnNumber % 3;
+							if (memberOfTriple == 1)
 							{
-								num = num3;
+								targetColumn = tripleIndex;
 							}
-							else if (num4 == 2)
+							else if (memberOfTriple == 2)
 							{
-								num = num3 + this._columnSeriesCount;
+								targetColumn = tripleIndex + this._columnSeriesCount;
 							}
 							else
 							{
-								num = num3 + this._columnSeriesCount * 2 - 1;
+								targetColumn = tripleIndex + this._columnSeriesCount * 2 - 1;
 							}
-							array2[m, num] = array[m, n];
+							reorderedValues[m, targetColumn] = cellValues[m, n];
 						}
 					}
 				}
 				// The reordered values are written back in a single assignment, so the range
 				// receives the bubble layout all at once.
-				rangeOfData.Value2 = array2;
+				rangeOfData.Value2 = reorderedValues;
 			}
 			catch (Exception ex)
 			{
@@ -133,102 +133,102 @@ namespace OfficeAdapters.AdapterDisplay
 				object missing = System.Reflection.Missing.Value;
 				int cellRow = 0;
 				int cellColumn = 0;
-				int num = 1;
-				int num2 = 1;
-				Microsoft.Office.Interop.Excel.Range range = copiedRange.Resize[1, 1];
-				range = range.Offset[-1, 0];
+				int blockRows = 1;
+				int blockColumns = 1;
+				Microsoft.Office.Interop.Excel.Range originCell = copiedRange.Resize[1, 1];
+				originCell = originCell.Offset[-1, 0];
 				for (int i = 0; i < copiedRange.Columns.Count; i++)
 				{
 					for (int j = 0; j < copiedRange.Rows.Count; j++)
 					{
-						Microsoft.Office.Interop.Excel.Range range2 = range.Offset[j + 1, i];
-						string text = range2.Formula;
-						if (text.Length != 0)
+						Microsoft.Office.Interop.Excel.Range copiedCell = originCell.Offset[j + 1, i];
+						string formula = copiedCell.Formula;
+						if (formula.Length != 0)
 						{
 							// Removes the sheet prefix, or else the leading "=", so that only the
 							// cell address is left.
-							int num3 = text.LastIndexOf("!");
-							string text2;
-							if (num3 > -1)
+							int sheetSeparatorIndex = formula.LastIndexOf("!");
+							string sourceAddress;
+							if (sheetSeparatorIndex > -1)
 							{
-								text2 = text.Substring(num3 + 1);
+								sourceAddress = formula.Substring(sheetSeparatorIndex + 1);
 							}
 							else
 							{
-								text2 = text.Substring(1);
+								sourceAddress = formula.Substring(1);
 							}
-							Microsoft.Office.Interop.Excel.Range range3;
+							Microsoft.Office.Interop.Excel.Range sourceCell;
 							if (this._displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID_CHART || this._displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID_CHART_IMPLICIT)
 							{
-								range3 = this._worksheet.Range[text2, missing];
-								Microsoft.Office.Interop.Excel.Range range4 = this._worksheet.Range[this._grid.CellName, missing];
+								sourceCell = this._worksheet.Range[sourceAddress, missing];
+								Microsoft.Office.Interop.Excel.Range gridAnchorCell = this._worksheet.Range[this._grid.CellName, missing];
 								// Converts worksheet positions to positions relative to the grid's
 								// anchor cell, so they can be matched against the subtotal lists.
-								cellRow = range4.Row - 1;
-								cellColumn = range4.Column - 1;
+								cellRow = gridAnchorCell.Row - 1;
+								cellColumn = gridAnchorCell.Column - 1;
 							}
 							else
 							{
-								range3 = this._tempSheet.Range[text2, missing];
+								sourceCell = this._tempSheet.Range[sourceAddress, missing];
 							}
-							int row = range3.Row;
-							int column = range3.Column;
-							if (range3 != null)
+							int row = sourceCell.Row;
+							int column = sourceCell.Column;
+							if (sourceCell != null)
 							{
-								if (!Convert.ToBoolean(range3.MergeCells))
+								if (!Convert.ToBoolean(sourceCell.MergeCells))
 								{
 									continue;
 								}
-								object value = range3.MergeArea.Value2;
-								string value2 = ((System.Array)value).GetValue(1, 1).ToString();
-								range2.Value2 = value2;
-								int num4 = 0;
-								int num5 = 0;
-								int rows = range3.MergeArea.Rows.Count;
+								object mergedValues = sourceCell.MergeArea.Value2;
+								string mergedText = ((System.Array)mergedValues).GetValue(1, 1).ToString();
+								copiedCell.Value2 = mergedText;
+								int subtotalRowsInBlock = 0;
+								int subtotalColumnsInBlock = 0;
+								int rows = sourceCell.MergeArea.Rows.Count;
 								// Counts how far into the merge area this cell starts. Only the
 								// rows from this cell downward are re-merged.
-								int num6 = row - range3.MergeArea.Row;
+								int rowsAboveInMerge = row - sourceCell.MergeArea.Row;
 								if (this._chartInfo.Chart.SubtotalRows != null)
 								{
-									for (int k = 1; k < rows - num6; k++)
+									for (int k = 1; k < rows - rowsAboveInMerge; k++)
 									{
 										int item = row + k;
 										if (this._chartInfo.Chart.SubtotalRows.Contains(item - cellRow))
 										{
-											num4++;
+											subtotalRowsInBlock++;
 										}
 									}
 								}
 								if (this._chartInfo.Chart.SubtotalColumns != null)
 								{
-									for (int l = 0; l < range3.MergeArea.Columns.Count; l++)
+									for (int l = 0; l < sourceCell.MergeArea.Columns.Count; l++)
 									{
 										if (this._chartInfo.Chart.SubtotalColumns.Contains(column + l - cellColumn))
 										{
-											num5++;
+											subtotalColumnsInBlock++;
 										}
 									}
 								}
 								// For a 4-row merge entered on its 2nd row, with one subtotal row
 								// below, the block is 4 - 1 - 1 = 2 rows tall.
-								num = rows - num6 - num4;
-								num2 = range3.MergeArea.Columns.Count - num5;
-								object[,] array = new object[num, num2];
-								array[0, 0] = range2.Value2;
-								for (int m = 0; m < num; m++)
+								blockRows = rows - rowsAboveInMerge - subtotalRowsInBlock;
+								blockColumns = sourceCell.MergeArea.Columns.Count - subtotalColumnsInBlock;
+								object[,] blockValues = new object[blockRows, blockColumns];
+								blockValues[0, 0] = copiedCell.Value2;
+								for (int m = 0; m < blockRows; m++)
 								{
-									for (int n = 0; n < num2; n++)
+									for (int n = 0; n < blockColumns; n++)
 									{
 										if (m != 0 || n != 0)
 										{
-											array[m, n] = "";
+											blockValues[m, n] = "";
 										}
 									}
 								}
-								Microsoft.Office.Interop.Excel.Range range5 = range2.Resize[num, num2];
-								range5.Value2 = array;
+								Microsoft.Office.Interop.Excel.Range blockRange = copiedCell.Resize[blockRows, blockColumns];
+								blockRange.Value2 = blockValues;
 								// Skips the rows already filled by this block.
-								j = j + num - 1;
+								j = j + blockRows - 1;
 							}
 						}
 					}
