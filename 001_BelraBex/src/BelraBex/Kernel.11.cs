@@ -192,7 +192,7 @@ namespace BelraBex
 
 					reportInstance.PromptSuggestions = executeInfo.PromptSuggestions;
 
-					//Bug#59602 Save the suggested graph type in the report instance
+					//Save the suggested graph type in the report instance
 					reportInstance.GraphType = executeInfo.GraphType;
 
 					//save the result metric information in the report instance
@@ -202,8 +202,8 @@ namespace BelraBex
 					{
 						// These totals are taken only when ResultsInfo is present. Without it,
 						// earlier values on the instance are kept.
-						reportInstance.TotalColumns = executeInfo.ResultsInfo.TotalCols;			//WORKAROUND - Bug 43454
-						reportInstance.TotalRows = executeInfo.ResultsInfo.TotalRows;				//WORKAROUND - Bug 43454
+						reportInstance.TotalColumns = executeInfo.ResultsInfo.TotalCols;
+						reportInstance.TotalRows = executeInfo.ResultsInfo.TotalRows;
 					}
 
 					if (executeInfo.MetricInfo != null)
@@ -244,10 +244,10 @@ namespace BelraBex
 						{
 							reportInstance.ResultCSV = string.Empty;
 						}
-						// Bug#3710605 Save Report Layout to present pages properly.
+						// Save Report Layout to present pages properly.
 						reportInstance.ReportLayout = executeInfo.OriginalLayout;
 
-						// Bug#1282903 Save the information necessary to figure out how to name and present secondary pages of the report.
+						// Save the information necessary to figure out how to name and present secondary pages of the report.
 						if(executeInfo.ResultsInfo != null) 
 						{
 							reportInstance.PageByInfo = executeInfo.ResultsInfo.PageByInfo;
@@ -309,11 +309,10 @@ namespace BelraBex
 								Logger.WriteLogEntry("Display", "Error", "BelraBex.Kernel.PopulateReportInstance", reportInstance.Guid, string.Format("Internal Error: Expected MTOM attachment for non-prompt result XML [resultXML.Length={0}, executeInfo.ExecuteStatus: {1}]", executeInfo.ResultXML.Length, executeInfo.ExecuteStatus.ToString()));
 							}
 						}
-						// Bug#3710605 Save Report Layout to present pages properly.
+						// Save Report Layout to present pages properly.
 
 						reportInstance.ReportLayout = executeInfo.OriginalLayout;
 
-						//TQMS 445148 and 453163
 						//Client should use ObjectInfo to set the ObjSubType instead of *only* executeInfo.ObjSubType.
 						//If ObjectInfo is available client should use this ObjSubType.
 						//If ObjectInfo is not available, then the subtype was explicitly requested so use executeInfo.ObjSubType.
@@ -392,7 +391,7 @@ namespace BelraBex
 						rsDocument.Path = executeInfo.ObjectInfo.ObjPath;
 
 
-						// RWD Bug 39346 -  Set the options available for Document level
+						// Set the options available for Document level
 						if (executeInfo.ObjectInfo is MWSRSDocumentObjectInfo)
 						{
 							bool fSetProperties = true;
@@ -403,13 +402,13 @@ namespace BelraBex
 							// AvailableModes and DefaultMode instead.
 							if(docObjectInfo.AvailableModes != EnumMWSViewMedia.MWSViewMediaNone)
 							{
-								// RWD Bug 40894 - In 7.5, Document Properties are not populated during Execute.
+								// In 7.5, Document Properties are not populated during Execute.
 								// In some rare cases in which AvailableModes is set during Execute, Document Properties exist
 								// but are empty.  We check both.
 
 								fSetProperties = false;
 
-								// RWD Bug 38622 - Update the IsFlashEnabled flag in Report Document
+								// Update the IsFlashEnabled flag in Report Document
 								if ((docObjectInfo.AvailableModes & EnumMWSViewMedia.MWSViewMediaViewFlash) == EnumMWSViewMedia.MWSViewMediaViewFlash) 
 								{
 									rsDocument.IsFlashEnabled = true;
@@ -428,7 +427,7 @@ namespace BelraBex
 
 							if(docObjectInfo.PropertySets != null)
 							{
-								// RWD Bug 40968 - As per the patch comment, set document properties only when AvailableModes is not set.
+								// As per the patch comment, set document properties only when AvailableModes is not set.
 								// This will work with pre-7.5.2 as well as 7.5.2 onwards.
 
 								SetRSDocumentProperties(rsDocument, docObjectInfo.PropertySets, fSetProperties);
@@ -482,7 +481,6 @@ namespace BelraBex
 					}
 					else
 					{
-						//RWD Bug 370257
 						// First check if result flag corresponds to custom flash.  If so, try to get custom flash attachments - document definition, document data, string localization bundle and asset map.
 						if(documentInstance.Status == EnumProcessStatus.EXECUTION_COMPLETE && executeInfo.AttachInfo != null) 
 						{
@@ -538,7 +536,7 @@ namespace BelraBex
 			// RWD Bug - 426392 StateMap should be empty string.  Don't render if empty.
 			string stateMapStr = string.Empty;
 
-			// RWD Bug 425546 - Dynamic list of images could have arbitrary number of images.
+			// Dynamic list of images could have arbitrary number of images.
 			// We retrieve this list in the paramsNode and then render below.
 			ArrayList imageIndices = new ArrayList();
 
@@ -558,7 +556,6 @@ namespace BelraBex
 					paramsXmlDoc.LoadXml(data);
 					paramsNode = paramsXmlDoc.DocumentElement;
 
-					// RWD Bug 393789
 					XmlNodeList images;
 					XmlNodeList swfs;
 
@@ -603,7 +600,7 @@ namespace BelraBex
 								string tempPath = Path.Combine(ConfigOptions.FlashDataPath, Utils.ValidWindowsFileName(documentInstance.FlashInformation.FlashDefinitionDataFileName));
 								if (GetBinaryAttachmentByIndex(arrAttachInfo, attchIndex, documentInstance, tempPath))
 								{
-									// Bug 347720 - Flash swf file doesn't render occassionally.
+									// Without this the Flash swf file doesn't render occasionally.
 									documentInstance.FlashInformation.FlashDataPath = ConfigOptions.FlashDataPath;
 								}
 								else
@@ -647,7 +644,7 @@ namespace BelraBex
 								string tempPath = Path.Combine(ConfigOptions.FlashDataPath, Utils.ValidWindowsFileName(documentInstance.FlashInformation.FlashReportDefinitionFileName));
 								if (GetBinaryAttachmentByIndex(arrAttachInfo, attchIndex, documentInstance, tempPath))
 								{
-									// Bug 347720 - Flash swf file doesn't render occassionally.
+									// Without this the Flash swf file doesn't render occasionally.
 									documentInstance.FlashInformation.FlashDataPath = ConfigOptions.FlashDataPath;
 								}
 								else
@@ -675,7 +672,7 @@ namespace BelraBex
 
 								if (GetXMLAttachmentByIndexAsFile(arrAttachInfo, attchIndex, documentInstance, tempPath)) 
 								{
-									// Bug 347720 - Flash swf file doesn't render occassionally.
+									// Without this the Flash swf file doesn't render occasionally.
 									documentInstance.FlashInformation.FlashDataPath = ConfigOptions.FlashDataPath;
 								}
 								else
@@ -686,7 +683,7 @@ namespace BelraBex
 								}
 							}
 						}
-						// Bug 370492 - Default name should be Flashdefn_<DocumentName> and not FlashData_Document<DocumentName> if DocDefn node exists.
+						// Default name should be Flashdefn_<DocumentName> and not FlashData_Document<DocumentName> if DocDefn node exists.
 					}
 
 					// Parameter.DocData
@@ -711,7 +708,7 @@ namespace BelraBex
 								string tempPath = Path.Combine(ConfigOptions.FlashDataPath, Utils.ValidWindowsFileName(documentInstance.FlashInformation.FlashDataFileName));
 								if (GetBinaryAttachmentByIndex(arrAttachInfo, attchIndex, documentInstance, tempPath))
 								{
-									// Bug 347720 - Flash swf file doesn't render occassionally.
+									// Without this the Flash swf file doesn't render occasionally.
 									documentInstance.FlashInformation.FlashDataPath = ConfigOptions.FlashDataPath;
 								}
 								else
@@ -739,7 +736,7 @@ namespace BelraBex
 								
 								if (GetXMLAttachmentByIndexAsFile(arrAttachInfo, attchIndex, documentInstance, tempPath)) 
 								{
-									// Bug 347720 - Flash swf file doesn't render occassionally.
+									// Without this the Flash swf file doesn't render occasionally.
 									documentInstance.FlashInformation.FlashDataPath = ConfigOptions.FlashDataPath;
 								}
 								else
@@ -805,7 +802,7 @@ namespace BelraBex
 						documentInstance.FlashInformation.FlashExtraInformation = extraInformation;
 					}
 
-					// RWD Bug 425546 - Dynamic list of images could have arbitrary number of images.
+					// Dynamic list of images could have arbitrary number of images.
 					images = paramsNode.SelectNodes("./Dashboards/Image");
 					// Images may appear any number of times. Their indices are collected first and
 					// then handed to GetFlashImages in a single call.

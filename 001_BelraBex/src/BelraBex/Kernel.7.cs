@@ -35,7 +35,7 @@ namespace BelraBex
             browseMarker.StartNow();
             // The timeout is set on the prompt's own proxy because the first browse call goes
             // through it.
-            prompt.WebServices.Timeout = BrowseTimeout(); //v4.4 Issue 1: Properly populating the timeout value.
+            prompt.WebServices.Timeout = BrowseTimeout(); //Properly populating the timeout value.
 
             try
             {
@@ -278,7 +278,7 @@ namespace BelraBex
                 return false;
             }
             
-            _webServices.Timeout = BrowseTimeout(); //v4.4 Issue 1: Properly populating the timeout value.
+            _webServices.Timeout = BrowseTimeout(); //Properly populating the timeout value.
 
             try 
             {
@@ -550,7 +550,7 @@ namespace BelraBex
                 return false;
             }
             
-            _webServices.Timeout = BrowseTimeout(); //v4.4 Issue 1: Properly populating the timeout value.
+            _webServices.Timeout = BrowseTimeout(); //Properly populating the timeout value.
 
             try 
             {
@@ -662,7 +662,7 @@ namespace BelraBex
                 return null;
             }
             
-            _webServices.Timeout = BrowseTimeout(); //v4.4 Issue 1: Properly populating the timeout value.
+            _webServices.Timeout = BrowseTimeout(); //Properly populating the timeout value.
              
             try
             {
@@ -738,7 +738,7 @@ namespace BelraBex
             // The retry count is declared outside the try, so it covers the whole loop. Up to 3
             // retries apply only to send and receive errors.
             int sendOrReceiveRetryCount = 0;
-            _webServices.Timeout = BrowseTimeout(); //v4.4 Issue 1: Properly populating the timeout value.
+            _webServices.Timeout = BrowseTimeout(); //Properly populating the timeout value.
             
             try
             { 

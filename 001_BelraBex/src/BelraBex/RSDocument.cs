@@ -17,7 +17,7 @@ namespace BelraBex
 
 		//CR-127
 		private bool _isFlashEnabled;
-		// TQMS 637194: Default to Static view if the Doc does not return the default view mode.
+		// Default to Static view if the Doc does not return the default view mode.
 		private EnumRWViewModes _defaultViewMode = BelraBex.EnumRWViewModes.VIEW_MODE_STATIC;
         private bool _isVisualizationEnabled;
         private int _visualizationViewMode;

@@ -675,7 +675,7 @@ namespace BelraBex
             }
             else if (_presentAs == EnumPresentAs.PRESENTAS_IMPLICIT)
             {
-                // TQMS 637194: Document instance obeys the datasetview rule
+                // Document instance obeys the datasetview rule
                 _resultFlags = WebServicesHelper.GetResultFlagForRSDocumentHT(_useOOXML);
                 _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
             }
@@ -689,14 +689,14 @@ namespace BelraBex
 
                 //There should really be no need for this logic here as the ObjectInstance's EnumPresentAs should already be properly set with respect
                 //to what the RS Document can actually enable.
-                //TQMS 637194: Removed condition as flash mode is supported only from configuration
+                //Removed condition as flash mode is supported only from configuration
                 if (!_document.IsFlashEnabled)
                 {
                     _resultFlags = WebServicesHelper.GetResultFlagForRSDocumentHT(_useOOXML);
                     _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
                     if (_status == EnumProcessStatus.EXECUTING)
                     {
-                        //  Maps to PRESENTAS_GRID.  Bug fix for TQMS 636595 - Document runs in Data mode if not flash enabled
+                        //  Maps to PRESENTAS_GRID.  Document runs in Data mode if not flash enabled
                         _presentAs = EnumPresentAs.PRESENTAS_GRID_IMPLICIT;
                     }
                 }
@@ -722,7 +722,7 @@ namespace BelraBex
                         _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
                         if (_status == EnumProcessStatus.EXECUTING)
                         {
-                            //  Bug 598857 Document in data mode is presenting as Paper
+                            //  Without this a document in data mode is presented as Paper
                             _presentAs = EnumPresentAs.PRESENTAS_GRID_IMPLICIT;
                         }
                     }

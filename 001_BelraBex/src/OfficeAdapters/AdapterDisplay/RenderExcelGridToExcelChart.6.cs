@@ -248,7 +248,6 @@ namespace OfficeAdapters.AdapterDisplay
 
 								//The additional check for the pie charts - since pie charts can only take one data series as 
 								//owell as it cannot use titles and subtotals.
-								//TQMS 379953,379590
 								if (_grid.SubtotalRows.Count > 0 && !_chartInfo.Chart.DisplaySubtotal && _displaySettings.GridShowForms)
 								{
 									// With subtotal rows hidden and forms shown, the category
@@ -306,7 +305,7 @@ namespace OfficeAdapters.AdapterDisplay
 								sc.Item(sc.Count).Type = 3;
 							}
 
-							//TQMS 521383 - Office/Excel Chart - If a Pie Chart - just one measure
+							//Office/Excel Chart - If a Pie Chart - just one measure
 							if (chartType == XlChartType.xl3DPie || chartType == XlChartType.xlPie)
 							{
 								break;
@@ -457,7 +456,7 @@ namespace OfficeAdapters.AdapterDisplay
 								sc.Item(sc.Count).Type = 3;
 							}
 
-							//TQMS 521383 - Office/Excel Chart - If a Pie Chart - just one measure
+							//Office/Excel Chart - If a Pie Chart - just one measure
 							if (chartType == XlChartType.xl3DPie || chartType == XlChartType.xlPie)
 							{
 								break;
