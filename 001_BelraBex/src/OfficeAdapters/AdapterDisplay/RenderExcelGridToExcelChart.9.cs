@@ -29,7 +29,7 @@ namespace OfficeAdapters.AdapterDisplay
 				{
 					for (int j = 0; j < columnCount; j++)
 					{
-						Microsoft.Office.Interop.Excel.Range range = rangeOfData[(object)(i + 1), (object)(j + 1)];
+						Microsoft.Office.Interop.Excel.Range range = rangeOfData[i + 1, j + 1];
 						// A cell already holds a value when an earlier merged cell has spread into
 						// it. Such cells are not read again.
 						if (cellValues[i, j] == null)

@@ -578,7 +578,7 @@ namespace OfficeAdapters.AdapterDisplay
                 int destSheetCount;
                 // Count - 1 selects the second-to-last sheet, because the sheet collection is
                 // one-based.
-                destSheetCount = (int)destSheets.Count - 1;
+                destSheetCount = destSheets.Count - 1;
 
                 Worksheet placeAfterWorksheet;
                 placeAfterWorksheet = (Worksheet)destSheets[destSheetCount];
