@@ -437,7 +437,6 @@ namespace BelraBex
 					}
 
 					// Interactive Flash validation logic
-					//RWD 445887
 					if (WebServicesHelper.ResultContainsRSDocumentHT(documentInstance.ResultFlags) &&
 						documentInstance.Status == EnumProcessStatus.EXECUTION_COMPLETE)
 					{	
@@ -522,7 +521,6 @@ namespace BelraBex
 			}		
 		}
 
-		//RWD Bug -369888
 		internal static void GetFlashAttachments(MWSAttachmentInfo[] arrAttachInfo, RSDocumentInstance documentInstance)
 		{
 			// Reads the dashboard parameter file at attachment 0, then saves each bundle it lists
@@ -533,7 +531,7 @@ namespace BelraBex
 			string attchIndexStr, attchDataStr;
 			int attchIndex;
 
-			// RWD Bug - 426392 StateMap should be empty string.  Don't render if empty.
+			// StateMap should be empty string.  Don't render if empty.
 			string stateMapStr = string.Empty;
 
 			// Dynamic list of images could have arbitrary number of images.
@@ -545,7 +543,7 @@ namespace BelraBex
 				// Create a TimeStamp that needs to be used for all files - def, data, swf, etc.
 				string fileTimeStamp = System.DateTime.Now.ToString("MMddyy_HHmmss");
 
-				// RWD 444113 - set the default flash data path
+				// set the default flash data path
 				documentInstance.FlashInformation.TimeStamp = fileTimeStamp;
 
 				string data = string.Empty;
@@ -750,7 +748,7 @@ namespace BelraBex
 					}
 
 					// Parameter.AssetMap
-					// RWD Bug -367098 Check if asset map node exists in parameter file, else return null
+					// Check if asset map node exists in parameter file, else return null
 					bundleNode = paramsNode.SelectSingleNode("./Dashboards/AssetMap");
 					if (bundleNode != null) 
 					{

@@ -208,7 +208,7 @@ namespace BelraBex
             // This document only creates nodes. No entry is ever added to it, and each entry is
             // written out as its own OuterXml string.
             XmlDocument doc = new System.Xml.XmlDocument();
-            //DAP-2366 always write the log file now if errors are enabled
+            //always write the log file now if errors are enabled
             if(Kernel.ConfigOptions.EnableLogging)
             {
                 // The file is reopened only when no writer exists or the configured directory has

@@ -565,7 +565,7 @@ namespace BelraBex
 					_dataRepresentation = EnumMOIExecutionType.MOICsv;
 				}
 
-                // Bug 691024 - Always get results in a flattened CSV format rather
+                // Always get results in a flattened CSV format rather
                 // than XML for PC and PT.
                 if (WebServicesHelper.AllowFlattenedCSV(this.Project))
                 {
@@ -813,7 +813,7 @@ namespace BelraBex
 		/// </summary>
 		internal void UpdateCSVResultFlags(DisplaySettings displaySettings)
 		{
-			// Need to pass the Flag to remove extra column (Metric Count?).  Bug 578946
+			// Need to pass the Flag to remove extra column (Metric Count?).
 			if (_dataRepresentation == EnumMOIExecutionType.MOICsv
 				&& _presentAs == EnumPresentAs.PRESENTAS_CSV_GRID
 				&& !displaySettings.FlattenQuickGrid)

@@ -615,7 +615,6 @@ namespace BelraBex
 					xmlAttribute.Value = filterType;
 					duNode.Attributes.Append(xmlAttribute);
 
-					//TQMS (588544)
 					xmlAttribute = _prompt.PromptsDocument.CreateAttribute("gb");
 					xmlAttribute.Value = "1";
 					duNode.Attributes.Append(xmlAttribute);
@@ -760,7 +759,7 @@ namespace BelraBex
 					dimUnitType = ((int)EnumMOIDimtyUnitType.MOIDimtyUnitTypeConsolidation).ToString();
 					break;
 				default:
-					// tqms 389053 The EnumMOIDimtyUnitType can be different than befor
+					// The EnumMOIDimtyUnitType can be different than befor
 					// and we need to keep when generating new document.
 					dimUnitType = ((int)promptLevelInfo.DimtyUnitType).ToString();
 					break;

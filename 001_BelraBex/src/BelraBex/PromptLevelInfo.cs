@@ -34,7 +34,7 @@ namespace BelraBex
 			_reportLevelObject = false;
 			// Default unit type applies until a saved answer sets one; GetDimUnitType writes the
 			// stored value back for object kinds it does not map.
-			_dimtyUnitType = EnumMOIDimtyUnitType.MOIDimtyUnitTypeDefault; // TQMS 389053
+			_dimtyUnitType = EnumMOIDimtyUnitType.MOIDimtyUnitTypeDefault;
 		}
 
 		#endregion

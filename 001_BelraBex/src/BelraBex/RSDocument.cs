@@ -15,7 +15,6 @@ namespace BelraBex
 
 		private Project _project;
 
-		//CR-127
 		private bool _isFlashEnabled;
 		// Default to Static view if the Doc does not return the default view mode.
 		private EnumRWViewModes _defaultViewMode = BelraBex.EnumRWViewModes.VIEW_MODE_STATIC;

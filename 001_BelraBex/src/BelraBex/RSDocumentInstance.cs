@@ -232,7 +232,7 @@ namespace BelraBex
                 int macroRetCode = 0;
                 bool bRetVal = true;
 
-                // SCR 714496. Get preexecuteDoc.cs return value and set it as the execution status.
+                // Get preexecuteDoc.cs return value and set it as the execution status.
                 if (Kernel.ApplicationAssistant is OfficeAdapters.AssistExcel && 
                     Kernel.ConfigOptions.ExcelMacroRunPreExecuteRS)
                     bRetVal = Utils.RunMacro(Kernel.ConfigOptions.ExcelMacroPreExecuteRS, Kernel.ApplicationAssistant, this, Guid, out macroRetCode);
@@ -681,7 +681,7 @@ namespace BelraBex
             }
             else if (_presentAs == EnumPresentAs.PRESENTAS_FLASH)
             {
-                // Do nothing, DE531162 : in case a ReportDocument is refreshed in Flash view, the result flags are already set in RefreshFlash().
+                // Do nothing: in case a ReportDocument is refreshed in Flash view, the result flags are already set in RefreshFlash().
             }
             else
             {

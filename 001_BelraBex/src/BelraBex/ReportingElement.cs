@@ -656,7 +656,7 @@ namespace BelraBex
                 // An out-of-range page index falls back to the first page rather than failing.
                 if (pageIndex >= this.DisplayedPages.Count)
                 {
-                    // fix 661661 - previewing the report does not override the last page being displayed                    
+                    // so previewing the report does not override the last page being displayed                    
                     pageIndex = 0;//set to the first page
                 }
 
@@ -675,7 +675,7 @@ namespace BelraBex
             {
                 if (pageIndex >= this.DisplayedPages.Count)
                 {
-                    // fix 661661 - previewing the report does not override the last page being displayed                    
+                    // so previewing the report does not override the last page being displayed                    
                     pageIndex = 0;//set to the first page
                 }
 

@@ -76,7 +76,7 @@ namespace BelraBex {
 
                         XmlNode paNode = answerXML.SelectSingleNode("./mi/pa");
 
-                        //TQMS 619605 SaveUserAnswerStatus pa parameter is empty when prompt was saved and reused before.
+                        //SaveUserAnswerStatus pa parameter is empty when prompt was saved and reused before.
                         XmlNode miNode = answerXML.SelectSingleNode(".");
 
                         _prompt.ResetDefaultAnswer(paNode, miNode);
@@ -353,7 +353,7 @@ namespace BelraBex {
                     } else if (type != null && type.InnerText == "10") {
                         // This throws if a type 10 node has no id attribute. The catch then
                         // returns the raw answer.
-                        refId = node.Attributes.GetNamedItem("id").InnerText;  //TQMS 367666
+                        refId = node.Attributes.GetNamedItem("id").InnerText;
                     }
 
                     if (D43067_AddToXML) {

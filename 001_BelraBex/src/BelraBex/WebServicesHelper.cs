@@ -488,7 +488,7 @@ namespace BelraBex
       MWSConnectInfo connectInfo = new MWSConnectInfo();
       connectInfo.Login = loginID;
 
-      // DE41509 - Windows User credentials require empty password
+      // Windows User credentials require empty password
       if (authMode == EnumMWSAuthMode.MWSNTCredential || authMode == EnumMWSAuthMode.MWSIntegrated)
       {
         connectInfo.Password = String.Empty;
@@ -501,7 +501,7 @@ namespace BelraBex
       connectInfo.ProjectName = projectName;
       connectInfo.ProjectSource = serverName;
 
-      // 33.2 TQMS 505784: OOB: Self-hosting: Configuring hosting to use LDAP or Authentication Server
+      // Self-hosting configured to use LDAP or Authentication Server:
       // user was unable to log in using self-hosting because we sent an integer value as part of the
       // connect information rather than an enum.  Once we send the enum officeconnect is able to result
       // in the correct login type
@@ -1043,8 +1043,8 @@ namespace BelraBex
         // logged, and any fields already filled are kept.
         try
         {
-            // TQMS 478576 has an invalid SOAP message "The string '&' is not a valid
-            // AnyURI value."  Another TQMS 744182 and the invalid chracter constructing
+            // An invalid SOAP message can carry "The string '&' is not a valid
+            // AnyURI value."  Other invalid characters construct
             // this error message as well.  Currently we are going to swallow the error
             // as redefining the web services object wasn't suggested by R and D.
             elemList = exSOAP.Detail.ChildNodes;
@@ -1584,7 +1584,7 @@ namespace BelraBex
 
         //if ReportsToLoadNumber is greater than zero and less than the (working set - 1), 
         //this means we want to further limit the number of reports refreshed in parallel 
-        //by what is indicated as ReportsToLoadNumber in the UI or the XML document (DE41493)
+        //by what is indicated as ReportsToLoadNumber in the UI or the XML document
         if (Kernel.ConfigOptions.MaximumConcurrentReports > 0 && numAllowed > Kernel.ConfigOptions.MaximumConcurrentReports)
           numAllowed = Kernel.ConfigOptions.MaximumConcurrentReports;
       }

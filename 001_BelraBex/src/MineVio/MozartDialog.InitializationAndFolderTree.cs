@@ -521,7 +521,7 @@ namespace MineVio
 			return null;
 		}
 
-        // Per TQMS 377029, do a final check for My Report Folder to prevent a jam up later when the dialog
+        // Do a final check for My Report Folder to prevent a jam up later when the dialog
         // tries to access My Reports folder implicitly under root and UNC names
 		private void PopulateFolderTreeMyReports(bool finalNode)
 		{
@@ -594,7 +594,7 @@ namespace MineVio
             return null;
         }
 
-        // Per TQMS 377029, do a final check for Shared Reports Folder to prevent a jam up later when the dialog
+        // Do a final check for Shared Reports Folder to prevent a jam up later when the dialog
         // tries to access Shared Reports folder implicitly under root and UNC names
         private void PopulateFolderTreeSharedReports(bool finalNode)
         {
@@ -659,7 +659,7 @@ namespace MineVio
             return null;
         }
 
-        // Per TQMS 377029, do a final check for Create Report Folder to prevent a jam up later when the dialog
+        // Do a final check for Create Report Folder to prevent a jam up later when the dialog
         // tries to access Create Report folder implicitly under root and UNC names
         private void PopulateFolderTreeCreateReport(bool finalNode)
         {
@@ -729,7 +729,7 @@ namespace MineVio
             return null;
         }
 
-        // Per TQMS 377029, do a final check for Create Document Folder to prevent a jam up later when the dialog
+        // Do a final check for Create Document Folder to prevent a jam up later when the dialog
         // tries to access Create Document folder implicitly under root and UNC names
         private void PopulateFolderTreeCreateDocument(bool finalNode)
         {
