@@ -476,7 +476,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 			dataSheet = presentExcel.DisplaySheetName;
 
-			// If GridChart, let the grid see if it is a one sheet less. - Bugid #3913
+			// If GridChart, let the grid see if it is a one sheet less.
 			if( _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID_CHART_IMPLICIT ||
 				_displaySettings.PresentAs == EnumPresentAs.PRESENTAS_GRID_CHART ||
 				(_displaySettings.PresentAs == EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART))
@@ -716,7 +716,7 @@ namespace OfficeAdapters.AdapterDisplay
 					{
                         // Clears TableRange2, which also takes in the page-field area above the
                         // body, and leaves the pivot object to disappear with its cells.
-                        pivotTable.TableRange2.Clear(); // inderect way BUT does the job #9549
+                        pivotTable.TableRange2.Clear(); // inderect way BUT does the job
 					}
 					else
 					{

@@ -25,7 +25,7 @@ namespace OfficeAdapters.AdapterDisplay
 		/// <summary>
 		/// This is the Word document that will be used to place EVRELOR data when a Scan object created for this report.
 		/// </summary>
-		private Microsoft.Office.Interop.Word.Document _activeDoc = null;	//US23568
+		private Microsoft.Office.Interop.Word.Document _activeDoc = null;
 		/// <summary>
 		/// ID of the Excel process.
 		/// </summary>
@@ -204,7 +204,6 @@ namespace OfficeAdapters.AdapterDisplay
 		}
 		#endregion
 		#region Public Methods
-		//US24461
         /// <summary>
         /// The DisplayGrid_IDR method is called if the presentation scope is set to Report.
         /// </summary>
@@ -263,7 +262,7 @@ namespace OfficeAdapters.AdapterDisplay
 					// Details are written into the sheet unless they go to comments. An OLE paste
 					// always gets them in the sheet, because comments do not travel with the
 					// embedded object.
-					if ((!displaySettings.ReportDetailsInComments)||displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)	//US26024 turned off comments and details if a text paste option is selected
+					if ((!displaySettings.ReportDetailsInComments)||displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)	//turned off comments and details if a text paste option is selected
 					{
 						RenderDetailsToGrid renderDetails = new RenderDetailsToGrid();
 						renderDetails.AllTop = true;
@@ -334,12 +333,12 @@ namespace OfficeAdapters.AdapterDisplay
 					//find the delegate range for where to insert the shape
 					presentWord.ResultsShape = FindShape(presentWord.ResultsShapeName);
 					GetShapeInfo(presentWord.ResultsShape, grid.ReportLoc.ReportInstance.Guid);
-					presentWord.ResultsShape.Anchor.Select();	//tqms 507999 it may also fix other PP issues similar to this one.
+					presentWord.ResultsShape.Anchor.Select();	//selecting the anchor first may also avoid similar PP issues.
 					//find the delegate to shape, delete it
 					presentWord.ResultsShape.Delete();
 					presentWord.ResultsShape = null;
 				}
-				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, grid.ReportLoc.ReportInstance.Guid))	//US23568C widthPoints/heightPoints is not used for gird for now.
+				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, grid.ReportLoc.ReportInstance.Guid))	//widthPoints/heightPoints is not used for gird for now.
 				{
 					Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.ShowGrid", grid.ReportLoc.ReportInstance.Guid, "Failed to paste object into Word");
 					return false;
@@ -358,7 +357,7 @@ namespace OfficeAdapters.AdapterDisplay
 				presentWord.AreaOfPresentation.Rows = grid.TotalRows;
 				presentWord.AreaOfPresentation.Columns = grid.TotalColumns;
 			
-				// TQMS 459959 - Pasting into Word OLE results in limited rows/columns
+				// Pasting into Word OLE results in limited rows/columns
 				// (When limits reached, add remaining rows/columns to workbook, otherwise truncated to Kernel limits)
 				if (pasteType == EnumPasteType.PASTE_OLE_OBJECT)
 				{
@@ -419,7 +418,7 @@ namespace OfficeAdapters.AdapterDisplay
 				{
 					// Same rule as for grids: details go in the sheet unless they are in comments,
 					// and always for OLE pastes.
-					if ((!displaySettings.ReportDetailsInComments) || displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)	//US26024
+					if ((!displaySettings.ReportDetailsInComments) || displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)
 					{
                         RenderDetailsToGrid renderDetails = new RenderDetailsToGrid();
                         int numRowsInsertedByDetails = 0;
@@ -431,7 +430,7 @@ namespace OfficeAdapters.AdapterDisplay
 						if ((grid.ReuseWorkbook) && (displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT))
 						{
 							renderDetails.Refresh = true;
-							renderDetails.SheetName = presentWord.PresentationExcel.DisplaySheetName;//US23568C
+							renderDetails.SheetName = presentWord.PresentationExcel.DisplaySheetName;
 							renderDetails.CellName = presentWord.PresentationExcel.DisplayCellName;
 							renderDetails.Render(displaySettings.ReportDetailLayout, this._currentBlock, true);
 							grid.CellName = presentWord.PresentationExcel.DisplayCellName;
@@ -476,12 +475,12 @@ namespace OfficeAdapters.AdapterDisplay
 				if (_refresh)
 				{
 					GetShapeInfo(presentWord.ResultsShape, reportLoc.ReportInstance.Guid);
-					presentWord.ResultsShape.Anchor.Select();	//tqms 507999
+					presentWord.ResultsShape.Anchor.Select();
 					presentWord.ResultsShape.Delete();
 					presentWord.ResultsShape = null;
 				}
 				
-				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, reportLoc.ReportInstance.Guid)) //US23568C widthPoints/heightPoints is not used for gird for now.
+				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, reportLoc.ReportInstance.Guid)) //widthPoints/heightPoints is not used for gird for now.
 				{
 					Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.ShowCSVGrid", reportLoc.ReportInstance.Guid, "Failed to paste object into Word");
 					return false;
@@ -553,7 +552,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 				if (reportLoc.DisplaySettings.ReportDetailsOn)
 				{
-					if ((!reportLoc.DisplaySettings.ReportDetailsInComments) || reportLoc.DisplaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)	//US26024
+					if ((!reportLoc.DisplaySettings.ReportDetailsInComments) || reportLoc.DisplaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)
 					{
 						WriteDetails(reportLoc, pivot);
 					}
@@ -582,12 +581,12 @@ namespace OfficeAdapters.AdapterDisplay
 				if (_refresh)
 				{
 					GetShapeInfo(presentWord.ResultsShape, reportLoc.ReportInstance.Guid);
-					presentWord.ResultsShape.Anchor.Select();	//TQMS 507999 it may also fix other PP/WORD issues similar to this one.
+					presentWord.ResultsShape.Anchor.Select();	//selecting the anchor first may also avoid similar PP/WORD issues.
 					presentWord.ResultsShape.Delete();
 					presentWord.ResultsShape = null;
 				}
 				
-				if (!Paste(pivot.Workbook, reportLoc.DisplaySettings, ref presentWord, linkToSource, wordPasteType, true, false, reportLoc.ReportInstance.Guid)) //US23568C widthPoints/heightPoints is not used for pivot for now.
+				if (!Paste(pivot.Workbook, reportLoc.DisplaySettings, ref presentWord, linkToSource, wordPasteType, true, false, reportLoc.ReportInstance.Guid)) //widthPoints/heightPoints is not used for pivot for now.
 				{
 					Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.ShowPivotTable", pivot.InputInstance.Guid, "Failed to paste object into Word");	
 					return false;
@@ -618,7 +617,6 @@ namespace OfficeAdapters.AdapterDisplay
 			}
 			
 		}
-        //web8.1 us23568
         /// <summary>
         /// The DisplayChart_IDR method displays the chart for a document report whose presentation scope is set to 'Report'.
         /// </summary>
@@ -774,8 +772,8 @@ namespace OfficeAdapters.AdapterDisplay
 			if (displaySettings.WordDisplaySettings.GraphDisplayOption == EnumScaleDisplayOption.SCALE_PROPORTIONAL)
 			{
 				Utils.ScalePointSize(oriWidthPoints, oriHeightPoints, displaySettings.WordDisplaySettings.GraphWidthRatio, displaySettings.WordDisplaySettings.GraphHeightRatio,
-					displaySettings.WordDisplaySettings.GraphLockAspectRatio,  //US26867
-					out widthPoints, out heightPoints);//US26867
+					displaySettings.WordDisplaySettings.GraphLockAspectRatio,
+					out widthPoints, out heightPoints);
 			}
 			else
 			{
@@ -807,7 +805,7 @@ namespace OfficeAdapters.AdapterDisplay
 				int widthRatio = displaySettings.WordDisplaySettings.NonGraphWidthRatio;
 				int heightRatio = displaySettings.WordDisplaySettings.NonGraphHeightRatio;
 				bool lockAspectRatio = displaySettings.WordDisplaySettings.NonGraphLockAspectRatio;
-				Utils.ScalePointSize(oriWidth, oriHeight, widthRatio, heightRatio, lockAspectRatio, out widthPoints, out heightPoints);//US26867
+				Utils.ScalePointSize(oriWidth, oriHeight, widthRatio, heightRatio, lockAspectRatio, out widthPoints, out heightPoints);
 
 			}
 			else
@@ -819,7 +817,6 @@ namespace OfficeAdapters.AdapterDisplay
 				heightPoints = Utils.OtherUnitsToPointsHeight(sizeUnit, height);
 			}
 		}
-        //US23568
         /// <summary>
         /// The DisplayPivotChart_IDR method is called when the presentation scope is set to Report.
         /// </summary>
@@ -990,7 +987,7 @@ namespace OfficeAdapters.AdapterDisplay
 				//write the report details into the spreadsheet if report details are toggled on and they are not in comments.
 				if (displaySettings.ReportDetailsOn)
 				{
-					if ((!displaySettings.ReportDetailsInComments) || displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)	//US26024
+					if ((!displaySettings.ReportDetailsInComments) || displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT)
 					{
 						RenderDetailsToGrid renderDetails = new RenderDetailsToGrid();
 						if ((grid.ReuseWorkbook)&&(displaySettings.WordDisplaySettings.PasteType == EnumPasteType.PASTE_OLE_OBJECT))
@@ -1004,7 +1001,7 @@ namespace OfficeAdapters.AdapterDisplay
 							renderDetails.CellName = presentWord.PresentationExcel.DisplayCellName;
 							renderDetails.Render(displaySettings.ReportDetailLayout, this._currentBlock, true);
 							grid.CellName = presentWord.PresentationExcel.DisplayCellName;
-							grid.AddNumberOfRows(this._currentBlock.Block.AreaOfDetails.Rows); //TQMS 459371
+							grid.AddNumberOfRows(this._currentBlock.Block.AreaOfDetails.Rows);
 						}
 						else
 						{
@@ -1023,7 +1020,7 @@ namespace OfficeAdapters.AdapterDisplay
 				
 				// The sheet the renderer actually used is stored back for the next refresh.
 				presentWord.PresentationExcel.DisplaySheetName = pivot.SheetNameForTable;
-				presentWord.PresentationExcel.DataSheetName = grid.SheetName;//US23568C
+				presentWord.PresentationExcel.DataSheetName = grid.SheetName;
 
 				presentWord.AreaOfPresentation.Rows = pivot.TotalRowsOfPivotTable;
 				presentWord.AreaOfPresentation.Columns = pivot.TotalColumnsOfPivotTable;
@@ -1060,13 +1057,13 @@ namespace OfficeAdapters.AdapterDisplay
 				if (_refresh)
 				{
 					GetShapeInfo(presentWord.ResultsShape, grid.ReportLoc.ReportInstance.Guid);
-					presentWord.ResultsShape.Anchor.Select();	//TQMS 507999
+					presentWord.ResultsShape.Anchor.Select();
 					presentWord.ResultsShape.Delete();
 					presentWord.ResultsShape = null;
 				}
 								
 				// The paste comes from the grid's workbook, which also holds the pivot sheet.
-				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, grid.ReportLoc.ReportInstance.Guid))	//US23568C widthPoints/heightPoints is not used for pivot table for now.
+				if (!Paste(grid.Workbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, grid.ReportLoc.ReportInstance.Guid))	//widthPoints/heightPoints is not used for pivot table for now.
 					return false;
 
 				if (pasteType == EnumPasteType.PASTE_OLE_OBJECT)
@@ -1150,13 +1147,13 @@ namespace OfficeAdapters.AdapterDisplay
 					if(presentWord.ResultsShape !=null)
 					{
 						GetShapeInfo(presentWord.ResultsShape, guid);
-						presentWord.ResultsShape.Anchor.Select();	//tqms 507999
+						presentWord.ResultsShape.Anchor.Select();
 						//find the delegate to shape, delete it
 						presentWord.ResultsShape.Delete();
 						presentWord.ResultsShape = null;
 					}
 				}
-				if (!Paste(contentSheet.Application.ActiveWorkbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, guid)) //US23568C widthPoints/heightPoints is not used for pivot table for now.
+				if (!Paste(contentSheet.Application.ActiveWorkbook, displaySettings, ref presentWord, linkToSource, wordPasteType, true, false, guid)) //widthPoints/heightPoints is not used for pivot table for now.
 				{
 					Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.DisplayRS_Single", guid, "Failed to paste object into Word");
 					return false;
@@ -1189,7 +1186,7 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				// ActiveDocument throws when no document is open, and the catch then adds a
 				// visible new document.
-				_activeDoc = _app.ActiveDocument;	//US23568only require the document to manage shapes only. 
+				_activeDoc = _app.ActiveDocument;	//only require the document to manage shapes only. 
 				// A paragraph is added only on first display, so the new object gets its own line
 				// and refreshes do not add blank lines.
 				if (!_refresh)
@@ -1298,7 +1295,7 @@ namespace OfficeAdapters.AdapterDisplay
 						}
 						else
 						{
-							GetSizeFromNonGraph(displaySettings, ref pw, primaryData, out widthPoints, out heightPoints); //US26867
+							GetSizeFromNonGraph(displaySettings, ref pw, primaryData, out widthPoints, out heightPoints);
 						}
 				}
 				else if (isGraph)
@@ -1307,7 +1304,7 @@ namespace OfficeAdapters.AdapterDisplay
 					heightPoints = oriHeight;
 				}else
 				{
-					GetSizeFromNonGraph(displaySettings, ref pw, primaryData, out widthPoints, out heightPoints); //US26867
+					GetSizeFromNonGraph(displaySettings, ref pw, primaryData, out widthPoints, out heightPoints);
 				}
 				//check if size exceeds page limit only after the final size of shape is determined (added after checking if it is Refresh)
 				CheckNotExceedPage(displaySettings, isGraph, ref widthPoints, ref heightPoints); 
@@ -1791,7 +1788,6 @@ namespace OfficeAdapters.AdapterDisplay
 				return false;
 			}
 		}
-		//US24461
         /// <summary>
         /// This method hides the shapes of a block and deletes its placeholders.
         /// </summary>
@@ -2012,7 +2008,7 @@ namespace OfficeAdapters.AdapterDisplay
 				{
 					page = loc.DisplayedPages.Item(pageIdx);
 					// Only pages no longer marked as persisted have their blocks cleared.
-					if (!page.PersistStatus) //TQMS 459788 - Pagination Issue for any Office after opening up a saved Dashboard with one object.
+					if (!page.PersistStatus) //avoids a pagination fault in any Office after opening a saved Dashboard with one object.
 					{
 						for (int displayedBlockIdx = 0; displayedBlockIdx < page.DisplayedBlocks.Count; ++displayedBlockIdx)
 						{
@@ -2144,7 +2140,7 @@ namespace OfficeAdapters.AdapterDisplay
 		{
 			// The Excel instance must exist and a Word document must be ready before any rendering
 			// is handed the application.
-			if (_excelApp == null || (!this.PrepareApplicationForData(grid.ReportLoc.ReportInstance.Guid)))//US25810 removed checkforvalidexceldisplay
+			if (_excelApp == null || (!this.PrepareApplicationForData(grid.ReportLoc.ReportInstance.Guid)))
 			{
 				Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.PrepareForExcelGrid", grid.ReportLoc.ReportInstance.Guid, "Failed to prepare display for Word grid");
 				return false;
@@ -2160,7 +2156,7 @@ namespace OfficeAdapters.AdapterDisplay
 		/// </returns>
 		internal override bool PrepareForCSVGrid(ref RenderCSVToExcelGrid grid)
 		{
-			if (_excelApp == null || (!this.PrepareApplicationForData(grid.InputInstance.Guid)))//US25810 removed checkforvalidexceldisplay
+			if (_excelApp == null || (!this.PrepareApplicationForData(grid.InputInstance.Guid)))
 			{
 				Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.PrepareForCSVGrid", grid.ReportLoc.ReportInstance.Guid, "Failed to prepare display for Word CSV");
 				return false;
@@ -2176,7 +2172,7 @@ namespace OfficeAdapters.AdapterDisplay
 		/// </returns>
 		internal override bool PrepareForPivot(ref RenderCSVADOToPivot pivot)
 		{
-			if (_excelApp == null || (!this.PrepareApplicationForData(pivot.InputInstance.Guid)))//US25810 removed checkforvalidexceldisplay
+			if (_excelApp == null || (!this.PrepareApplicationForData(pivot.InputInstance.Guid)))
 			{
 				Logger.WriteLogEntry(EnumLoggerCategory.LOGGER_CATEGORY_DISPLAY, EnumLoggerLevel.LOGGER_LEVEL_ERROR, "OfficeAdapters.AdapterDisplay.DisplayWord.PrepareForPivot", pivot.InputInstance.Guid, "Failed to prepare display for Word PivotTable or PivotChart");
 				return false;
@@ -2271,7 +2267,7 @@ namespace OfficeAdapters.AdapterDisplay
 		}
 
         /// <summary>
-        /// Writes the cell values that exceed the paste limits into the embedded workbook (TQMS459959).
+        /// Writes the cell values that exceed the paste limits into the embedded workbook.
         /// </summary>
         /// <param name="ppWord">Object encapsulating properties for presenting data per user design.</param>
         /// <param name="primaryShape">True for the primary shape, False for the secondary shape.</param>

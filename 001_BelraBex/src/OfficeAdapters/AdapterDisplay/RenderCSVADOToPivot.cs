@@ -462,7 +462,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // After clearing, the caller goes down the create path instead of refreshing.
                 // _pivotTable is set to null so Render builds a new table.
                 _refresh = false;
-                _buildFromADO = true; // added to fix bug 305169
+                _buildFromADO = true;
                 _pivotTable = null;
             }
             catch (Exception e)
@@ -543,7 +543,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // Get the destination range
                 _destRange = _tableWorksheet.get_Range(_cellNameTable, m);
 
-                // Fix for 295651 -- Move the pivot table window down beyond the end of the PageBy fields
+                // Move the pivot table window down beyond the end of the PageBy fields
                 // by the number of PageBy fields if in "report" mode
                 int numItemsBeforeData = 3;
                 // The table is placed below the anchor to leave room for what sits above it. The
@@ -847,7 +847,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // Set up fields that are still in the page area to match the designated page by properties
                 if (InputInstance.PageByInfo != null)
                 {
-                    // added for bug 305081 for the case where the pagebyname has a colon and isn't formatted with the ":" separator e.g. attributename1:formname:pagebyelementname
+                    // for the case where the pagebyname has a colon and isn't formatted with the ":" separator e.g. attributename1:formname:pagebyelementname
                     PExcel.PivotFields fields = _pivotTable.PivotFields();
                     for (int i = 0; i < InputInstance.PageByInfo.Length; i++)
                     {
@@ -1052,7 +1052,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _rowHeaders[r];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1074,7 +1074,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _pageHeaders[p];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1096,7 +1096,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _colHeaders[c];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1424,7 +1424,7 @@ namespace OfficeAdapters.AdapterDisplay
             String finalResult = originalName.Replace(" ", "_");
             try
             {
-                // for the regular data, change space to underscore, since bug 304905 -- NA: It is possible to have the custom group names badly wrong for metrics breakdown 
+                // for the regular data, change space to underscore, since it is possible to have the custom group names badly wrong for metrics breakdown 
                 if (_uniqueFieldNames.Contains(finalResult))
                 {
                     // Get next version of name
@@ -2001,7 +2001,7 @@ namespace OfficeAdapters.AdapterDisplay
                                     float top;
                                     if (presentAs == EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART && cell != null)
                                     {
-                                        // there was an issue with bug 307301, the issue is due to the fact that
+                                        // this handles an issue due to the fact that
                                         // the chart was being calculated, before the re-creation of the pivottable
                                         // (when it deletes all the items)
                                         // However, sometimes we need to take the height not just for the pivottable chart between

@@ -78,7 +78,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // Scatter charts return before any 3D property is set, since setting them raised
                 // an exception in this path.
                 if (_chart.ChartType == XlChartType.xlXYScatter || _chart.ChartType == XlChartType.xlXYScatterLines)
-                    // EVRELOR 7480: XY Chart and XY Lines Chart didn't show in Limited Width preview due to an exception, return true for this case.
+                    // XY Chart and XY Lines Chart didn't show in Limited Width preview due to an exception, return true for this case.
                     return true;
                 int rotation = 1;
                 int degree = _chartInfo.Chart.Chart3DDirection;

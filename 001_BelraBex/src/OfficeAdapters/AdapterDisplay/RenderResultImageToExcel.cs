@@ -156,7 +156,7 @@ namespace OfficeAdapters.AdapterDisplay
 				// second time.
 				Utils.DeleteFile(this._fileName);
 
-				// CQ 4439. to enable right mouse click off the picture object
+				// to enable right mouse click off the picture object
 				if(this._isEmbedded == false)
 				{
 					AssistExcel excelAssist = (AssistExcel)ApplicationAssistant;

@@ -131,7 +131,7 @@ namespace OfficeAdapters.AdapterDisplay
                 return false;
             }
 
-            //MOZARTNET-2040 Verify result limits should not be applied to non-display large reports
+            //Result limits should not be applied to non-display large reports
             if (nonDisplayReport)
             {
                 // Non-display reports skip the size prompt, though executeInfo is still filled by
@@ -355,10 +355,9 @@ namespace OfficeAdapters.AdapterDisplay
         /// </summary>
         internal void SetScreenUpdating(BelraBex.ObjectInstance objectInstance, bool enable)
         {
-            //0.6.9 Bug 47978 - put this here instead
             if (objectInstance.ExecuteStatusDialog != null)
             {
-                //0.6.30 - Bug 78642 - was messing up when refparameters changing
+                //guards against problems when refresh parameters change
                 object[] input = { enable };
                 objectInstance.ExecuteStatusDialog.Invoke(objectInstance.ExecuteStatusDialog.SetScreenUpdatingDelegate,
                     input);
@@ -402,7 +401,7 @@ namespace OfficeAdapters.AdapterDisplay
         //instance of the class to use for retrieving results in the same flavor as initial retrieval
         protected RetrievalReport _initialRetrievalMgr;
 
-        //Bug 81294 help determing where pages are in relation to the current data
+        //help determing where pages are in relation to the current data
         protected OfficeAdapters.LogicClasses.DecisionPagePlacement _decidePagePlacement;
 
         //constructor
@@ -449,7 +448,7 @@ namespace OfficeAdapters.AdapterDisplay
 
                 _reportLocation.ReportInstance.SetExportSettings(displaySettings);
 
-                //MOZARTNET-2484 - don't retrieve results if they are in memory already
+                //don't retrieve results if they are in memory already
                 if (_reportLocation.ReportInstance.InitialExecutionInfo == null ||
                     _reportLocation.ReportInstance.InitialExecutionInfo.ResultsInfo == null)
                 {
@@ -462,7 +461,7 @@ namespace OfficeAdapters.AdapterDisplay
                 }
 
                 execInfo = _reportLocation.ReportInstance.InitialExecutionInfo;
-                //MOZARTNET-2666 The report type is not checked when the ResultInfo is null
+                //The report type is checked too, since a null ResultInfo is fine for data mart or cube display
                 bool bInMemoryCube = DisplayResultAsDataMart(_reportLocation.ReportInstance, _reportLocation.DisplaySettings.PresentAs)
                     || DisplayResultAsCube(_reportLocation.ReportInstance, _reportLocation.DisplaySettings.PresentAs);
 
@@ -499,7 +498,7 @@ namespace OfficeAdapters.AdapterDisplay
                     bool bOutlineMode = (_reportLocation.DisplaySettings.PresentAs ==
                                              BelraBex.EnumPresentAs.PRESENTAS_OUTLINE_MODE)
                                            || (_reportLocation.DisplaySettings.OutlineMode);
-                    //Bug 34297 - Excel 2000 and Pageby
+                    //Excel 2000 and Pageby
                     if (bExcel2000)
                     {
                         BelraBex.Logger.WriteLogEntry("Display",
@@ -515,7 +514,7 @@ namespace OfficeAdapters.AdapterDisplay
                                                                 _reportLocation.DisplaySettings);
                         _grid.ReportLoc = _reportLocation;
 
-                        //0.6.30:Bug 75140 - tell the grid whether we're refreshing or not
+                        //tell the grid whether we're refreshing or not
                         _grid.Refresh = true;
                     }
                     
@@ -551,7 +550,7 @@ namespace OfficeAdapters.AdapterDisplay
                         // as page 1 of 1.
                         Page page = (Page) _reportLocation.DisplayedPages.Item(0);
 
-                        //0.6.12:Bug 59151 this is how we set up for no PageBy
+                        //this is how we set up for no PageBy
                         if (_reportLocation.ReportInstance.ExecuteStatusDialog != null)
                         {
                             // Progress starts at fetch 0 of 0, page 1 of the given total, with the
@@ -608,9 +607,9 @@ namespace OfficeAdapters.AdapterDisplay
                 }
                 else //return as CSV
                 {
-                    //0.6.2 Bug 33825 - if return as csv or xml, there will always be prompts
+                    //if return as csv or xml, there will always be prompts
                     _reportLocation.HasPrompts = true;
-                    //0.6.32: Bug 77542 fix broke these results
+                    //pivot presentations refresh through the pivot page, not the CSV page
                     if (_reportLocation.DisplaySettings.PresentAs != BelraBex.EnumPresentAs.PRESENTAS_PIVOTCHART
                         && _reportLocation.DisplaySettings.PresentAs != BelraBex.EnumPresentAs.PRESENTAS_PIVOTTABLE
                         && _reportLocation.DisplaySettings.PresentAs != BelraBex.EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART)
@@ -757,7 +756,6 @@ namespace OfficeAdapters.AdapterDisplay
                     MineVio.PageSelectDialog pageSelect = new MineVio.PageSelectDialog(_reportLocation,
                                                                                                    PageLimit());
 
-                    //MOZARTNET-421
                     if (_reportLocation.DisplaySettings.PageSelection == BelraBex.EnumPageByRefresh.REFRESH_ALL)
                     {
                         // For refresh-all the dialog is never shown; the assignment below then
@@ -790,7 +788,7 @@ namespace OfficeAdapters.AdapterDisplay
 
                 }
 
-                //Bug 59151 - set up the fetch and page numbers
+                //set up the fetch and page numbers
                 if (_reportLocation.ReportInstance.ExecuteStatusDialog != null)
                 {
                     object[] prepEvent =
@@ -862,7 +860,6 @@ namespace OfficeAdapters.AdapterDisplay
                     // where all the new pages start.
                     if (enumerator.MoveNext())
                     {
-                        //Bug 81294
                         _decidePagePlacement.PageSpec = (PageSpecification) enumerator.Current;
                     }
                     if (!_decidePagePlacement.Decide())

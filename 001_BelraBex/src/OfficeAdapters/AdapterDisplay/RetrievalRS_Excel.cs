@@ -229,7 +229,7 @@ namespace OfficeAdapters.AdapterDisplay
 				setting2.ESettingFlag = MozartAddIn.EVRELORWebServices.EnumMWSRSExportSetting.MWSRSEmbedImages;
 				setting2.SettingValue = "1";
 
-				//Fix for 69182:  RSChartDisplay isn't honored
+				//Pass RSChartDisplay on so it is honored
 				if (this._displaySettings.RSChartDisplay != EnumRSChartDisplay.RSCHARTDISPLAY_ASDEFINED)
 				{
 					exportSettingCount = 3;

@@ -209,7 +209,7 @@ namespace OfficeAdapters.AdapterDisplay
 				setting2.ESettingFlag = EnumMWSRSExportSetting.MWSRSEmbedImages;
 				setting2.SettingValue = "1";
 
-				//Fix for 69182:  RSChartDisplay isn't honored
+				//Pass RSChartDisplay on so it is honored
 				if (this._displaySettings.RSChartDisplay != EnumRSChartDisplay.RSCHARTDISPLAY_ASDEFINED)
 				{
 					exportSettingCount = 3;
@@ -281,7 +281,7 @@ namespace OfficeAdapters.AdapterDisplay
 						continue;
 					}
 
-					//Fix for 69182:  Don't allow multiple objects placed on a single powerpoint slide to overlap
+					//Don't allow multiple objects placed on a single powerpoint slide to overlap
 					if (_displayHelper is DisplayPowerPoint)
 					{
 						DisplayPowerPoint formatPP = (DisplayPowerPoint) _displayHelper;
@@ -329,7 +329,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 					this._outputRSLocation.DisplayedPages.Add(formatPage, false);
 
-					//Fix for 69182:  Don't allow multiple objects placed on a single powerpoint slide to overlap
+					//Don't allow multiple objects placed on a single powerpoint slide to overlap
 					if (_displayHelper is DisplayPowerPoint)
 					{
 						PresentationPowerPoint newPlacePP = new PresentationPowerPoint();

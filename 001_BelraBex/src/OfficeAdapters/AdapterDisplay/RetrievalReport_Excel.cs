@@ -120,7 +120,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // returns true.
                 canceled = false;
 
-                // 9/24/2008 - TQMS 653080 - Fixed issue that chart was not being rendered if chart only output
+                // Make sure the chart is rendered when chart only output is
                 // specified in the options
 
                 checkCancel = _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_CHART ||
@@ -768,7 +768,7 @@ namespace OfficeAdapters.AdapterDisplay
                 numOfRowsRendered = reportHeaderPortion.TotalRows;
                 _csvGrid.CellName = innerCellName;
 
-                // 5/25/2009 - TQMS 750177 - The PivotTable and/or PivotChart are rendered in Pivot
+                // The PivotTable and/or PivotChart are rendered in Pivot
                 if ((_displaySettings.PresentAs != EnumPresentAs.PRESENTAS_PIVOTCHART) &&
                     (_displaySettings.PresentAs != EnumPresentAs.PRESENTAS_PIVOTTABLE) &&
                     (_displaySettings.PresentAs != EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART))
