@@ -343,20 +343,20 @@ namespace BelraBex {
                 StringBuilder sb = new StringBuilder();
 
                 for (int i = 0; i < nl.Count; i++) {
-                    bool D43067_AddToXML = true;
+                    bool addToXML = true;
 
                     XmlNode node = nl.Item(i);
 
                     XmlNode type = node.Attributes.GetNamedItem("tp");
                     if (type != null && type.InnerText == "59") {
-                        D43067_AddToXML = false;  //prevent button_select nodes from getting added to answerXML; as this is what causes the multiselect problem.
+                        addToXML = false;  //prevent button_select nodes from getting added to answerXML; as this is what causes the multiselect problem.
                     } else if (type != null && type.InnerText == "10") {
                         // This throws if a type 10 node has no id attribute. The catch then
                         // returns the raw answer.
                         refId = node.Attributes.GetNamedItem("id").InnerText;
                     }
 
-                    if (D43067_AddToXML) {
+                    if (addToXML) {
                         sb.Append(node.OuterXml);
                     }
                 }
