@@ -130,19 +130,63 @@ namespace Tests
 			{
 				Settings(server);
 				var file = System.Xml.Linq.XDocument.Load(TestSettings.FilePath);
-				file.Root.Add(System.Xml.Linq.XElement.Parse("<restrictions><restriction id=\"Excel Fetch Initial Rows\" enable=\"0\"/></restrictions>"));
+				file.Root.Add(System.Xml.Linq.XElement.Parse("<restrictions><restriction id=\"Excel Fetch Initial Rows\" enable=\"0\"/><restriction id=\"Excel Rows Below\" enable=\"0\"/></restrictions>"));
 				file.Save(TestSettings.FilePath);
-				bool locked = true, free = false;
+				bool locked = true, free = false, lockedAfterChoice = true;
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
+				{
 					InOptions(dialogs, host, "General\\Data Fetch", (d, page) =>
 					{
 						locked = Dialogs.Find<NumericUpDown>(page, "_previewRowsSpin").Enabled;
 						free = Dialogs.Find<RadioButton>(page, "_smartFetchRadio").Enabled;
 						Dialogs.Click(d, "_cancelButton");
 					});
+					// Choosing the placement that the locked row count belongs to leaves the count locked.
+					InOptions(dialogs, host, "Excel\\Placement", (d, page) =>
+					{
+						Dialogs.Find<RadioButton>(page, "_excelMultipleRightPreviousRadio").Checked = true;
+						Dialogs.Find<RadioButton>(page, "_excelMultipleBelowPreviousRadio").Checked = true;
+						lockedAfterChoice = Dialogs.Find<NumericUpDown>(page, "_excelMultipleBelowPreviousSpin").Enabled;
+						Dialogs.Click(d, "_cancelButton");
+					});
+				}
 				Assert.False(locked);
 				Assert.True(free);
+				Assert.False(lockedAfterChoice);
+			}
+		}
+
+		[Fact]
+		public void ReopenedOptionsSaveTheSettingsAsStored()
+		{
+			using (var server = StandInServer.Start())
+			{
+				Settings(server, "Default Presentation", "PRESENTAS_GRID", "Excel Chart Lock Aspect Ratio", "False", "Excel Chart Width Ratio", "150", "Excel Chart Height Ratio", "120", "Word Chart Lock Aspect Ratio", "False", "Word Chart Width Ratio", "150", "Word Chart Height Ratio", "120");
+				using (var dialogs = new Dialogs())
+				using (var host = AddInHost.StartExcel())
+				{
+					// Saved as loaded, ratios stored without the aspect lock keep their own values.
+					InOptions(dialogs, host, "Excel\\Scale", (d, page) => Dialogs.Click(d, "_okButton"));
+					InOptions(dialogs, host, "Word\\Scale", (d, page) => Dialogs.Click(d, "_okButton"));
+					// A unit chosen and then cancelled leaves the stored chart size in its own unit when the dialog opens again.
+					InOptions(dialogs, host, "Excel\\Scale", (d, page) =>
+					{
+						Dialogs.Find<ComboBox>(page, "_graphFixedUnitsCombo").Text = BelraBex.Utils.GetEVRELOROfficeString("MOZ_FIXED_SIZE_INCHES");
+						Dialogs.Click(d, "_cancelButton");
+					});
+					InOptions(dialogs, host, "General", (d, page) => Dialogs.Click(d, "_okButton"));
+					Assert.Empty(dialogs.Messages);
+				}
+				Assert.Equal("FIXED_SIZE_PIXEL", TestSettings.Read("Excel Chart Fixed Size Unit"));
+				Assert.Equal("400", TestSettings.Read("Excel Chart Width"));
+				Assert.Equal("300", TestSettings.Read("Excel Chart Height"));
+				Assert.Equal("150", TestSettings.Read("Excel Chart Width Ratio"));
+				Assert.Equal("120", TestSettings.Read("Excel Chart Height Ratio"));
+				Assert.Equal("150", TestSettings.Read("Word Chart Width Ratio"));
+				Assert.Equal("120", TestSettings.Read("Word Chart Height Ratio"));
+				// The grid presentation is shown, and saved, as the grid.
+				Assert.Equal(BelraBex.EnumPresentAs.PRESENTAS_GRID, Enum.Parse(typeof(BelraBex.EnumPresentAs), TestSettings.Read("Default Presentation")));
 			}
 		}
 
@@ -367,7 +411,8 @@ namespace Tests
 					});
 					RunReport(dialogs, host, "Regional Sales", d => Dialogs.Find<ToolStripMenuItem>(d, "_contextMenuShowLogFile").PerformClick());
 				}
-				Assert.EndsWith(Path.GetFileName(Directory.GetFiles(logs).Single()), caption);
+				// The entries logged after the add-in closed its log at shutdown went to a second, later file.
+				Assert.EndsWith(Path.GetFileName(Directory.GetFiles(logs).Min()), caption);
 				Assert.Contains("MozartAddIn.MozartAddIn.OnConnection", methods);
 				Assert.Contains("BelraBex.Kernel.ConnectToProject", methods);
 			}

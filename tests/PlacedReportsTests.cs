@@ -1,7 +1,9 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelraBex;
 using MineVio;
@@ -139,6 +141,37 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AChartSizeSavedUnderADecimalCommaIsReadBackUnderADecimalPoint()
+		{
+			string book = Path.Combine(Path.GetTempPath(), "belrabex-tests", Guid.NewGuid().ToString("N") + ".xlsx");
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (StandInServer server = StandInServer.Start())
+				using (var dialogs = new Dialogs())
+				using (AddInHost host = Load(server, Names.EXCEL_CHART_WIDTH, "150.5"))
+				{
+					Place(host, dialogs);
+					host.Excel.ActiveWorkbook.SaveAs(book);
+				}
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(server))
+			{
+				host.Excel.Workbooks.Open(book);
+				Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+				Assert.Equal(150.5f, placed.Item(0).DisplaySettings.ExcelDisplaySettings.GraphFixedWidth);
+			}
+		}
+
+		[Fact]
 		public void TheReportAtTheSelectedCellIsRefreshedAndNoOtherCell()
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -146,10 +179,17 @@ namespace Tests
 			using (AddInHost host = Load(server))
 			{
 				Excel.Worksheet sheet = Place(host, dialogs);
+				// The report stored across two cells of its row, as a longer earlier version of it was kept: the shorter
+				// one the refresh stores leaves no piece of it behind.
+				Excel.Range stored = host.Excel.ActiveWorkbook.Worksheets.Cast<Excel.Worksheet>().Single(s => s.Name == "Mozart Reports").Range["A2"];
+				string xml = (string)stored.Value2;
+				stored.Value2 = xml.Substring(0, 100);
+				stored.Offset[0, 1].Value2 = xml.Substring(100);
 				sheet.Range["C3"].Value2 = 0;
 				sheet.Range["B3"].Select();
 				host.ContextClick("moiRefreshReport");
 				Assert.Equal(Revenue, C3(host));
+				Assert.Equal(1, Placed());
 				sheet.Range["C3"].Value2 = 0;
 				host.ContextClick("moiReexecuteReport");
 				Assert.Equal(Revenue, C3(host));
@@ -166,10 +206,12 @@ namespace Tests
 		{
 			using (StandInServer server = StandInServer.Start())
 			using (var dialogs = new Dialogs())
-			using (AddInHost host = Load(server))
+			using (AddInHost host = Load(server, Names.REPORT_LIST_DIALOG_HEIGHT, "400"))
 			{
 				Excel.Worksheet sheet = Place(host, dialogs);
 				ReportListDialog reports = Reports(host, out ListView list);
+				// The dialog opens at the height it saved last.
+				Assert.Equal(400, reports.Height);
 				ListViewItem item = list.Items.Cast<ListViewItem>().Single();
 				Assert.Equal(new[] { "Regional Sales", "", "Regional Sales", "A1", "18", "4" }, item.SubItems.Cast<ListViewItem.ListViewSubItem>().Take(6).Select(s => s.Text));
 
@@ -315,6 +357,27 @@ namespace Tests
 				Assert.Equal(new[] { "West and East" }, tags.Items.Cast<ListViewItem>().Select(i => i.Text));
 				Assert.DoesNotContain("alias=\"Regions\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
 				Assert.Contains("alias=\"West and East\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
+
+				// The alias is edited in the Properties dialog's grid.
+				tags.Items[0].Selected = true;
+				Exception error = null;
+				dialogs.On<PropertiesDialog>(d =>
+				{
+					((SmartTag)d._propertyGrid.SelectedObjects.Single()).AliasName = "West";
+					try
+					{
+						typeof(PropertyGrid).GetMethod("OnPropertyValueChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+							.Invoke(d._propertyGrid, new object[] { new PropertyValueChangedEventArgs(d._propertyGrid.SelectedGridItem, "West and East") });
+					}
+					catch (TargetInvocationException e)
+					{
+						error = e.InnerException;
+					}
+					Dialogs.Click(d, "_OKButton");
+				});
+				Menu(main, "_editMenuProperties");
+				Assert.Null(error);
+				Assert.Contains("alias=\"West\"", File.ReadAllText(Utils.GetSmartTagXMLFilePath()));
 			}
 		}
 
@@ -404,6 +467,25 @@ namespace Tests
 				Assert.Null(Cell(host, "C5"));
 				Assert.Equal("beside", Cell(host, "E3"));
 				Assert.Equal("below", Cell(host, "A19"));
+			}
+		}
+
+		[Fact]
+		public void DeletingAChartReportWhoseChartWasRemovedLeavesTheUsersOwnChart()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Excel.Worksheet sheet = Place(host, dialogs, "_runButtonChart");
+				Excel.ChartObjects charts = (Excel.ChartObjects)sheet.ChartObjects();
+				charts.Item(1).Delete();
+				charts.Add(300, 20, 200, 150).Name = "Sales by year";
+				ReportListDialog reports = Reports(host, out ListView list);
+				list.Items[0].Selected = true;
+				Menu(reports, "_editMenuDelete");
+				Assert.Equal(0, Placed());
+				Assert.Equal(1, charts.Count);
 			}
 		}
 

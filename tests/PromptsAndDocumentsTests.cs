@@ -136,6 +136,51 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnElementPromptPagesItsElementsAndTakesNoSecondPreviousWhileAPageLoads()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			{
+				// Two regions a page: Central and East, then North and West.
+				MozartDialog main = Connect(server, dialogs, out AddInHost host, Names.PROMPT_ELEMENT_FETCH_SIZE, "2");
+				using (host)
+				{
+					string[] shown = null;
+					dialogs.On<PromptDialog>(d =>
+					{
+						Dialogs.Click(d, "_nextButton");
+						ListView available = Dialogs.Find<ListView>(d, "_availableListBox");
+						Button next = Dialogs.Find<Button>(available.Parent, "_nextButton");
+						Button previous = Dialogs.Find<Button>(available.Parent, "_previousButton");
+						Dialogs.When(() => next.Enabled, () =>
+						{
+							// Regions an earlier run chose are listed as selected and left out of the pages.
+							Dialogs.Click(available.Parent, "_unselectedAllButton");
+							next.PerformClick();
+							Dialogs.When(() => previous.Enabled, () =>
+							{
+								previous.PerformClick();
+								previous.PerformClick();
+								Dialogs.When(() => next.Enabled, () =>
+								{
+									next.PerformClick();
+									Dialogs.When(() => available.Enabled && available.Items.Count > 0, () =>
+									{
+										shown = Texts(available);
+										Dialogs.Click(d, "_cancelButton");
+									});
+								});
+							});
+						});
+					});
+					dialogs.CloseStatusWhenDone();
+					Run(main, PromptedReport);
+					Assert.Equal(new[] { "North", "West" }, shown);
+				}
+			}
+		}
+
+		[Fact]
 		public void ARequiredPromptLeftEmptyIsRefusedAndCancellingThePromptsCancelsTheRun()
 		{
 			// Without its default, the required Minimum Revenue prompt must be answered.
@@ -301,6 +346,31 @@ namespace Tests
 			Assert.Equal("3|-1", string.Join("|", answers.SelectNodes("/mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]/tp/dt/@dyt | /mi/in/oi[@did=\"P2\"]/mi/pif/pa[@ia=\"1\"]/tp/dt/@dd").Cast<XmlNode>().Select(a => a.Value)));
 			Assert.Equal("M2", answers.SelectSingleNode("/mi/in/oi[@did=\"P3\"]/mi/pif/pa[@ia=\"1\"]/mi/in/oi/@did").Value);
 			Assert.Equal("A1:East", answers.SelectSingleNode("/mi/in/oi[@did=\"P4\"]/mi/pif/pa[@ia=\"1\"]/mi/es/e/@ei").Value);
+		}
+
+		[Fact]
+		public void ADynamicDatePromptResolvesToTheHourItsAnswerNames()
+		{
+			TestSettings.NewFolder();
+			const string xml = "<mi mxri=\"1\" lcl=\"1033\"><in>"
+				+ "<oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Yesterday\"><mi><in><oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Yesterday\"/></in>"
+				+ "<pif pt=\"5\" ttl=\"Day\" rq=\"0\" pk=\"K1\" pin=\"0\" cl=\"0\"><prs><pr n=\"ShowTime\" v=\"-1\"/></prs>"
+				+ "<pa ia=\"1\"><tp><dt dyt=\"3\" dd=\"-1\" dh=\"24\" dmi=\"0\"/></tp></pa></pif></mi></oi></in></mi>";
+			var handler = new PromptHandler { ObjectInstance = new ReportInstance(new Report()), ReportPromptXML = xml };
+			KernelState.Reset();
+			Kernel.OfflineInitialize();
+			Assert.True(handler.ProcessReportPrompts(false, false));
+			PromptDateTime day = handler.Prompts.Item(0).DateTimePrompt;
+
+			// 12 AM, which an answer stores as hour 24, stays on the day the answer names.
+			DateTime midnight = day.ResolveDynamicDate();
+			Assert.Equal(DateTime.Today.AddDays(-1), midnight.Date);
+			Assert.Equal(0, midnight.Hour);
+
+			// 3 PM as the date dialog sets it: hour 3 and PM.
+			day.StaticHour = 3;
+			day.IsHourPM = true;
+			Assert.Equal(15, day.ResolveDynamicDate().Hour);
 		}
 	}
 }

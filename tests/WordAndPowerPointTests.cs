@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using BelraBex;
 using Microsoft.Office.Core;
@@ -179,6 +181,43 @@ namespace Tests
 		[Theory]
 		[InlineData("word")]
 		[InlineData("powerpoint")]
+		public void AShapeSizeSavedUnderADecimalCommaIsReadBackUnderADecimalPoint(string app)
+		{
+			string file;
+			float width;
+			CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+			CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+			try
+			{
+				using (StandInServer server = StandInServer.Start())
+				using (var dialogs = new Dialogs())
+				using (AddInHost host = Load(app, server))
+				{
+					Place(host, dialogs);
+					width = (float)Assert.Single(Shapes(host)).Width;
+					file = Save(host);
+				}
+			}
+			finally
+			{
+				CultureInfo.DefaultThreadCurrentCulture = null;
+				Thread.CurrentThread.CurrentCulture = culture;
+			}
+			KernelState.Reset();
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(app, server))
+			{
+				Open(host, file);
+				Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+				var location = ((ReportLocation)placed.Item(0)).StartLocation;
+				Assert.NotEqual(Math.Round(width), width);
+				Assert.Equal(width, location is OfficeAdapters.AdapterDisplay.PresentationWord word ? word.PrimaryWidth : ((OfficeAdapters.AdapterDisplay.PresentationPowerPoint)location).PrimaryWidth);
+			}
+		}
+
+		[Theory]
+		[InlineData("word")]
+		[InlineData("powerpoint")]
 		public void RefreshReportReplacesOnlyTheSelectedReportsShape(string app)
 		{
 			using (StandInServer server = StandInServer.Start())
@@ -194,6 +233,24 @@ namespace Tests
 				Assert.DoesNotContain((string)before[0].Name, after);
 				Assert.Contains((string)before[1].Name, after);
 				Assert.Equal(2, Placed());
+			}
+		}
+
+		[Fact]
+		public void RefreshReportReplacesAPivotTableEmbeddedWithItsReportDetails()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load("word", server, Names.REPORT_DETAILS_DISPLAY, "True", Names.WORD_GRID_PASTE_TYPE, EnumPasteType.PASTE_OLE_OBJECT.ToString()))
+			{
+				MozartDialog main = Connect(host, dialogs);
+				Run(main, "_runButtonPivotTable");
+				main.Hide();
+				dynamic before = Assert.Single(Shapes(host));
+				Select(before);
+				host.ContextClick("moiRefreshReport");
+				Assert.NotEqual((string)before.Name, (string)Assert.Single(Shapes(host)).Name);
+				Assert.Equal(1, Placed());
 			}
 		}
 
@@ -294,6 +351,22 @@ namespace Tests
 				PowerPoint.Shape shape = Shapes(host)[0];
 				Assert.Equal(540f * 0.4f, shape.Height, 2);
 				Assert.Equal(174f * 0.8f, shape.Width, 2);
+			}
+		}
+
+		[Fact]
+		public void APivotTableTooWideAndTooHighIsScaledDownByTheTighterSide()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load("powerpoint", server, Names.POWERPOINT_NON_CHART_NOT_EXCEED_SLIDE_PERCENT, "10"))
+			{
+				MozartDialog main = Connect(host, dialogs);
+				Run(main, "_runButtonPivotTable");
+				main.Hide();
+				PowerPoint.Shape shape = Assert.Single(Shapes(host));
+				Assert.Equal(540f * 0.1f, shape.Height, 2);
+				Assert.Equal(144f * 0.4f, shape.Width, 2);
 			}
 		}
 

@@ -15,9 +15,8 @@ namespace BelraBex
 
 		private Project _project;
 
-		//CR-127
 		private bool _isFlashEnabled;
-		// TQMS 637194: Default to Static view if the Doc does not return the default view mode.
+		// Default to Static view if the Doc does not return the default view mode.
 		private EnumRWViewModes _defaultViewMode = BelraBex.EnumRWViewModes.VIEW_MODE_STATIC;
         private bool _isVisualizationEnabled;
         private int _visualizationViewMode;
@@ -280,7 +279,7 @@ namespace BelraBex
             {
                 _project = projectobj;
                 //Document name will be driven by the objectInfo entered - else RSname is not available without execution.
-                if (documentName.Length == 0)
+                if (string.IsNullOrEmpty(documentName))
                 {
                     _objectName = documentID;
                 }

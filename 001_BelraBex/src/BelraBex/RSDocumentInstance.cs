@@ -50,8 +50,7 @@ namespace BelraBex
         #region Constructor
 
 		/// <summary>
-		/// Passes null, and the chained constructor reads document.Project and DocumentID without a
-		/// null check, so this constructor throws.
+		/// Passes null, and the chained constructor then leaves the document-related fields unset.
 		/// </summary>
 		public RSDocumentInstance():this(null){}
 
@@ -78,13 +77,16 @@ namespace BelraBex
                 _dataRepresentation = EnumMOIExecutionType.MOIHtml;
             }
 
-            if (document.Project != null)
+            if (document != null && document.Project != null)
             {
                 // Each new instance clears the reconnect flag on the document's project.
                 document.Project.HasBeenReconnected = false;
             }
-            _objectID = _document.DocumentID;
-            _objectName = _document.DocumentName;
+            if (_document != null)
+            {
+                _objectID = _document.DocumentID;
+                _objectName = _document.DocumentName;
+            }
 
             _result = string.Empty;
             _queryString = string.Empty;
@@ -230,7 +232,7 @@ namespace BelraBex
                 int macroRetCode = 0;
                 bool bRetVal = true;
 
-                // SCR 714496. Get preexecuteDoc.cs return value and set it as the execution status.
+                // Get preexecuteDoc.cs return value and set it as the execution status.
                 if (Kernel.ApplicationAssistant is OfficeAdapters.AssistExcel && 
                     Kernel.ConfigOptions.ExcelMacroRunPreExecuteRS)
                     bRetVal = Utils.RunMacro(Kernel.ConfigOptions.ExcelMacroPreExecuteRS, Kernel.ApplicationAssistant, this, Guid, out macroRetCode);
@@ -275,7 +277,7 @@ namespace BelraBex
 				}
 
 				//Set execution flags for this document. Some default flags will be set here.
-				SetExecutionFlag(false, toHistoryList, flattenResult, noCache);
+				SetExecutionFlag(true, toHistoryList, flattenResult, noCache);
 
 				//Execute RS Document on server and obtain result if available. If answer prompts are needed
 				//they can be answered and results can be fetched by calling AnswerPrompt  method.
@@ -673,13 +675,13 @@ namespace BelraBex
             }
             else if (_presentAs == EnumPresentAs.PRESENTAS_IMPLICIT)
             {
-                // TQMS 637194: Document instance obeys the datasetview rule
+                // Document instance obeys the datasetview rule
                 _resultFlags = WebServicesHelper.GetResultFlagForRSDocumentHT(_useOOXML);
                 _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
             }
             else if (_presentAs == EnumPresentAs.PRESENTAS_FLASH)
             {
-                // Do nothing, DE531162 : in case a ReportDocument is refreshed in Flash view, the result flags are already set in RefreshFlash().
+                // Do nothing: in case a ReportDocument is refreshed in Flash view, the result flags are already set in RefreshFlash().
             }
             else
             {
@@ -687,14 +689,14 @@ namespace BelraBex
 
                 //There should really be no need for this logic here as the ObjectInstance's EnumPresentAs should already be properly set with respect
                 //to what the RS Document can actually enable.
-                //TQMS 637194: Removed condition as flash mode is supported only from configuration
+                //Removed condition as flash mode is supported only from configuration
                 if (!_document.IsFlashEnabled)
                 {
                     _resultFlags = WebServicesHelper.GetResultFlagForRSDocumentHT(_useOOXML);
                     _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
                     if (_status == EnumProcessStatus.EXECUTING)
                     {
-                        //  Maps to PRESENTAS_GRID.  Bug fix for TQMS 636595 - Document runs in Data mode if not flash enabled
+                        //  Maps to PRESENTAS_GRID.  Document runs in Data mode if not flash enabled
                         _presentAs = EnumPresentAs.PRESENTAS_GRID_IMPLICIT;
                     }
                 }
@@ -720,7 +722,7 @@ namespace BelraBex
                         _resultFlags |= MozartAddIn.EVRELORWebServices.EnumMWSRSResultFlags.MWSRSReturnLayouts;
                         if (_status == EnumProcessStatus.EXECUTING)
                         {
-                            //  Bug 598857 Document in data mode is presenting as Paper
+                            //  Without this a document in data mode is presented as Paper
                             _presentAs = EnumPresentAs.PRESENTAS_GRID_IMPLICIT;
                         }
                     }

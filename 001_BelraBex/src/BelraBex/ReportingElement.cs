@@ -587,8 +587,10 @@ namespace BelraBex
                 }
                 catch (System.Exception ex)
                 {
-                    // Only the message is logged, and the display status is left as it was.
+                    // Only the message is logged, and the display is reported as failed.
                     Logger.WriteLogEntry("Execution", "Error", "BelraBex.ReportingElement.RefreshDisplay", ex.Message);
+                    _objectInstance.Status = EnumProcessStatus.ERROR_DURING_DISPLAY;
+                    status = EnumMOIErrorStatus.MOIDisplayError;
                 }
                 finally
                 {
@@ -654,7 +656,7 @@ namespace BelraBex
                 // An out-of-range page index falls back to the first page rather than failing.
                 if (pageIndex >= this.DisplayedPages.Count)
                 {
-                    // fix 661661 - previewing the report does not override the last page being displayed                    
+                    // so previewing the report does not override the last page being displayed                    
                     pageIndex = 0;//set to the first page
                 }
 
@@ -673,7 +675,7 @@ namespace BelraBex
             {
                 if (pageIndex >= this.DisplayedPages.Count)
                 {
-                    // fix 661661 - previewing the report does not override the last page being displayed                    
+                    // so previewing the report does not override the last page being displayed                    
                     pageIndex = 0;//set to the first page
                 }
 

@@ -65,7 +65,9 @@ namespace BelraBex {
             if (_guid != null && _guid.Length > 0) {
                 string manipulateXML = GenerateManipulateUserAnswerXML("1", false);
                 if (manipulateXML != null) {
-                    if (Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out _answerXML)) {
+                    string retrievedXML;
+                    if (Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out retrievedXML)) {
+                        _answerXML = retrievedXML;
 
                         XmlDocument answerXML = new XmlDocument();
                         // This throws if the server reports success but returns text that is not
@@ -74,7 +76,7 @@ namespace BelraBex {
 
                         XmlNode paNode = answerXML.SelectSingleNode("./mi/pa");
 
-                        //TQMS 619605 SaveUserAnswerStatus pa parameter is empty when prompt was saved and reused before.
+                        //SaveUserAnswerStatus pa parameter is empty when prompt was saved and reused before.
                         XmlNode miNode = answerXML.SelectSingleNode(".");
 
                         _prompt.ResetDefaultAnswer(paNode, miNode);
@@ -341,20 +343,20 @@ namespace BelraBex {
                 StringBuilder sb = new StringBuilder();
 
                 for (int i = 0; i < nl.Count; i++) {
-                    bool D43067_AddToXML = true;
+                    bool addToXML = true;
 
                     XmlNode node = nl.Item(i);
 
                     XmlNode type = node.Attributes.GetNamedItem("tp");
                     if (type != null && type.InnerText == "59") {
-                        D43067_AddToXML = false;  //prevent button_select nodes from getting added to answerXML; as this is what causes the multiselect problem.
+                        addToXML = false;  //prevent button_select nodes from getting added to answerXML; as this is what causes the multiselect problem.
                     } else if (type != null && type.InnerText == "10") {
                         // This throws if a type 10 node has no id attribute. The catch then
                         // returns the raw answer.
-                        refId = node.Attributes.GetNamedItem("id").InnerText;  //TQMS 367666
+                        refId = node.Attributes.GetNamedItem("id").InnerText;
                     }
 
-                    if (D43067_AddToXML) {
+                    if (addToXML) {
                         sb.Append(node.OuterXml);
                     }
                 }

@@ -88,6 +88,9 @@ namespace OfficeAdapters.AdapterDisplay
                 // Clear out the list of unique field names and original field names
                 _uniqueFieldNames.Clear();
                 _uniqueOriginalNames.Clear();
+                _rowHeaders.Clear();
+                _colHeaders.Clear();
+                _pageHeaders.Clear();
 
                 SetupExcelObjects();
 
@@ -141,6 +144,7 @@ namespace OfficeAdapters.AdapterDisplay
                         // If the sheet or table named for the refresh no longer exists, a new
                         // table is built instead.
                         _refresh = false;
+                        _pivotTable = null;
                     }
                 }
 
@@ -434,22 +438,31 @@ namespace OfficeAdapters.AdapterDisplay
                     _displaySettings.PresentAs == EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART)
                 {
                     PExcel.Chart chart = null; ;
-                    if (_isEmbedded)
+                    try
                     {
-                        GetChart(ref chart);
-                        chart.Delete();
+                        if (_isEmbedded)
+                        {
+                            GetChart(ref chart);
+                            if (chart != null)
+                                chart.Delete();
+                        }
+                        else
+                        {
+                            PExcel.ChartObject chartObject = null;
+                            GetChartObject(ref chartObject);
+                            if (chartObject != null)
+                                chartObject.Delete();
+                        }
                     }
-                    else
+                    catch
                     {
-                        PExcel.ChartObject chartObject = null;
-                        GetChartObject(ref chartObject);
-                        chartObject.Delete();
+                        // A chart the user removed is not found by its name; there is nothing to delete.
                     }
                 }
                 // After clearing, the caller goes down the create path instead of refreshing.
                 // _pivotTable is set to null so Render builds a new table.
                 _refresh = false;
-                _buildFromADO = true; // added to fix bug 305169
+                _buildFromADO = true;
                 _pivotTable = null;
             }
             catch (Exception e)
@@ -530,7 +543,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // Get the destination range
                 _destRange = _tableWorksheet.get_Range(_cellNameTable, m);
 
-                // Fix for 295651 -- Move the pivot table window down beyond the end of the PageBy fields
+                // Move the pivot table window down beyond the end of the PageBy fields
                 // by the number of PageBy fields if in "report" mode
                 int numItemsBeforeData = 3;
                 // The table is placed below the anchor to leave room for what sits above it. The
@@ -708,7 +721,7 @@ namespace OfficeAdapters.AdapterDisplay
 
                 PExcel.PivotFields cols = _pivotTable.PivotFields();
 
-                for (int c = 0; c < cols.Count; c++)
+                for (int c = 1; c <= cols.Count; c++)
                 {
                     pivotField = cols.Item(c);
                     string fieldName = pivotField.Name;
@@ -834,7 +847,7 @@ namespace OfficeAdapters.AdapterDisplay
                 // Set up fields that are still in the page area to match the designated page by properties
                 if (InputInstance.PageByInfo != null)
                 {
-                    // added for bug 305081 for the case where the pagebyname has a colon and isn't formatted with the ":" separator e.g. attributename1:formname:pagebyelementname
+                    // for the case where the pagebyname has a colon and isn't formatted with the ":" separator e.g. attributename1:formname:pagebyelementname
                     PExcel.PivotFields fields = _pivotTable.PivotFields();
                     for (int i = 0; i < InputInstance.PageByInfo.Length; i++)
                     {
@@ -1039,7 +1052,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _rowHeaders[r];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1061,7 +1074,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _pageHeaders[p];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1083,7 +1096,7 @@ namespace OfficeAdapters.AdapterDisplay
                     field = _colHeaders[c];
                     if (!field.IsMetric)
                     {
-                        // bug 306155 -- issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
+                        // issue here is that CSVGrid writer, groups metrics together, into one column. In the definition of rows
                         // there are multiple columns for the single header (called 'Custom Metric' in all my testing) because the metric definition
                         // passed the number of metrics, and the implementation of ui just copies it over for the number of metrics. 
                         // This solution is to keep track of the number of metrics (to adjust indent for the single header), but not break out
@@ -1411,7 +1424,7 @@ namespace OfficeAdapters.AdapterDisplay
             String finalResult = originalName.Replace(" ", "_");
             try
             {
-                // for the regular data, change space to underscore, since bug 304905 -- NA: It is possible to have the custom group names badly wrong for metrics breakdown 
+                // for the regular data, change space to underscore, since it is possible to have the custom group names badly wrong for metrics breakdown 
                 if (_uniqueFieldNames.Contains(finalResult))
                 {
                     // Get next version of name
@@ -1496,7 +1509,7 @@ namespace OfficeAdapters.AdapterDisplay
                     }
 
                     // Character data maps to Memo, date and time types to DateTime, fractional
-                    // types to Double, and integral types to Single. With no match, the default
+                    // types to Double, and integral types also to Double. With no match, the default
                     // Char type gives Memo.
                     switch (columnDataType)
                     {
@@ -1521,7 +1534,7 @@ namespace OfficeAdapters.AdapterDisplay
                         case EnumMWSDataType.MWSDataTypeNumeric:
                         case EnumMWSDataType.MWSDataTypeShort:
                         case EnumMWSDataType.MWSDataTypeLong:
-                            dataType = "Single";
+                            dataType = "Double";
                             break;
 
                         default:
@@ -1844,15 +1857,22 @@ namespace OfficeAdapters.AdapterDisplay
                     PExcel.PivotField pivotField = pivotFields.Item(i);
                     PExcel.PivotItems pivotItems = pivotField.PivotItems(Missing.Value);
                     bool visibleItemFound = false;
-                    for (int j = 1; j <= pivotItems.Count && !visibleItemFound; j++)
+                    bool hiddenItemFound = false;
+                    for (int j = 1; j <= pivotItems.Count && !(visibleItemFound && hiddenItemFound); j++)
                     {
                         PExcel.PivotItem pivotItem = pivotItems.Item(j);
                         if (pivotItem.Visible)
                         {
+                            if (!visibleItemFound)
+                                pivotRowValues[i - 1] = pivotItem.Value;
                             visibleItemFound = true;
-                            pivotRowValues[i - 1] = pivotItem.Value;
                         }
+                        else
+                            hiddenItemFound = true;
                     }
+                    // A field with every item visible shows all items, so nothing is restored.
+                    if (!hiddenItemFound)
+                        pivotRowValues[i - 1] = null;
                 }
 
                 if (_buildFromADO)
@@ -1921,7 +1941,8 @@ namespace OfficeAdapters.AdapterDisplay
                     try
                     {
                         PExcel.PivotField field = pivotFields.Item(i);
-                        field.CurrentPage = pivotRowValues[i - 1];
+                        if (pivotRowValues[i - 1] != null)
+                            field.CurrentPage = pivotRowValues[i - 1];
                     }
                     catch
                     { }
@@ -1980,7 +2001,7 @@ namespace OfficeAdapters.AdapterDisplay
                                     float top;
                                     if (presentAs == EnumPresentAs.PRESENTAS_PIVOTTABLE_PIVOTCHART && cell != null)
                                     {
-                                        // there was an issue with bug 307301, the issue is due to the fact that
+                                        // this handles an issue due to the fact that
                                         // the chart was being calculated, before the re-creation of the pivottable
                                         // (when it deletes all the items)
                                         // However, sometimes we need to take the height not just for the pivottable chart between

@@ -94,12 +94,13 @@ namespace OfficeAdapters.AdapterDisplay
                     }
                 }
 
-				this._top = top;
-				this._left = left;
+				if(_sizeDefinition != EnumSizeSetting.ABSOLUTE)
+				{
+					this._top = top;
+					this._left = left;
+				}
 
-				// ABSOLUTE takes the position and size given to SetDimensions; note that top and
-				// left were just overwritten with the cell position, so the cell position is what
-				// gets used.
+				// ABSOLUTE takes the position and size given to SetDimensions.
 				if(_sizeDefinition == EnumSizeSetting.ABSOLUTE)
 				{
 					top = _top;
@@ -107,7 +108,7 @@ namespace OfficeAdapters.AdapterDisplay
 					height = _height;
 					width = _width;
 
-					_sizeInRows += Utils.PixelsToRows(Utils.PointsToPixels(height));
+					_sizeInRows = (rows > 0 ? rows - 1 : 0) + Utils.PixelsToRows(Utils.PointsToPixels(height));
 					_sizeInColumns = Utils.PixelsToColumns(Utils.PointsToPixels(width));
 				}
 				else if(_sizeDefinition == EnumSizeSetting.RELATIVECELL)
@@ -155,7 +156,7 @@ namespace OfficeAdapters.AdapterDisplay
 				// second time.
 				Utils.DeleteFile(this._fileName);
 
-				// CQ 4439. to enable right mouse click off the picture object
+				// to enable right mouse click off the picture object
 				if(this._isEmbedded == false)
 				{
 					AssistExcel excelAssist = (AssistExcel)ApplicationAssistant;

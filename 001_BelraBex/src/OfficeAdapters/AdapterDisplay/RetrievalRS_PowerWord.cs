@@ -179,6 +179,7 @@ namespace OfficeAdapters.AdapterDisplay
 			bool success = true;
 			pagesRetrieved = new Pages();
 			RSFile rsHtmlFile = null;
+			Microsoft.Office.Interop.Excel.Workbook excelWorkbook = null;
 
 			try
 			{
@@ -208,7 +209,7 @@ namespace OfficeAdapters.AdapterDisplay
 				setting2.ESettingFlag = EnumMWSRSExportSetting.MWSRSEmbedImages;
 				setting2.SettingValue = "1";
 
-				//Fix for 69182:  RSChartDisplay isn't honored
+				//Pass RSChartDisplay on so it is honored
 				if (this._displaySettings.RSChartDisplay != EnumRSChartDisplay.RSCHARTDISPLAY_ASDEFINED)
 				{
 					exportSettingCount = 3;
@@ -239,7 +240,6 @@ namespace OfficeAdapters.AdapterDisplay
 					return true;
 				}
 
-				Microsoft.Office.Interop.Excel.Workbook excelWorkbook;
 				if (!OpenExcelFile(_documentInstance, layoutInfo, out excelWorkbook, out rsHtmlFile))
 				{
 					return false;
@@ -281,7 +281,7 @@ namespace OfficeAdapters.AdapterDisplay
 						continue;
 					}
 
-					//Fix for 69182:  Don't allow multiple objects placed on a single powerpoint slide to overlap
+					//Don't allow multiple objects placed on a single powerpoint slide to overlap
 					if (_displayHelper is DisplayPowerPoint)
 					{
 						DisplayPowerPoint formatPP = (DisplayPowerPoint) _displayHelper;
@@ -329,7 +329,7 @@ namespace OfficeAdapters.AdapterDisplay
 
 					this._outputRSLocation.DisplayedPages.Add(formatPage, false);
 
-					//Fix for 69182:  Don't allow multiple objects placed on a single powerpoint slide to overlap
+					//Don't allow multiple objects placed on a single powerpoint slide to overlap
 					if (_displayHelper is DisplayPowerPoint)
 					{
 						PresentationPowerPoint newPlacePP = new PresentationPowerPoint();
@@ -369,10 +369,6 @@ namespace OfficeAdapters.AdapterDisplay
                     Microsoft.Office.Interop.Word.Application wordApp = (Microsoft.Office.Interop.Word.Application)_displayHelper.AppAssistant.Application;
 
 				    DisplayWord.MoveCursorToNextPosition(wordApp, placePW);
-                    
-					// Only the Word path closes the workbook here, after the cursor has been moved
-					// past the last result.
-					Utils.CloseWorkbook(excelWorkbook);
 				}
 				return success;
 			}
@@ -386,6 +382,12 @@ namespace OfficeAdapters.AdapterDisplay
 			{
 				try
 				{
+					if (excelWorkbook != null)
+					{
+						Utils.CloseWorkbook(excelWorkbook);
+						excelWorkbook = null;
+					}
+
 					// Runs on every exit, including failures, once the temporary file object
 					// exists.
 					if ((rsHtmlFile != null) && !Kernel.ConfigOptions.SaveReportXML)
