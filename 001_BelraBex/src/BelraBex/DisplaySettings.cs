@@ -1207,7 +1207,7 @@ namespace BelraBex
 						excelNode = xmlAttribs.GetNamedItem("ecfw");
 						if (excelNode != null)
 						{
-							_excelDisplaySettings.GraphFixedWidth = ParseStoredSingle(excelNode.InnerText);
+							_excelDisplaySettings.GraphFixedWidth = Utils.ParseStoredFloat(excelNode.InnerText);
 						}
 						else
 						{
@@ -1217,7 +1217,7 @@ namespace BelraBex
 						excelNode = xmlAttribs.GetNamedItem("ecfh");
 						if (excelNode != null)
 						{
-							_excelDisplaySettings.GraphFixedHeight = ParseStoredSingle(excelNode.InnerText);
+							_excelDisplaySettings.GraphFixedHeight = Utils.ParseStoredFloat(excelNode.InnerText);
 						}
 						else
 						{
@@ -1306,7 +1306,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wcfw");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.GraphFixedWidth = ParseStoredSingle(wordNode.InnerText);
+							_wordDisplaySettings.GraphFixedWidth = Utils.ParseStoredFloat(wordNode.InnerText);
 						}
 						else
 						{
@@ -1316,7 +1316,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wcfh");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.GraphFixedHeight = ParseStoredSingle(wordNode.InnerText);
+							_wordDisplaySettings.GraphFixedHeight = Utils.ParseStoredFloat(wordNode.InnerText);
 						}
 						else
 						{
@@ -1408,7 +1408,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wncfw");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.NonGraphFixedWidth = ParseStoredSingle(wordNode.InnerText);
+							_wordDisplaySettings.NonGraphFixedWidth = Utils.ParseStoredFloat(wordNode.InnerText);
 						}
 						else
 						{
@@ -1418,7 +1418,7 @@ namespace BelraBex
 						wordNode = xmlAttribs.GetNamedItem("wncfh");
 						if (wordNode != null)
 						{
-							_wordDisplaySettings.NonGraphFixedHeight = ParseStoredSingle(wordNode.InnerText);
+							_wordDisplaySettings.NonGraphFixedHeight = Utils.ParseStoredFloat(wordNode.InnerText);
 						}
 						else
 						{
@@ -1525,7 +1525,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppcfw");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.GraphFixedWidth = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.GraphFixedWidth = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1535,7 +1535,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppcfh");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.GraphFixedHeight = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.GraphFixedHeight = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1625,7 +1625,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppncfw");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.NonGraphFixedWidth = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.NonGraphFixedWidth = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1635,7 +1635,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("ppncfh");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.NonGraphFixedHeight = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.NonGraphFixedHeight = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1697,7 +1697,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("pppho");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.HorizontalOffset = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.HorizontalOffset = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1727,7 +1727,7 @@ namespace BelraBex
 						powerPointNode = xmlAttribs.GetNamedItem("pppvo");
 						if (powerPointNode != null)
 						{
-							_powerPointDisplaySettings.VerticalOffset = ParseStoredSingle(powerPointNode.InnerText);
+							_powerPointDisplaySettings.VerticalOffset = Utils.ParseStoredFloat(powerPointNode.InnerText);
 						}
 						else
 						{
@@ -1806,16 +1806,6 @@ namespace BelraBex
 			{
 				return false;
 			}
-		}
-
-		private static float ParseStoredSingle(string text)
-		{
-			float value;
-			if (Single.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-			{
-				return value;
-			}
-			return Single.Parse(text);
 		}
 
 		#endregion

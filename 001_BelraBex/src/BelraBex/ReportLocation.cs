@@ -1158,20 +1158,6 @@ namespace BelraBex
         }
 
         /// <summary>
-        /// Reads a stored size with the invariant culture first, then with the current culture
-        /// that older documents were written under.
-        /// </summary>
-        private static double ParseStoredDouble(string text)
-        {
-            double value;
-            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-            {
-                return value;
-            }
-            return double.Parse(text);
-        }
-
-        /// <summary>
         /// Parse the persistence XML for Excel, with new grid placement
         /// </summary>
         /// <param name="persistenceXMLVersion">Version of the XML, 1-3 are old version</param>
@@ -1184,10 +1170,10 @@ namespace BelraBex
             primary.DisplaySheetName = attributes.GetNamedItem("ews").InnerText;
             primary.DisplayCellName = attributes.GetNamedItem("ece").InnerText;
             primary.ChartName = attributes.GetNamedItem("cn").InnerText;
-            primary.ChartTop = ParseStoredDouble(attributes.GetNamedItem("ect").InnerText);
-            primary.ChartLeft = ParseStoredDouble(attributes.GetNamedItem("ecl").InnerText);
-            primary.ChartHeight = ParseStoredDouble(attributes.GetNamedItem("ech").InnerText);
-            primary.ChartWidth = ParseStoredDouble(attributes.GetNamedItem("ecw").InnerText);
+            primary.ChartTop = Utils.ParseStoredDouble(attributes.GetNamedItem("ect").InnerText);
+            primary.ChartLeft = Utils.ParseStoredDouble(attributes.GetNamedItem("ecl").InnerText);
+            primary.ChartHeight = Utils.ParseStoredDouble(attributes.GetNamedItem("ech").InnerText);
+            primary.ChartWidth = Utils.ParseStoredDouble(attributes.GetNamedItem("ecw").InnerText);
             if (persistenceXMLVersion >= 3)
             {
                 primary.PivotTableName = attributes.GetNamedItem("ptn").InnerText;
@@ -1244,14 +1230,14 @@ namespace BelraBex
             // code that these coordinates can be used.
             if (persistenceXMLVersion >= 4)
             {
-                primary.PrimaryTop      = (float)ParseStoredDouble(attributes.GetNamedItem("pptop").InnerText);
-                primary.PrimaryLeft     = (float)ParseStoredDouble(attributes.GetNamedItem("ppleft").InnerText);
-                primary.PrimaryHeight   = (float)ParseStoredDouble(attributes.GetNamedItem("pph").InnerText);
-                primary.PrimaryWidth    = (float)ParseStoredDouble(attributes.GetNamedItem("ppw").InnerText);
-                primary.SecondaryTop    = (float)ParseStoredDouble(attributes.GetNamedItem("pptopd").InnerText);
-                primary.SecondaryLeft   = (float)ParseStoredDouble(attributes.GetNamedItem("ppleftd").InnerText);
-                primary.SecondaryHeight = (float)ParseStoredDouble(attributes.GetNamedItem("pphd").InnerText);
-                primary.SecondaryWidth  = (float)ParseStoredDouble(attributes.GetNamedItem("ppwd").InnerText);
+                primary.PrimaryTop      = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("pptop").InnerText);
+                primary.PrimaryLeft     = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("ppleft").InnerText);
+                primary.PrimaryHeight   = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("pph").InnerText);
+                primary.PrimaryWidth    = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("ppw").InnerText);
+                primary.SecondaryTop    = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("pptopd").InnerText);
+                primary.SecondaryLeft   = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("ppleftd").InnerText);
+                primary.SecondaryHeight = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("pphd").InnerText);
+                primary.SecondaryWidth  = (float)Utils.ParseStoredDouble(attributes.GetNamedItem("ppwd").InnerText);
                 primary.LocationAvailable = true;
             }
             // Only version 5 stored the Excel sheet and cell on PowerPoint entries, so only that

@@ -4562,6 +4562,27 @@ namespace BelraBex
 			return tmp.Replace("\n", string.Empty);
 		}
 
+		/// <summary>
+		/// Reads a size stored in a document: with the invariant culture first, then with the current
+		/// culture that older documents were written under.
+		/// </summary>
+		internal static float ParseStoredFloat(string text) {
+			float value;
+			if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+				return value;
+			return float.Parse(text);
+		}
+
+		/// <summary>
+		/// The double-precision form of <see cref="ParseStoredFloat"/>.
+		/// </summary>
+		internal static double ParseStoredDouble(string text) {
+			double value;
+			if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
+				return value;
+			return double.Parse(text);
+		}
+
 		internal static void GetObjectLocation(DisplaySettings displaySettings,
 			float objectWidth, float objectHeight,
 			float slideWidth, float slideHeight,

@@ -157,14 +157,6 @@ namespace OfficeAdapters.AdapterDisplay
             }
         }
 
-        private static double ParseStoredDouble(string text)
-        {
-            double value;
-            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-                return value;
-            return double.Parse(text);
-        }
-
         /// <summary>
         /// Writes &lt;excel&gt; under parentXMLNode with three children in this order: &lt;epo&gt;
         /// (where the results are displayed), an optional &lt;chart&gt;, and &lt;esdo&gt; (where
@@ -338,19 +330,19 @@ namespace OfficeAdapters.AdapterDisplay
                     // Read with the invariant culture first, then the current culture.
                     newAttribute = newAttributeList.GetNamedItem("ect");
                     if (newAttribute != null)
-                        this._chartTop = ParseStoredDouble(newAttribute.InnerText);
+                        this._chartTop = Utils.ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ecl");
                     if (newAttribute != null)
-                        this._chartLeft = ParseStoredDouble(newAttribute.InnerText);
+                        this._chartLeft = Utils.ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ech");
                     if (newAttribute != null)
-                        this._chartHeight = ParseStoredDouble(newAttribute.InnerText);
+                        this._chartHeight = Utils.ParseStoredDouble(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ecw");
                     if (newAttribute != null)
-                        this._chartWidth = ParseStoredDouble(newAttribute.InnerText);
+                        this._chartWidth = Utils.ParseStoredDouble(newAttribute.InnerText);
                 }
 
                 //              Excel Shape Detail Output <esdo>

@@ -219,14 +219,6 @@ namespace OfficeAdapters.AdapterDisplay
             set { _oldPersistTextBox = value; }
         }
 
-        private static float ParseStoredFloat(string text)
-        {
-            float value;
-            if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-                return value;
-            return float.Parse(text);
-        }
-
         /// <summary>
         /// Writes &lt;pp&gt; with &lt;ppo&gt; for the primary shape, &lt;psdo&gt; for the secondary
         /// shape, and then the nested &lt;excel&gt; block. The secondary element is always written,
@@ -410,18 +402,18 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("pptop");
 
                     if (newAttribute != null)
-                        _primaryTop = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryTop = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("ppleft");
 
                     if (newAttribute != null)
-                        _primaryLeft = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryLeft = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                     // Check Height
                     newAttribute = newAttributeList.GetNamedItem("pph");
 
                     if (newAttribute != null)
-                        _primaryHeight = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryHeight = Utils.ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -429,7 +421,7 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("ppw");
 
                     if (newAttribute != null)
-                        _primaryWidth = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryWidth = Utils.ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryWidth = ConfigOptions.OfficeChartWidth;
 
@@ -474,18 +466,18 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("pptop");
 
                         if (newAttribute != null)
-                            this._secondaryTop = ParseStoredFloat(newAttribute.InnerText);
+                            this._secondaryTop = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                         newAttribute = newAttributeList.GetNamedItem("ppleft");
 
                         if (newAttribute != null)
-                            this._secondaryLeft = ParseStoredFloat(newAttribute.InnerText);
+                            this._secondaryLeft = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                         // Check Height
                         newAttribute = newAttributeList.GetNamedItem("pph");
 
                         if (newAttribute != null)
-                            _secondaryHeight = ParseStoredFloat(newAttribute.InnerText);
+                            _secondaryHeight = Utils.ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -493,7 +485,7 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("ppw");
 
                         if (newAttribute != null)
-                            _secondaryWidth = ParseStoredFloat(newAttribute.InnerText);
+                            _secondaryWidth = Utils.ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryWidth = ConfigOptions.OfficeChartWidth;
 

@@ -166,14 +166,6 @@ namespace OfficeAdapters.AdapterDisplay
             set { _presentationExcel = value; }
         }
 
-        private static float ParseStoredFloat(string text)
-        {
-            float value;
-            if (float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value))
-                return value;
-            return float.Parse(text);
-        }
-
         //report persistant (properties, handles) , Persistance - (only properties)
         internal override void BuildXML(XmlNode parentXMLNode)
         {
@@ -303,18 +295,18 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("wtop");
 
                     if (newAttribute != null)
-                        _primaryTop = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryTop = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                     newAttribute = newAttributeList.GetNamedItem("wleft");
 
                     if (newAttribute != null)
-                        _primaryLeft = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryLeft = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                     // Check Height
                     newAttribute = newAttributeList.GetNamedItem("wph");
 
                     if (newAttribute != null)
-                        _primaryHeight = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryHeight = Utils.ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryHeight = ConfigOptions.OfficeChartHeight;
 
@@ -323,7 +315,7 @@ namespace OfficeAdapters.AdapterDisplay
                     newAttribute = newAttributeList.GetNamedItem("wpw");
 
                     if (newAttribute != null)
-                        _primaryWidth = ParseStoredFloat(newAttribute.InnerText);
+                        _primaryWidth = Utils.ParseStoredFloat(newAttribute.InnerText);
                     else
                         _primaryWidth = ConfigOptions.OfficeChartWidth;
 
@@ -373,17 +365,17 @@ namespace OfficeAdapters.AdapterDisplay
                         // Check Coordinates
                         newAttribute = newAttributeList.GetNamedItem("wtop");
                         if (newAttribute != null)
-                            this._secondaryTop = ParseStoredFloat(newAttribute.InnerText);
+                            this._secondaryTop = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                         newAttribute = newAttributeList.GetNamedItem("wleft");
                         if (newAttribute != null)
-                            this._secondaryLeft = ParseStoredFloat(newAttribute.InnerText);
+                            this._secondaryLeft = Utils.ParseStoredFloat(newAttribute.InnerText);
 
                         // Check Height
                         newAttribute = newAttributeList.GetNamedItem("wph");
 
                         if (newAttribute != null)
-                            _secondaryHeight = ParseStoredFloat(newAttribute.InnerText);
+                            _secondaryHeight = Utils.ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryHeight = BelraBex.Kernel.ConfigOptions.OfficeChartHeight;
 
@@ -392,7 +384,7 @@ namespace OfficeAdapters.AdapterDisplay
                         newAttribute = newAttributeList.GetNamedItem("wpw");
 
                         if (newAttribute != null)
-                            _secondaryWidth = ParseStoredFloat(newAttribute.InnerText);
+                            _secondaryWidth = Utils.ParseStoredFloat(newAttribute.InnerText);
                         else
                             _secondaryWidth = ConfigOptions.OfficeChartWidth;
 
