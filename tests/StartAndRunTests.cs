@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using BelraBex;
 using MineVio;
 using Xunit;
@@ -351,6 +352,21 @@ namespace Tests
 				Assert.Contains(dialogs.Messages, m => m.Contains("'Product Returns' returned no data"));
 				Assert.Equal(2, Rows(Sheet(host, "Product Returns")));
 			}
+		}
+
+		[Theory]
+		[InlineData("<a href=\"http://intra/east\">East region</a>")]
+		[InlineData("<a href=http://intra/east>East region</a>")]
+		[InlineData("<a href=http://intra/east>East</a>")]
+		public void AHyperlinkCellOfTheReportXmlKeepsItsAddressAndShowsItsText(string anchor)
+		{
+			var cell = new XmlDocument();
+			cell.AppendChild(cell.CreateElement("mv")).InnerText = anchor;
+			((XmlElement)cell.DocumentElement).SetAttribute("sm", ((int)XmlProcessing.EnumMSTRXMLDataType.HYPERLINK).ToString());
+			var data = new XmlProcessing.MSTRXMLData(false);
+			Assert.True(data.Evaluate(cell.DocumentElement.CreateNavigator()));
+			Assert.Equal("http://intra/east", data.GetProperty("hyperlink"));
+			Assert.Equal(anchor.Substring(anchor.IndexOf('>') + 1).Replace("</a>", ""), data.Value);
 		}
 	}
 }

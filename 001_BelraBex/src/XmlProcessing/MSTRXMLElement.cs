@@ -186,8 +186,8 @@ namespace XmlProcessing
 		}
 		/// <summary>
 		/// Gets the href value, quoted (up to the closing quote) or unquoted (up to the next
-		/// space). For "&lt;a href=\"u\"&gt;t&lt;/a&gt;" it returns "u". Any failure returns the
-		/// whole input.
+		/// space, or the tag's "&gt;" when that comes first). For "&lt;a href=\"u\"&gt;t&lt;/a&gt;"
+		/// it returns "u". Any failure returns the whole input.
 		/// </summary>
 		protected string GetLinkFromHyperlinkReference(string hyperlink)
 		{
@@ -241,9 +241,10 @@ namespace XmlProcessing
 				}
 				else
 				{
-					lengthOfAttribute = indexOfEndOfAttribute - indexOfBeginningOfAddress - href.Length;
+					// An unquoted address with no space before the tag's ">" ends at that ">".
+					lengthOfAttribute = indexEndOfFirstHyperlinkAttribute - indexOfBeginningOfAddress - href.Length;
 				}
-				// A value with no closing quote or space gives a negative length and throws, so
+				// With no ">" after the address the length is negative and Substring throws, so
 				// the whole string is returned.
 				hyperlinkAddress = hyperlink.Substring(startIndex, lengthOfAttribute);
 
