@@ -105,6 +105,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SetupWritesTheWebServicesUrlItsDialogTookBesideTheInstallersOwnParameters()
+		{
+			TestSettings.NewFolder();
+			KernelState.Reset();
+			const string url = "http://bi.example.com/MicroStrategyWS/MSTRWS.asmx";
+			var installer = new MozartKernel.MozartInstaller();
+			// As the setup's custom action runs it, its command line parsed as .NET does (Mono keeps the "/" in the keys):
+			// the framework's own parameters, then the dialog's text box.
+			installer.Context = new System.Configuration.Install.InstallContext();
+			installer.Context.Parameters["installtype"] = "notransaction";
+			installer.Context.Parameters["action"] = "install";
+			installer.Context.Parameters["logfile"] = Path.Combine(Path.GetTempPath(), "setup.log");
+			installer.Context.Parameters["assemblypath"] = typeof(Kernel).Assembly.Location;
+			installer.Context.Parameters["url"] = url;
+			installer.Install(new System.Collections.Hashtable());
+			Assert.Equal(url, TestSettings.Read(Names.WEB_SERVICES_URL));
+		}
+
+		[Fact]
 		public void AnOptionTheServerSettingsLockOverridesTheUsersValue()
 		{
 			const string serverSettings = "<configuration><appSettings><add key=\"Default View\" value=\"HISTORY_LIST\"/><add key=\"Maximum Concurrent Reports\" value=\"9\"/></appSettings>"

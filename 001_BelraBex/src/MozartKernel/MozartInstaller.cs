@@ -27,16 +27,19 @@ namespace MozartKernel
 		public override void Install(IDictionary stateSaver)
 		{
 			bool hasParameter = true;
-			// The first value enumerated is taken without checking its key. With several
-			// parameters, this code does not fix which one is used.
-			IEnumerator myEnumerator = Context.Parameters.Values.GetEnumerator();
+			// The install framework passes parameters of its own (the assembly path, the log file
+			// and the like); the first other value is taken.
+			string[] installerParameters = { "assemblypath", "logfile", "logtoconsole", "showcallstack", "installtype", "action" };
+			IEnumerator myEnumerator = Context.Parameters.GetEnumerator();
 
 			// Look for the Custom Setup UI textbox value
-			hasParameter = myEnumerator.MoveNext();
-			// With no parameters, the configuration file is not written.
+			do
+				hasParameter = myEnumerator.MoveNext();
+			while (hasParameter && System.Array.IndexOf(installerParameters, (string)((DictionaryEntry)myEnumerator.Current).Key) >= 0);
+			// With no parameter besides the framework's, the configuration file is not written.
 			if (hasParameter)
 			{
-				BelraBex.Kernel.ConfigOptions.WebServicesURL = ((string)myEnumerator.Current);
+				BelraBex.Kernel.ConfigOptions.WebServicesURL = ((string)((DictionaryEntry)myEnumerator.Current).Value);
 				BelraBex.Kernel.ConfigOptions.SaveToFile();
 			}
 		}
