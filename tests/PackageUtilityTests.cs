@@ -99,6 +99,9 @@ namespace Tests
 			Assert.Equal(new[] { "b.txt" }, Parts(package));
 			RunProgram("-e", "-q", "-src:" + package, "-dest:" + Path.Combine(_folder, "out"));
 			Assert.Equal("first", File.ReadAllText(Path.Combine(_folder, "out", "b.txt")));
+			// A missing workbook listed last keeps no file of another kind out of the package.
+			RunProgram("-p", "-q", "-src:" + first + "," + Path.Combine(_folder, "gone.xlsx"), "-dest:" + package);
+			Assert.Equal(new[] { "b.txt" }, Parts(package));
 		}
 
 		[Fact]

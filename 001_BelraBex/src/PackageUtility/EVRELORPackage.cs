@@ -305,28 +305,25 @@ namespace PackageUtility
 		}
 
 		/// <summary>
-		/// The order is fixed: Excel, PowerPoint, Word, then other files. A later group runs only
-		/// if the earlier one returned true and no cancel was signalled. Each group returns the
-		/// result of its last processed file only, so an earlier failed file does not stop the
-		/// chain.
+		/// The order is fixed: Excel, PowerPoint, Word, then other files. A later group runs
+		/// unless a cancel was signalled. Each group records its own failed files, so a failed
+		/// file, even the last one listed, does not keep the other groups out of the package.
 		/// </summary>
 		private void ProcessSourceFiles(System.IO.Packaging.Package package)
 		{
-			bool bSuccess = true;
-
 			// Process All Excel Files for Packaging
-			bSuccess = ProcessExcelFiles(package);
+			ProcessExcelFiles(package);
 			
 			// If nothing has been canceled, continue to Package the Mozart Document
-			if (bSuccess && !(CancelEvent.WaitOne(0, false)))
-				bSuccess = ProcessPowerPointFiles(package);
+			if (!(CancelEvent.WaitOne(0, false)))
+				ProcessPowerPointFiles(package);
 
 			// If nothing has been canceled, continue to Package the Mozart Document
-			if (bSuccess && !(CancelEvent.WaitOne(0, false)))
-				bSuccess = ProcessWordFiles(package);
+			if (!(CancelEvent.WaitOne(0, false)))
+				ProcessWordFiles(package);
 
-			if (bSuccess && !(CancelEvent.WaitOne(0, false)))
-				bSuccess = ProcessOtherFiles(package);
+			if (!(CancelEvent.WaitOne(0, false)))
+				ProcessOtherFiles(package);
 		}
 
 		private bool ProcessExcelFiles(System.IO.Packaging.Package package)
