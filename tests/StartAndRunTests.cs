@@ -237,6 +237,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void SortingTheFolderListByNameKeepsFoldersFirstInBothDirections()
+		{
+			// The main dialog's name column sorts this way, folders being the rows whose icon is at or below 3.
+			ListView list = new ListView();
+			list.CreateControl();
+			list.Items.Add("Category Summary 2024", 4);
+			list.Items.Add("Archive", 0);
+			list.Items.Add("Product Returns", 4);
+			Utils.SortListViewColumns(list, 0, ListViewItemComparer.EnumCompareDataType.COMPARE_DATA_TYPE_TEXT, true, 3);
+			Assert.Equal(new[] { "Archive", "Category Summary 2024", "Product Returns" }, Texts(list));
+			Utils.SortListViewColumns(list, 0, ListViewItemComparer.EnumCompareDataType.COMPARE_DATA_TYPE_TEXT, true, 3);
+			Assert.Equal(new[] { "Archive", "Product Returns", "Category Summary 2024" }, Texts(list));
+		}
+
+		[Fact]
 		public void AnEmptyFolderListsNothing()
 		{
 			using (StandInServer server = StandInServer.Start())

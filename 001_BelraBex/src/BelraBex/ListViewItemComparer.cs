@@ -75,15 +75,15 @@ namespace BelraBex
                 }
                 else
                 {
-                    // Descending keeps the folder-first rule by returning the reversed results for
-                    // mixed pairs; a folder that is y still comes before a non-folder x.
+                    // Descending keeps the folder-first rule by returning the same results as
+                    // ascending for mixed pairs; a folder that is y still comes before a non-folder x.
                     if ((this._folderSort) && (((ListViewItem)x).ImageIndex <= this._folderIconIndex) && (((ListViewItem)y).ImageIndex > this._folderIconIndex))
                     {
-                        return 1;  
+                        return -1;  
                     }
                     else if ((this._folderSort) && (((ListViewItem)x).ImageIndex > this._folderIconIndex) && (((ListViewItem)y).ImageIndex <= this._folderIconIndex))
                     {
-                        return -1;
+                        return 1;
                     }
                     else if (_dataType == EnumCompareDataType.COMPARE_DATA_TYPE_INT)
                     {
