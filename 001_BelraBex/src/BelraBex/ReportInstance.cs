@@ -35,8 +35,7 @@ namespace BelraBex
         #endregion
 
         /// <summary>
-        /// Chains to the report constructor with null, which dereferences _report, so this overload
-        /// throws unless that constructor changes.
+        /// Passes null, and the chained constructor then leaves the report-related fields unset.
         /// </summary>
         public ReportInstance()
             : this(null)
@@ -44,7 +43,7 @@ namespace BelraBex
         }
 
         /// <summary>
-        /// The report must be non-null; its ID and name are copied into the base object fields.
+        /// A non-null report's ID and name are copied into the base object fields.
         /// </summary>
         internal ReportInstance(Report report)
             : base()
@@ -54,15 +53,18 @@ namespace BelraBex
             this._dataRepresentation = EnumMOIExecutionType.MOIXml;
             this._isDocument = false;
             this._rePrompt = false;
-            this._objectID = _report.ReportID;
-            this._objectName = _report.ReportName;
+            if (_report != null)
+            {
+                this._objectID = _report.ReportID;
+                this._objectName = _report.ReportName;
+            }
             this._result = String.Empty;
             this._queryString = String.Empty;
             this._metrics = new ArrayList();
             this._lastReportForDocument = true;
             this._flashInformation  = new FlashInformation();
             // Resets the reconnect flag so this run can detect a reconnection of its own.
-            if (_report.Project != null)
+            if (_report != null && _report.Project != null)
                 _report.Project.HasBeenReconnected=false;
         }
 
