@@ -639,8 +639,6 @@ namespace BelraBex
         /// </summary>
         internal void SetResultFlags()
         {
-            // Starts from zero, so flags set on an earlier pass never leak into this one.
-            _resultFlags = 0;
             // The presentation mode is only switched while the instance is still executing. After
             // that the chosen mode is kept, and only the flags are recomputed.
             if (_status == EnumProcessStatus.EXECUTING)
@@ -669,8 +667,7 @@ namespace BelraBex
             else if (_presentAs == EnumPresentAs.PRESENTAS_CUSTOM_FLASH ||
                 _presentAs == EnumPresentAs.PRESENTAS_CUSTOM_FLASH_IMPLICIT)
             {
-                // Custom flash requests no result flags. At this point the flags are already zero
-                // from the start of the method.
+                // Custom flash requests no result flags, so any set earlier are cleared.
                 _resultFlags = 0;
             }
             else if (_presentAs == EnumPresentAs.PRESENTAS_IMPLICIT)
