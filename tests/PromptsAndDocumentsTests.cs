@@ -213,6 +213,58 @@ namespace Tests
 			}
 		}
 
+		[Theory]
+		[InlineData("", false)]
+		[InlineData(" savedAnswers=\"-1\"", false)]
+		[InlineData("", true)]
+		public void ABooleanPromptHasNoAnswerPageAndThePromptsAndTheSummaryCanStillBeSelected(string savedAnswers, bool mayNotSaveAnswers)
+		{
+			// A third, optional prompt of the boolean kind, which gets no answer page in the dialog, without and with
+			// saved answers, and for a user who may not save prompt answers.
+			using (StandInServer server = StandInServer.Start(data =>
+			{
+				string report = Path.Combine(data, "reports", "sales-by-region-and-category.xml");
+				File.WriteAllText(report, File.ReadAllText(report).Replace("  </prompts>",
+					"    <prompt id=\"6A3C0E8F21D94B7AA5E0C4D2B1F79E35\" name=\"Returns Only\" kind=\"value\" subtype=\"MWSSubTypePromptBoolean\" metric=\"Revenue\" required=\"0\"" + savedAnswers + "/>\n  </prompts>"));
+				string users = Path.Combine(data, "users.xml");
+				if (mayNotSaveAnswers)
+					File.WriteAllText(users, File.ReadAllText(users).Replace("fullName=\"Jane Smith\">", "fullName=\"Jane Smith\"><deny privilege=\"MWSPrivilegeSavePersonalPromptAnswers\"/>"));
+			}))
+			using (var dialogs = new Dialogs())
+			{
+				MozartDialog main = Connect(server, dialogs, out AddInHost host);
+				using (host)
+				{
+					string selected = null, first = null;
+					bool summary = false;
+					dialogs.On<PromptDialog>(d =>
+					{
+						try
+						{
+							Dialogs.Click(d, "_nextButton");
+							Dialogs.Click(d, "_nextButton");
+							selected = Dialogs.Find<Prompt>(d, "_currentPrompt").Name;
+							Dialogs.Click(d, "_summaryButton");
+							summary = Dialogs.Find<Control>(d, "_promptSummaryControl").Visible;
+							Dialogs.Click(d, "_backButton");
+							Dialogs.Click(d, "_backButton");
+							Dialogs.Click(d, "_backButton");
+							first = Dialogs.Find<Prompt>(d, "_currentPrompt").Name;
+						}
+						finally
+						{
+							Dialogs.Click(d, "_cancelButton");
+						}
+					});
+					dialogs.CloseStatusWhenDone();
+					Run(main, PromptedReport);
+					Assert.Equal("Returns Only", selected);
+					Assert.True(summary);
+					Assert.Equal("Minimum Revenue", first);
+				}
+			}
+		}
+
 		[Fact]
 		public void AnAnswerOutsideThePromptsLimitsIsRefusedAndTheDialogStaysOpen()
 		{

@@ -172,7 +172,7 @@ namespace MineVio
 						break;
 				}
 
-				if (WebServicesHelper.AllowPersonalPromptAnswers(prompt.Project))
+				if (prompt.PromptUserControl != null && WebServicesHelper.AllowPersonalPromptAnswers(prompt.Project))
 				{
 					if ((prompt.SavedAnswersRestriction == 1) ||
 						(prompt.SavedAnswersRestriction == -1))
@@ -365,7 +365,10 @@ namespace MineVio
 			_promptSummaryControl.Visible = false;
 			for (int i = 0; i < _prompts.Count; i++)
 			{
-				_prompts.Item(i).PromptUserControl.Visible = false;
+				if (_prompts.Item(i).PromptUserControl != null)
+				{
+					_prompts.Item(i).PromptUserControl.Visible = false;
+				}
 			}
 
 			if (WebServicesHelper.AllowPersonalPromptAnswers(prompt.Project))
@@ -384,18 +387,24 @@ namespace MineVio
 					// Setting the strip's height to 0 raises its SizeChanged handler, which moves
 					// the current prompt's control because _currentPrompt is already set. Saving
 					// and restoring Top undoes that move.
-					int top = prompt.PromptUserControl.Top;
+					int top = (prompt.PromptUserControl != null) ? prompt.PromptUserControl.Top : 0;
 					_promptSavedAnswersControl.Visible = false;
 					_promptSavedAnswersControl.Height = 0;
-					prompt.PromptUserControl.Top = top;
+					if (prompt.PromptUserControl != null)
+					{
+						prompt.PromptUserControl.Top = top;
+					}
 				}
 			}
 			else
 			{
-				int top = prompt.PromptUserControl.Top;
+				int top = (prompt.PromptUserControl != null) ? prompt.PromptUserControl.Top : 0;
 				_promptSavedAnswersControl.Visible = false;
 				_promptSavedAnswersControl.Height = 0;
-				prompt.PromptUserControl.Top = top;
+				if (prompt.PromptUserControl != null)
+				{
+					prompt.PromptUserControl.Top = top;
+				}
 			}
 			switch (prompt.PromptType)
 			{
@@ -449,7 +458,10 @@ namespace MineVio
 		{
 			for (int i = 0; i < _prompts.Count; i++)
 			{
-				_prompts.Item(i).PromptUserControl.Visible = false;
+				if (_prompts.Item(i).PromptUserControl != null)
+				{
+					_prompts.Item(i).PromptUserControl.Visible = false;
+				}
 			}
 			_promptHeaderControl.Visible = false;
 			_promptSavedAnswersControl.Visible = false;
@@ -646,7 +658,7 @@ namespace MineVio
 
 		private void _promptSavedAnswersControl_SizeChanged(object sender, EventArgs e)
 		{
-			if (_currentPrompt != null)
+			if (_currentPrompt != null && _currentPrompt.PromptUserControl != null)
 			{
 				// topDelta is the gap between the header's bottom and the strip's top. It is
 				// applied once above and once below the strip. Example: list Top 0, header height
