@@ -347,6 +347,28 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ADualAxisChartPutsTheUpperHalfOfItsSeriesOnTheSecondaryAxis()
+		{
+			using (StandInServer server = StandInServer.Start(data =>
+			{
+				string file = Path.Combine(data, "reports", "regional-sales.xml");
+				File.WriteAllText(file, File.ReadAllText(file).Replace("kind=\"column\"", "kind=\"dual-axis column\""));
+			}))
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				MozartDialog main = Browse(host, dialogs);
+				Run(main, "Regional Sales", "_runButtonChart");
+				Excel.Chart chart = ((Excel.ChartObjects)((Excel.Worksheet)host.Excel.ActiveSheet).ChartObjects()).Item(1).Chart;
+				Excel.SeriesCollection series = (Excel.SeriesCollection)chart.SeriesCollection();
+				// Of Revenue and Units, the second goes to the secondary axis and the first stays on the primary one.
+				Assert.Equal(2, series.Count);
+				Assert.Equal(Excel.XlAxisGroup.xlPrimary, series.Item(1).AxisGroup);
+				Assert.Equal(Excel.XlAxisGroup.xlSecondary, series.Item(2).AxisGroup);
+			}
+		}
+
+		[Fact]
 		public void RunToPdfWritesTheReportsRowsToAPdfFileInTheTempFolder()
 		{
 			using (StandInServer server = StandInServer.Start())

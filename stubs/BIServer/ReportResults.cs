@@ -81,11 +81,13 @@ namespace BIServer
 
 		/// <summary>
 		/// The graph kinds of the data files as graph major and minor types (gat, git), which the client
-		/// maps to Office's clustered column, clustered bar, line with markers, area and pie charts.
+		/// maps to Office's clustered column, clustered bar, line with markers, area and pie charts, and clustered
+		/// columns on two value axes ("dual-axis column").
 		/// </summary>
 		private static readonly Dictionary<string, int[]> GraphTypes = new Dictionary<string, int[]>
 		{
-			{ "column", new[] { 4, 1 } }, { "bar", new[] { 8, 1 } }, { "line", new[] { 16, 1 } }, { "area", new[] { 1, 1 } }, { "pie", new[] { 64, 1 } }
+			{ "column", new[] { 4, 1 } }, { "bar", new[] { 8, 1 } }, { "line", new[] { 16, 1 } }, { "area", new[] { 1, 1 } }, { "pie", new[] { 64, 1 } },
+			{ "dual-axis column", new[] { 4, 16 } }
 		};
 
 		/// <summary>The element id of an attribute value, as prompts and headers name it.</summary>

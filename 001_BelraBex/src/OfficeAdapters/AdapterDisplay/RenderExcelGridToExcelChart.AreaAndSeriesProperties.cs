@@ -251,9 +251,8 @@ namespace OfficeAdapters.AdapterDisplay
                             return false;
                         }
                     }
-                    // This loop moves series j + 1 for each entry in SecondaryAxisSeries. The
-                    // index value read into item is not used, so the entries only decide how many
-                    // leading series go to the secondary axis.
+                    // Each entry of SecondaryAxisSeries is the zero-based index of a series that
+                    // goes to the secondary axis, so series item + 1 is moved.
                     for (int j = 0; j < _chartInfo.Chart.SecondaryAxisSeries.Count; j++)
                     {
                         // Only applies when dual axis is on without per-series axis information.
@@ -262,7 +261,7 @@ namespace OfficeAdapters.AdapterDisplay
                         if (_chartInfo.Chart.HasDualAxis && !_chartInfo.Chart.HasSecondaryAxisInformation)
                         {
                             int item = _chartInfo.Chart.SecondaryAxisSeries[j];
-                            series = seriesCol.Item(j + 1);
+                            series = seriesCol.Item(item + 1);
                             SetSecondaryAxis(ref series);
                         }
                     }
