@@ -490,6 +490,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AFlashShimThatCannotBeSetUpAtThePlacedReportsCellIsNotCreatedAndNothingIsThrown()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (var dialogs = new Dialogs())
+			using (AddInHost host = Load(server))
+			{
+				Place(host, dialogs);
+				Kernel.ApplicationAssistant.RetrieveListOfPersistedReports(out ReportingElements placed);
+				ReportingElement element = placed.Item(0);
+				var placement = (OfficeAdapters.AdapterDisplay.PresentationExcel)element.DisplayedPages.GetFirstPage().DisplayedBlocks.GetFirstBlock().DisplayPlacement;
+				// As when an old Flash control is replaced: no instance and no Flash information were given, so the
+				// set-up of the sheet and cell fails.
+				var flash = new OfficeAdapters.AdapterDisplay.RenderFlashToExcel { ReportingElement = element, PresentInfo = placement, DisplayCellName = placement.DisplayCellName };
+				Assert.Null(flash.CreateFlashShimObject());
+			}
+		}
+
+		[Fact]
 		public void AWorkbookWithoutPlacedReportsHasNothingToRefreshListOrClear()
 		{
 			using (StandInServer server = StandInServer.Start())

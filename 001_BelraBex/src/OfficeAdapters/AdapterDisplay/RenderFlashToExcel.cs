@@ -77,15 +77,15 @@ namespace OfficeAdapters.AdapterDisplay
 
 			try
 			{
-				// get the needed info from PresentationInfo object
-				this.SetUpExcelObjects();
-
 				// The reporting element's instance is used only when none was set beforehand, so a
 				// caller-supplied instance takes precedence.
 				if(this._objectInstance == null)
 				{
 					this._objectInstance = this._reportingElement.ObjectInstance;
 				}
+
+				// get the needed info from PresentationInfo object
+				this.SetUpExcelObjects();
 
 				// Add an OLE Object (Shock Wave Flash object) to the drawing surface
 				Excel.OLEObjects oleObjects = (Excel.OLEObjects)this._worksheet.OLEObjects(nullValue);
