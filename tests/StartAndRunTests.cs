@@ -369,6 +369,23 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WithExcelsOwnStylesOffAStyleIsAppliedByTheGridFormatter()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(server, Names.USE_STYLES, "False"))
+			{
+				var css = new System.Xml.XmlDocument();
+				css.LoadXml("<fmt><css class=\"Header\"><prs n=\"FormattingFont\"><pr n=\"Name\" v=\"Arial\"/><pr n=\"Bold\" v=\"-1\"/><pr n=\"Color\" v=\"0\"/></prs></css></fmt>");
+				var formatting = new OfficeAdapters.AdapterDisplay.ExcelFormatting();
+				Assert.True(formatting.GridFormatter.Load(css.DocumentElement));
+				Excel.Range cell = host.ActiveSheet.Range["B2"];
+				Assert.True(formatting.ApplyStyle("Header", cell));
+				Assert.Equal("Arial", (string)cell.Font.Name);
+				Assert.True((bool)cell.Font.Bold);
+			}
+		}
+
+		[Fact]
 		public void RunToPdfWritesTheReportsRowsToAPdfFileInTheTempFolder()
 		{
 			using (StandInServer server = StandInServer.Start())

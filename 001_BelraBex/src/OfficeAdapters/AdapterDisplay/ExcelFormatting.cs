@@ -8,7 +8,7 @@ namespace OfficeAdapters.AdapterDisplay
     /// </summary>
     public  class ExcelFormatting
     {
-        private GridFormattingForExcel gfe = null;
+        private GridFormattingForExcel gfe = new GridFormattingForExcel();
         /// <summary>
         /// The workbook to help with formatting.
         /// </summary>
@@ -150,8 +150,8 @@ namespace OfficeAdapters.AdapterDisplay
                 }
                 else
                 {
-                    // gfe is never assigned in this class, so this branch relies on it having been
-                    // set by other means; if it is null the call throws and the failure is logged.
+                    // The styles come from what was loaded into GridFormatter; a style that was not
+                    // loaded makes the call throw, and the failure is logged.
                     success = gfe.Apply(style,range);
                 }
             }
@@ -189,7 +189,7 @@ namespace OfficeAdapters.AdapterDisplay
         }
 
         /// <summary>
-        /// Read-only here; this class never creates the formatter.
+        /// The grid formatter this class creates; its styles are loaded through it.
         /// </summary>
         internal GridFormattingForExcel GridFormatter
         {
