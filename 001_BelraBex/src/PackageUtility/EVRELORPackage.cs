@@ -414,6 +414,10 @@ namespace PackageUtility
 									{
 										BelraBex.Logger.WriteLogEntry("Miscellaneous",
 											"Error", "PackageUtility.EVRELORPackage.ProcessExcelFiles", exx.Message);
+										if (!_silentMode)
+											AddError(tempSourceFile, exx.Message);
+
+										bSuccess = false;
 									}
 									finally
 									{
@@ -533,9 +537,6 @@ namespace PackageUtility
 									}
 									catch(System.Exception ex)
 									{
-										// Unlike the Excel and Word loops, a failed PowerPoint
-										// document is listed in the error dialog and not only
-										// logged.
 										if (!_silentMode)
 											AddError(tempSourceFile, ex.Message);
 				
