@@ -40,18 +40,18 @@ namespace Tests
 		public void WizardPackagesTwoFilesListsAMissingOneAndExtractsThePackage()
 		{
 			string a = Write("a.txt", "alpha"), b = Write("b.bin", "beta"), package = Path.Combine(_folder, "two.zip"), target = Path.Combine(_folder, "out");
-			string bad = Write("bad.xlsx", "not a workbook");
+			string bad = Write("bad.xlsx", "not a workbook"), badDoc = Write("bad.docx", "not a document");
 			string[] errors = null;
 			using (var dialogs = new Dialogs())
 			{
-				dialogs.On<PackageWizard>(w => Step(w, false, package, a, b, Path.Combine(_folder, "gone.txt"), bad))
+				dialogs.On<PackageWizard>(w => Step(w, false, package, a, b, Path.Combine(_folder, "gone.txt"), bad, badDoc))
 					.On<PackageErrorsDialog>(d => { errors = Dialogs.Find<ListView>(d, "_fileListView").Items.Cast<ListViewItem>().Select(i => i.Text).ToArray(); Dialogs.Click(d, "_closeButton"); });
 				RunMain();
 				dialogs.On<PackageWizard>(w => Step(w, true, target, package));
 				RunMain();
 			}
-			// A workbook Excel cannot open is listed too, first, as workbooks are packed first.
-			Assert.Equal(new[] { bad, Path.Combine(_folder, "gone.txt") }, errors);
+			// A workbook Excel and a document Word cannot open are listed too, in the order the kinds are packed.
+			Assert.Equal(new[] { bad, badDoc, Path.Combine(_folder, "gone.txt") }, errors);
 			Assert.Equal("alpha", File.ReadAllText(Path.Combine(target, "a.txt")));
 			Assert.Equal("beta", File.ReadAllText(Path.Combine(target, "b.bin")));
 		}

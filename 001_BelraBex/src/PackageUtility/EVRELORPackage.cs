@@ -649,6 +649,10 @@ namespace PackageUtility
 									{
 										BelraBex.Logger.WriteLogEntry("Miscellaneous",
 											"Error", "PackageUtility.EVRELORPackage.ProcessWordFiles", exx.Message);
+										if (!_silentMode)
+											AddError(tempSourceFile, exx.Message);
+
+										bSuccess = false;
 									}
 									finally
 									{
