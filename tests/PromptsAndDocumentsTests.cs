@@ -401,6 +401,27 @@ namespace Tests
 		}
 
 		[Fact]
+		public void AnExpressionPromptWhoseAnswerCannotBeWrittenIsNotTakenAsAnswered()
+		{
+			// A metric expression and an SAP expression prompt without their object list (mi/in): writing the answer fails.
+			TestSettings.NewFolder();
+			const string xml = "<mi mxri=\"2\" lcl=\"1033\"><in>"
+				+ "<oi tp=\"10\" id=\"1\" did=\"P1\" n=\"Measure\"><mi><pif pt=\"40\" ttl=\"Measure\" rq=\"0\" pk=\"K1\" pin=\"0\" cl=\"0\"/></mi></oi>"
+				+ "<oi tp=\"10\" id=\"2\" did=\"P2\" n=\"Filter\"><mi><pif pt=\"43\" ttl=\"Filter\" rq=\"0\" pk=\"K2\" pin=\"1\" cl=\"0\"/></mi></oi></in></mi>";
+			var handler = new PromptHandler { ObjectInstance = new ReportInstance(new Report()), ReportPromptXML = xml };
+			KernelState.Reset();
+			Kernel.OfflineInitialize();
+			using (var dialogs = new Dialogs())
+			{
+				Assert.True(handler.ProcessReportPrompts(false, false));
+				Assert.False(handler.Prompts.Item(0).HierarchyPrompt.ValidateAnswer());
+				Assert.False(handler.Prompts.Item(0).HasAnswer);
+				Assert.False(handler.Prompts.Item(1).SAPExpressionPrompt.ValidateAnswer());
+				Assert.Equal(2, dialogs.Messages.Count);
+			}
+		}
+
+		[Fact]
 		public void ADynamicDatePromptResolvesToTheHourItsAnswerNames()
 		{
 			TestSettings.NewFolder();

@@ -385,8 +385,9 @@ namespace BelraBex
 
 		/// <summary>
 		/// Checks the answer count against the prompt's maximum and minimum, each skipped when it
-		/// equals the "not set" text. It then writes the answer XML and marks the prompt answered.
-		/// A required prompt with no answers fails without showing a message.
+		/// equals the "not set" text. It then writes the answer XML and marks the prompt answered;
+		/// when the writing fails (its error already shown) the prompt fails. A required prompt
+		/// with no answers fails without showing a message.
 		/// </summary>
 		public bool ValidateAnswer()
 		{
@@ -409,7 +410,8 @@ namespace BelraBex
 				}
 				if(_prompt.HierarchyPrompt.AttributeAnswers.Count == 0 && _prompt.Required)
 					return false;
-				FormulateAnswerXML();
+				if(!FormulateAnswerXML())
+					return false;
 				_prompt.HasAnswer = true;
 				return true;
 			}
@@ -1290,9 +1292,9 @@ namespace BelraBex
 		/// block (pa with ia="1"), trims the answer object list, then writes a fresh pa/exp tree
 		/// from the answer group and stamps its node count as "nc". When the prompt is not required
 		/// and there are no answers, it stops after the removal, so the prompt is left with no
-		/// answer block at all.
+		/// answer block at all. Returns false, after showing the error, when the writing fails.
 		/// </summary>
-		internal void FormulateAnswerXML()
+		internal bool FormulateAnswerXML()
 		{
 			XmlNode diNode;
 
@@ -1329,7 +1331,7 @@ namespace BelraBex
 					taNode.RemoveChild(taNode1);
 				XmlNode inNode = _prompt.PromptRootNode.SelectSingleNode ("./mi/in");
 				// inNode is dereferenced without a null check, so a prompt without ./mi/in throws
-				// here and the error is shown to the user.
+				// here, the error is shown to the user and false is returned.
 				XmlNodeList xmlNodes = inNode.SelectNodes ("./oi");
 				bool useCustomAnswer = false;
 				// Metric expression prompts never keep the object list, because UseCustomAnswer is
@@ -1354,7 +1356,7 @@ namespace BelraBex
 				// This return comes after the old answer and the object list have already been
 				// removed, so an optional prompt with no answers ends up cleared in the XML.
 				if(!_prompt.Required && promptAnswers.Count == 0 && _answerGroup.AnswerSets.Count == 0)
-					return;
+					return true;
 				genericNode = _prompt.PromptsDocument.CreateNode(XmlNodeType.Element, "pa", null);
 				xmlAttribute = _prompt.PromptsDocument.CreateAttribute("ia");
 				xmlAttribute.Value = "1";
@@ -1444,10 +1446,12 @@ namespace BelraBex
 				int attValue1 = nodeCount;
 				xmlAttribute.Value = attValue1.ToString();
 				paNode.Attributes.Append(xmlAttribute);
+				return true;
 			}
 			catch (Exception exception) 
 			{
 				Utils.DisplayEVRELOROfficeError(_prompt.ParentDialog, exception.Message);
+				return false;
 			}
         }
 

@@ -94,7 +94,8 @@ namespace BelraBex
 
 		/// <summary>
 		/// A required prompt needs at least one qualification. The answer XML is then written, and
-		/// the prompt counts as answered when it has a qualification.
+		/// the prompt counts as answered when it has a qualification; when the writing fails (its
+		/// error already shown) the prompt fails.
 		/// </summary>
 		public bool ValidateAnswer()
 		{
@@ -103,7 +104,10 @@ namespace BelraBex
 			{
 				return false;
 			}
-			FormulateAnswerXML();
+			if (!FormulateAnswerXML())
+			{
+				return false;
+			}
 			_prompt.HasAnswer = answerCount > 0;
 			return true;
 		}
@@ -181,9 +185,10 @@ namespace BelraBex
 
 		/// <summary>
 		/// Replaces the answer node (pa ia="1") with the expression of both groups. With no
-		/// qualification the prompt is left without an answer node.
+		/// qualification the prompt is left without an answer node. Returns false, after showing
+		/// the error, when the writing fails.
 		/// </summary>
-		internal void FormulateAnswerXML()
+		internal bool FormulateAnswerXML()
 		{
 			try
 			{
@@ -205,7 +210,7 @@ namespace BelraBex
 
 				if (_includingAttributeAnswers.Count + _excludingAttributeAnswers.Count == 0)
 				{
-					return;
+					return true;
 				}
 
 				// New ids continue after the document's highest one (mxri).
@@ -238,10 +243,12 @@ namespace BelraBex
 					AppendAnswers(_excludingAttributeAnswers, notNode, inNode, ref nodeCount, ref shortId);
 				}
 				AppendAttribute(expNode, "nc", nodeCount.ToString());
+				return true;
 			}
 			catch (Exception e)
 			{
 				Utils.DisplayEVRELOROfficeError(_prompt.ParentDialog, e.Message);
+				return false;
 			}
 		}
 
