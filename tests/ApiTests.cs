@@ -201,6 +201,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void ASavedPromptAnswerTheServerRefusesIsNotSaved()
+		{
+			using (var server = StandInServer.Start())
+			using (new Dialogs())
+			{
+				// The guest may not save personal prompt answers, so the server refuses the answer.
+				MOIOffice office = NewOffice(server, out Excel.Application excel);
+				office.Initialize(excel, out EnumMOIErrorStatus status);
+				Assert.Equal(EnumMOIErrorStatus.MOISuccess, office.Connect("bi-server-1", "Sales Server", "Sales Analysis", "guest", "guest", EnumMWSAuthMode.MWSStandard, out Project project));
+				SharedReport(project, "Sales by Region and Category").ExecuteAndDisplayInExcel(false, "", "Sheet1", "A1", false, true, EnumMOIDisplayType.MOIDisplayGrid, false, false,
+					out ReportLocation location, out Prompts prompts, out status);
+				Assert.Equal(EnumMOIErrorStatus.MOIPromptAnswerRequired, status);
+				var answer = new SavedPromptAnswer(EnumPromptAnswerReuse.PromptAnswerReuseList) { Prompt = prompts.Item(0), Name = "Big sellers" };
+				Assert.False(answer.Save());
+			}
+		}
+
+		[Fact]
 		public void AReportIdThatDoesNotExistFailsToExecute()
 		{
 			using (var server = StandInServer.Start())

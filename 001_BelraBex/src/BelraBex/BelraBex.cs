@@ -1281,7 +1281,7 @@ namespace BelraBex
         
         bool Rename(string newName);
         
-        void Save();
+        bool Save();
     }
     
     [System.Runtime.InteropServices.GuidAttribute("766A2BC2-F0A7-4ea0-8986-5B8556AA35C1")]

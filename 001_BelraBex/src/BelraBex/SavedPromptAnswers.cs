@@ -128,15 +128,15 @@ namespace BelraBex {
             return retVal;
         }
 
-        //save the saved prompt answer
-        public void Save() {
+        //save the saved prompt answer; false when the request cannot be built or the server refuses it
+        public bool Save() {
             string answerXML;
+            bool saved = false;
 
             string manipulateXML = GenerateManipulateUserAnswerXML("2", true);
             if (manipulateXML != null) {
-                // The result of the call is ignored. A GUID is picked up only when the reply text
-                // contains it.
-                Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out answerXML);
+                // A GUID is picked up only when the reply text contains it.
+                saved = Kernel.ManipulateUserAnswer(_prompt, manipulateXML, out answerXML);
 
                 //get the answer xml should be like
                 //<result><ui did="DSSHWXSNIUGZK4FZDJS5C21QQTZRZE"></ui></result>
@@ -161,7 +161,7 @@ namespace BelraBex {
                 }
             }
 
-
+            return saved;
         }
         #region Internal Methods
         /// <summary>
