@@ -431,6 +431,7 @@ namespace Tests
 		[InlineData("<a href=\"http://intra/east\">East region</a>")]
 		[InlineData("<a href=http://intra/east>East region</a>")]
 		[InlineData("<a href=http://intra/east>East</a>")]
+		[InlineData("http://intra/east")]
 		public void AHyperlinkCellOfTheReportXmlKeepsItsAddressAndShowsItsText(string anchor)
 		{
 			var cell = new XmlDocument();

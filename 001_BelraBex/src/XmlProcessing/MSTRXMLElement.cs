@@ -167,9 +167,8 @@ namespace XmlProcessing
 			string HTMLHyperlinkElementEnd = "</a>";
 			string endOfHyperlinkAttribute = ">";
 			int indexOfBeginningOfView = lowerHyperlink.IndexOf(endOfHyperlinkAttribute);
-			// IndexOf with a start of -1 throws before the try block, so input without any ">"
-			// makes the caller fail.
-			int indexOfEndOfView = lowerHyperlink.IndexOf(HTMLHyperlinkElementEnd, indexOfBeginningOfView);
+			// Input without any ">" has no end to look for and is returned unchanged.
+			int indexOfEndOfView = indexOfBeginningOfView < 0 ? -1 : lowerHyperlink.IndexOf(HTMLHyperlinkElementEnd, indexOfBeginningOfView);
 			try
 			{
 				// Requiring a start above 0 means a string beginning with ">" is returned whole.
@@ -210,10 +209,9 @@ namespace XmlProcessing
 			string href = null;
 			string endOfAttribute = null;
 			int indexOfBeginningOfAddress = 0;
-			// IndexOf with a start of -1 throws outside the try, so input without "<a " fails the
-			// caller.
-			int indexOfHref = lowerHyperlink.IndexOf(hrefWithDQuote, indexHyperlinkElement);
-			int indexOfhrefWOQuote = lowerHyperlink.IndexOf(hrefWOQuote, indexHyperlinkElement);
+			// Input without "<a " has no href to look for, so the whole string is returned below.
+			int indexOfHref = indexHyperlinkElement < 0 ? -1 : lowerHyperlink.IndexOf(hrefWithDQuote, indexHyperlinkElement);
+			int indexOfhrefWOQuote = indexHyperlinkElement < 0 ? -1 : lowerHyperlink.IndexOf(hrefWOQuote, indexHyperlinkElement);
 			try
 			{
 				//explicitly to get a content with ""
