@@ -386,6 +386,29 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WithExcelsOwnStylesOnAPatternedStyleBecomesAWorkbookStyleWithThatPattern()
+		{
+			using (StandInServer server = StandInServer.Start())
+			using (AddInHost host = Load(server))
+			{
+				var css = new System.Xml.XmlDocument();
+				css.LoadXml("<css class=\"Band\"><prs n=\"FormattingPatterns\"><pr n=\"PatternStyle\" v=\"11\"/><pr n=\"FillColor\" v=\"65535\"/></prs></css>");
+				var style = new TalriVo.StyleDefinition();
+				Assert.True(style.LoadEVRELORXml(css.DocumentElement.CreateNavigator()));
+				var styles = new TalriVo.StyleDefinitions();
+				styles.Add(style);
+				var manager = new StyleManagementTools.StylesManager();
+				manager.SetExcelConnection(host.Excel.ActiveWorkbook, "Sheet1", "A1");
+				Assert.True(manager.CreateMapping(styles, "Moz.Test", out var names));
+				Excel.Style made = host.Excel.ActiveWorkbook.Styles[names["Band"]];
+				Assert.Equal((int)Excel.XlPattern.xlPatternHorizontal, (int)made.Interior.Pattern);
+				Excel.Style other = host.Excel.ActiveWorkbook.Styles.Add("Other");
+				Assert.True(style.ApplyTo(ref other));
+				Assert.Equal((int)Excel.XlPattern.xlPatternHorizontal, (int)other.Interior.Pattern);
+			}
+		}
+
+		[Fact]
 		public void RunToPdfWritesTheReportsRowsToAPdfFileInTheTempFolder()
 		{
 			using (StandInServer server = StandInServer.Start())

@@ -632,7 +632,9 @@ namespace ExcelHelpers
             {
                 try
                 {
-                    range.Interior.Pattern = styleDef.Pattern.PatternStyle;
+                    XlPattern pattern;
+                    StyleManagementTools.StyleMappingUtility.TranslatePattern_MSTRCodeToExcel(styleDef.Pattern.PatternStyle, out pattern);
+                    range.Interior.Pattern = pattern;
                     range.Interior.Color = StyleManagementTools.StyleMappingUtility.AdjustColor(styleDef.Pattern.FillColor);
                     range.Interior.PatternColor = StyleManagementTools.StyleMappingUtility.AdjustColor(styleDef.Pattern.PatternColor);
                 }

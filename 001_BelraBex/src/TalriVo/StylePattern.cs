@@ -168,11 +168,13 @@ namespace TalriVo
 		internal override bool ApplyTo(ref Microsoft.Office.Interop.Excel.Style excelStyle)
 		{
 			Interior interior = excelStyle.Interior;
+			XlPattern pattern;
 
 			try
 			{
 				interior.Color = _fillColor;
-				interior.Pattern = _patternStyle;
+				StyleManagementTools.StyleMappingUtility.TranslatePattern_MSTRCodeToExcel(_patternStyle, out pattern);
+				interior.Pattern = pattern;
 				interior.PatternColor = _patternColor;
 
 				return true;
