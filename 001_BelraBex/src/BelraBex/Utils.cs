@@ -4242,10 +4242,17 @@ namespace BelraBex
 		[DllImport("user32.dll")]
 		internal static extern IntPtr GetDC(IntPtr ptr);
 
+		[DllImport("user32.dll")]
+		internal static extern int ReleaseDC(IntPtr hWnd, IntPtr hDC);
+
 		const int LOGPIXELSX = 88;
 
 		internal static int GetDPI() {
-			return GetDeviceCaps(GetDC(GetDesktopWindow()), LOGPIXELSX);
+			IntPtr desktop = GetDesktopWindow();
+			IntPtr hdc = GetDC(desktop);
+			int dpi = GetDeviceCaps(hdc, LOGPIXELSX);
+			ReleaseDC(desktop, hdc);
+			return dpi;
 		}
 
 		internal static float PixelsPerCellHeight() {
