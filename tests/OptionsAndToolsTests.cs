@@ -162,13 +162,14 @@ namespace Tests
 		{
 			using (var server = StandInServer.Start())
 			{
-				Settings(server, "Default Presentation", "PRESENTAS_GRID", "Excel Chart Lock Aspect Ratio", "False", "Excel Chart Width Ratio", "150", "Excel Chart Height Ratio", "120", "Word Chart Lock Aspect Ratio", "False", "Word Chart Width Ratio", "150", "Word Chart Height Ratio", "120");
+				Settings(server, "Default Presentation", "PRESENTAS_GRID", "Excel Chart Lock Aspect Ratio", "False", "Excel Chart Width Ratio", "150", "Excel Chart Height Ratio", "120", "Word Chart Lock Aspect Ratio", "False", "Word Chart Width Ratio", "150", "Word Chart Height Ratio", "120", "PowerPoint Position Horizontal Offset", "1.5", "PowerPoint Position Horizontal Offset Size Unit", "FIXED_SIZE_CENTIMETER");
 				using (var dialogs = new Dialogs())
 				using (var host = AddInHost.StartExcel())
 				{
-					// Saved as loaded, ratios stored without the aspect lock keep their own values.
+					// Saved as loaded, ratios stored without the aspect lock keep their own values, and a position in centimeters its decimals.
 					InOptions(dialogs, host, "Excel\\Scale", (d, page) => Dialogs.Click(d, "_okButton"));
 					InOptions(dialogs, host, "Word\\Scale", (d, page) => Dialogs.Click(d, "_okButton"));
+					InOptions(dialogs, host, "PowerPoint\\Position", (d, page) => Dialogs.Click(d, "_okButton"));
 					// A unit chosen and then cancelled leaves the stored chart size in its own unit when the dialog opens again.
 					InOptions(dialogs, host, "Excel\\Scale", (d, page) =>
 					{
@@ -185,6 +186,7 @@ namespace Tests
 				Assert.Equal("120", TestSettings.Read("Excel Chart Height Ratio"));
 				Assert.Equal("150", TestSettings.Read("Word Chart Width Ratio"));
 				Assert.Equal("120", TestSettings.Read("Word Chart Height Ratio"));
+				Assert.Equal("1.5", TestSettings.Read("PowerPoint Position Horizontal Offset"));
 				// The grid presentation is shown, and saved, as the grid.
 				Assert.Equal(BelraBex.EnumPresentAs.PRESENTAS_GRID, Enum.Parse(typeof(BelraBex.EnumPresentAs), TestSettings.Read("Default Presentation")));
 			}

@@ -188,10 +188,10 @@ namespace MineVio {
         /// </summary>
         internal string SaveOptions()
         {
-            Kernel.ConfigOptions.PowerPointPositionHorizontalOffset = (int)_horizontalPositionSpin.Value;
+            Kernel.ConfigOptions.PowerPointPositionHorizontalOffset = (float)_horizontalPositionSpin.Value;
             Kernel.ConfigOptions.PowerPointPositionHorizontalOffsetSizeUnit = _horizontalUnits;
             Kernel.ConfigOptions.PowerPointPositionHorizontalFrom = GetReferencePosition(_horizontalPositionReferencePointCombo);
-            Kernel.ConfigOptions.PowerPointPositionVerticalOffset = (int)_verticalPositionSpin.Value;
+            Kernel.ConfigOptions.PowerPointPositionVerticalOffset = (float)_verticalPositionSpin.Value;
             Kernel.ConfigOptions.PowerPointPositionVerticalOffsetSizeUnit = _verticalUnits;
             Kernel.ConfigOptions.PowerPointPositionVerticalFrom = GetReferencePosition(_verticalPositionReferencePointCombo);
             Kernel.ConfigOptions.PowerPointPositionCenterOnSlide = _centerOnSlideCheck.Checked;
