@@ -374,6 +374,7 @@ namespace MineVio
 					try
 					{
 						ListViewItem listViewItem = _reportInfoList.Items.Add(reportLocations.Item(reportIndx).ReportInstance.ReportName, MozartDialog.GetPresentAsIcon(reportLocations.Item(reportIndx).DisplaySettings.PresentAs, false));
+						listViewItem.Tag = new BlockLocation(reportLocations.Item(reportIndx), 0, 0);
 					}
 					catch
 					{
