@@ -27,11 +27,11 @@ namespace Tests
 		}
 
 		/// <summary>Initializes the API with the Excel and connects to the project "Sales Analysis" as Jane Smith.</summary>
-		private static Project Connect(MOIOffice office, Excel.Application excel)
+		private static Project Connect(MOIOffice office, Excel.Application excel, string login = "jsmith", string password = "Sales2024")
 		{
 			office.Initialize(excel, out EnumMOIErrorStatus status);
 			Assert.Equal(EnumMOIErrorStatus.MOISuccess, status);
-			Assert.Equal(EnumMOIErrorStatus.MOISuccess, office.Connect("bi-server-1", "Sales Server", "Sales Analysis", "jsmith", "Sales2024", EnumMWSAuthMode.MWSStandard, out Project project));
+			Assert.Equal(EnumMOIErrorStatus.MOISuccess, office.Connect("bi-server-1", "Sales Server", "Sales Analysis", login, password, EnumMWSAuthMode.MWSStandard, out Project project));
 			return project;
 		}
 
@@ -208,10 +208,9 @@ namespace Tests
 			{
 				// The guest may not save personal prompt answers, so the server refuses the answer.
 				MOIOffice office = NewOffice(server, out Excel.Application excel);
-				office.Initialize(excel, out EnumMOIErrorStatus status);
-				Assert.Equal(EnumMOIErrorStatus.MOISuccess, office.Connect("bi-server-1", "Sales Server", "Sales Analysis", "guest", "guest", EnumMWSAuthMode.MWSStandard, out Project project));
+				Project project = Connect(office, excel, "guest", "guest");
 				SharedReport(project, "Sales by Region and Category").ExecuteAndDisplayInExcel(false, "", "Sheet1", "A1", false, true, EnumMOIDisplayType.MOIDisplayGrid, false, false,
-					out ReportLocation location, out Prompts prompts, out status);
+					out ReportLocation location, out Prompts prompts, out EnumMOIErrorStatus status);
 				Assert.Equal(EnumMOIErrorStatus.MOIPromptAnswerRequired, status);
 				var answer = new SavedPromptAnswer(EnumPromptAnswerReuse.PromptAnswerReuseList) { Prompt = prompts.Item(0), Name = "Big sellers" };
 				Assert.False(answer.Save());
